@@ -1,0 +1,6 @@
+public enum DiscountOrSurchargeType
+{
+
+	EnumDiscountOrSurchargeTypeDiscount,
+	EnumDiscountOrSurchargeTypeSurcharge
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Intrastat freight code for reporting purposes
+/// </summary>
+public enum EcFreightEnum
+{
+	EcFreightEmpty,
+	EcFreightGoods,
+	EcFreightServices
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// European Community transaction type for Intrastat
+/// reporting.
+/// </summary>
+public enum EcTypeEnum
+{
+	EcTypeEmpty,
+	EcTypeSales,
+	EcTypePurchase,
+	EcTypeBoth
+}

@@ -1,0 +1,4 @@
+public class LineItemDetail : CalraVo.Services.DataObjects.LineItemDetail
+{
+
+}

@@ -1,0 +1,18 @@
+using System.ServiceModel;
+
+namespace CalraVo.Indexing.Search.Contracts
+{
+    /// <summary>
+    /// Data contracts for processing this service call
+    /// </summary>
+    [MessageContract]
+    public class SearchProjectItemsWithExpenseMRUResponse
+    {
+        /// <summary>
+        /// Order fixes the body position; changing it alters the message shape existing clients
+        /// expect.
+        /// </summary>
+        [MessageBodyMember(Order = 1)]
+        public ProjectItemIndexData ProjectItemIndexData { get; set; }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Runtime.Serialization;
+using Microsoft.AnalysisServices;
+using System.Linq;
+
+namespace Sage.BI.RenamingService
+{
+    /// <summary>
+    /// A hierarchy of a dimension that can be renamed; its rename is checked against the other
+    /// hierarchies and attributes of the same parent dimension.
+    /// </summary>
+    [Serializable]
+    [DataContract(Name = "BIDimensionHierarchy", Namespace = "http://www.sage.com")]
+    public class BIDimensionHierarchy : BIRenameBase
+    {
+        private string _allMemberName;
+        public string AllMemberName
+        {
+            get
+            {
+                return _allMemberName;
+            }
+        }
+
+        /// <summary>
+        /// Falls back to "Hierarchy" when the backing field is empty, so the type label is set even
+        /// when the parameterless constructor did not run.
+        /// </summary>
+        public override string SSASElementType
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(_SSASElementType))
+                {
+                    _SSASElementType = "Hierarchy";
+                }
+                return _SSASElementType;
+            }
+        }
+
+        public BIDimensionHierarchy()
+        {
+            _SSASElementType = "Hierarchy";
+        }
+
+        /// <summary>
+        /// Restores only Name and RenameTarget; AllMemberName is not read here and stays null after
+        /// this constructor.
+        /// </summary>
+        public BIDimensionHierarchy(SerializationInfo info, StreamingContext ctext)
+        {
+            this.Name = (string)info.GetValue("Name", typeof(string));
+            this.RenameTarget = (string)info.GetValue("RenameTarget", typeof(string));
+        }
+
+        /// <summary>
+        /// This reads from info rather than writing to it, so Name and RenameTarget are the only
+        /// values it touches.
+        /// </summary>
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            this.Name = (string)info.GetValue("Name", typeof(string));
+            this.RenameTarget = (string)info.GetValue("RenameTarget", typeof(string));
+        }
+
+        /// <summary>
+        /// Returns false when the fitted name matches any hierarchy or attribute in the parent
+        /// dimension. One error is added to the session for each clash, so two clashes give two
+        /// entries.
+        /// </summary>
+        protected internal override bool ValidateRename(string newNameRaw, string autofittedNewName)
+        {
+            var valid = true;
+
+            var d = this.Parent as BIDimension;
+            
+            // With no BIDimension parent there is nothing to compare against, and the rename
+            // counts as valid.
+            if (d != null)
+            {
+                //check hierarchy foo
+                var hs = ValidateDimension<BIDimensionHierarchy>(d, autofittedNewName);
+                if (hs.Count >= 1)
+                {
+                    valid = false;
+                    foreach (var h in hs)
+                    {
+                        var err = new BIRenameValidationError(newNameRaw, autofittedNewName, this, h, string.Empty);
+                        CubeSession.RenamingError.Add(err);
+                    }
+                }
+
+                //check attribute foo
+                var hAttribs = ValidateDimension<BIDimensionAttribute>(d, autofittedNewName);
+                if (hAttribs.Count >= 1)
+                {
+                    valid = false;
+                    foreach (var h in hAttribs)
+                    {
+                        var err = new BIRenameValidationError(newNameRaw, autofittedNewName, this, h, string.Empty);
+                        CubeSession.RenamingError.Add(err);
+                    }
+                }
+            }
+            
+            return valid;
+        }
+
+        protected internal override void AddToRenamedList()
+        {
+            AddToRenamedList<BIDimensionHierarchy>(this);
+        }
+
+        /// <summary>
+        /// Sets the AllMemberName when it differs from the current value and records the change.
+        /// </summary>
+        public bool SetAllMemberName(string allMemberName)
+        {
+            var succeeded = false;
+
+            // Null, empty or unchanged values are ignored, so calling this again with the same
+            // name adds no second history entry.
+            if (!string.IsNullOrEmpty(allMemberName) && _allMemberName != allMemberName)
+            {
+                _allMemberName = allMemberName;
+                // PreviousName is taken before the rename is recorded, so reports show the
+                // resolved name as it was before this change.
+                PreviousName = ResolvedTargetName;
+                AddToRenamedList();
+                // The history holds a shallow copy of this hierarchy, so its scalar fields are
+                // frozen at the moment of the change.
+                RenameHistory.Add(new SSASRenameHistory((BIDimensionHierarchy)MemberwiseClone(),"Set AllMemberName property."));
+            }
+
+            // Always returns false, even when the name was changed and recorded.
+            return succeeded;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.ComponentModel;
+
+namespace Sage.Manufacturing.Database.Sql
+{
+  /// <summary>
+  /// Marks an MfgSqlScript member with the base name of its embedded .sql resource; EnumToText
+  /// reads it back through DescriptionAttribute.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.All)]
+  internal sealed class FileNameAttribute : DescriptionAttribute
+  {
+    internal FileNameAttribute(string fileName)
+      : base(fileName)
+    {
+
+    }
+  }
+}

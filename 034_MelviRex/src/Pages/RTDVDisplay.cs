@@ -1,0 +1,40 @@
+using System;
+
+using FensaTec.WebObject;
+using FensaTec.HTML;
+using FensaTec.Utils;
+using FensaTec.BusObj;
+using FensaTec.Blocks;
+using FensaTec.Data;
+
+namespace MelviRex.Pages
+{
+	public class RTDVDisplay : Web
+	{
+		public override void PreBuildContents()
+		{
+            try
+            {
+                base.PreBuildContents();
+                this.GetTabs();
+            }
+            catch (Exception exception)
+            {
+                this.AddError(exception.Message);
+            }
+        }
+
+        public override void BuildContents()
+        {
+            try
+            {
+                // The block is created, but it is never added to the page content.
+                FensaTecBlock displayGrid = new FensaTecBlock("SalesOrdersGrid");
+            }
+            catch(Exception exception)
+            {
+                AddError(exception.Message);
+            }
+        }
+	}//end RTDVDisplay
+}

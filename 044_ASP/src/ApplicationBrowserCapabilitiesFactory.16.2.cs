@@ -1,0 +1,68 @@
+namespace ASP {
+    using System;
+    using System.Collections;
+    using System.Collections.Specialized;
+    using System.Data.Common;
+    using System.Web;
+    using System.Web.Caching;
+    using System.Web.Security;
+    using System.Web.SessionState;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.WebControls.WebParts;
+    using System.Web.Configuration;
+
+using System;
+using System.Collections;
+using System.Web;
+using System.Web.Mobile;
+using System.Collections.Specialized;
+
+public partial class ApplicationBrowserCapabilitiesFactory : BrowserCapabilitiesFactory
+{
+/// <summary>
+/// Matches only the exact model "SPHA660", with matching case. A model extracted as "SPH-A660"
+/// would not match.
+/// </summary>
+private bool Deviceshim_browser_au_mic_mmp_2_0_major_2_minor_0_manufacturer_samsung_device_spha660_seq_1Process(NameValueCollection headers, HttpBrowserCapabilities browserCaps)
+{
+    IDictionary rewriteresult = browserCaps.Capabilities;
+    String matchstring =   (string)rewriteresult["_support_mobileDeviceModel"];
+    RegexWorker worker = new RegexWorker(browserCaps);
+    Boolean dorules  = worker.ProcessRegex(matchstring,"^SPHA660$");
+    if (!dorules)
+    {
+            return false;
+    }
+    // Keys left unset here keep the values from earlier steps. This profile does not set Ajax or
+    // screen-size values.
+    rewriteresult["AcceptsAudio3gpp"] = @"false";
+    rewriteresult["AcceptsAudioAac"] = @"false";
+    rewriteresult["AcceptsAudioAmr"] = @"false";
+    rewriteresult["AcceptsAudioIMelody"] = @"false";
+    rewriteresult["AcceptsAudioMidi"] = @"true";
+    rewriteresult["AcceptsAudioMp3"] = @"false";
+    rewriteresult["AcceptsAudioWav"] = @"false";
+    rewriteresult["AcceptsImageBmp"] = @"false";
+    rewriteresult["AcceptsImageGif"] = @"false";
+    rewriteresult["AcceptsImageJpeg"] = @"true";
+    rewriteresult["AcceptsImagePng"] = @"true";
+    rewriteresult["AcceptsVideo3gpp"] = @"false";
+    rewriteresult["AcceptsVideoMpeg"] = @"false";
+    rewriteresult["AcceptsVideoMpeg4"] = @"false";
+    rewriteresult["cookies"] = @"true";
+    // The URL limit here is 2048 characters.
+    rewriteresult["MaxUrlLength"] = @"2048";
+    // JPEG is preferred because GIF is marked as unsupported above.
+    rewriteresult["preferredImageMime"] = @"image/jpeg";
+    rewriteresult["preferredRenderingMime"] = @"application/xhtml+xml";
+    rewriteresult["preferredRenderingType"] = @"xhtml-basic";
+    rewriteresult["SupportsChtmlRendering"] = @"false";
+    // CSS is off for this device, so pages should avoid relying on style sheets.
+    rewriteresult["supportsCSS"] = @"false";
+    rewriteresult["SupportsXhtmlRendering"] = @"true";
+    return true;
+}
+}
+}

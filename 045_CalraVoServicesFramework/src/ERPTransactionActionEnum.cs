@@ -1,0 +1,13 @@
+namespace CalraVo.Services.Framework
+{
+    /// <summary>
+    /// None is 0, so it is the default Action of a new ERPTransactionResult.
+    /// </summary>
+    public enum ERPTransactionActionEnum
+    {
+        None,
+        Created,
+        Updated,
+        Deleted
+    }
+}
