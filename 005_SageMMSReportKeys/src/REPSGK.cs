@@ -114,7 +114,7 @@ namespace Sage.MMS.Report.Keys
 
     public class ReportKeys
     {
-        const string KEY_FILE = @"menus\Reports.sgk";
+        static readonly string KEY_FILE = Path.Combine("menus", "Reports.sgk");
         XmlDocument doc;
 
         /// <summary>
