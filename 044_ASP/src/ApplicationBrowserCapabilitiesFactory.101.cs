@@ -23,7 +23,6 @@ namespace ASP {
     using System.Web.Configuration;
     using System.Web.Hosting;
     using System.Web.SessionState;
-    using System.Web.Configuration.Browsers;
     using System.Web.Mobile;
     using System.Web.UI.MobileControls;
     using System.Web.UI.HtmlControls;

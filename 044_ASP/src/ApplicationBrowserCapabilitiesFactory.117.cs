@@ -3,7 +3,6 @@ namespace ASP {
     using System.Web.UI;
     using System.Security.Cryptography;
     using System.Collections.Specialized;
-    using System.Web.HtmlControls;
     using System.Collections;
     
     

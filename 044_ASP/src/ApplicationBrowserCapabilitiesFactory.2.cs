@@ -13,7 +13,7 @@ namespace ASP {
     /// that only groups child rules always returns true. Capability values are stored as strings
     /// such as "true", "false" or digit text, not as typed values.
     /// </summary>
-    public class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory {
+    public partial class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory {
         /// <summary>
         /// Marks Opera Mini as a mobile device. Callers are not shown here, but this rule has to be
         /// tried before Deviceshim_seq_43Process: the pattern "Opera" also matches "Opera Mini", so

@@ -20,7 +20,7 @@ namespace ASP {
     /// browserCaps.Capabilities only on a match. A parent step uses the false result to fall
     /// through to the next sibling in its chain.
     /// </summary>
-    public class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory {
+    public partial class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory {
         /// <summary>
         /// This step applies only once a parent step has stored the captured model name under
         /// _support_mobileDeviceModel. The anchored pattern means the whole stored name must equal

@@ -18,7 +18,7 @@ namespace ASP {
     /// handles exactly one model and leaves the capability dictionary untouched unless its model
     /// matches.
     /// </summary>
-    public class ApplicationBrowserCapabilitiesFactory : BrowserCapabilitiesFactory {
+    public partial class ApplicationBrowserCapabilitiesFactory : BrowserCapabilitiesFactory {
         
         private Boolean Deviceshim_browser_windowsmobile_manufacturer_htc_device_p3300_seq_1Process (NameValueCollection headers, HttpBrowserCapabilities browserCaps) {
             IDictionary resultDictionary = browserCaps.Capabilities;

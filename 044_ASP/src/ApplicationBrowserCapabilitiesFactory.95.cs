@@ -10,7 +10,7 @@ namespace ASP
     /// set of capability entries. Values are stored as strings such as "true", "false", MIME types
     /// or markup names, not as typed values.
     /// </summary>
-    public class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory
+    public partial class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory
     {
         /// <summary>
         /// Sets the W660i profile, which most methods below repeat. It allows all audio formats

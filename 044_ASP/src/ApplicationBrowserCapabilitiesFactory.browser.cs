@@ -6,7 +6,7 @@ namespace ASP {
     /// method tests one pattern against one entry. On a miss it returns false before writing
     /// anything; on a hit it writes entries and descends to the next level.
     /// </summary>
-    public class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory {
+    public partial class ApplicationBrowserCapabilitiesFactory : System.Web.Configuration.BrowserCapabilitiesFactory {
         
         /// <summary>
         /// This is the fallback parse for an identity whose model name is its final token. It sets

@@ -7,7 +7,6 @@ namespace ASP {
     using System.Xml.Xsl;
     using System.Configuration;
     using System.Collections.Generic;
-    using System.Xml.Xpath;
     using System.Collections;
     using System.Web.Profile;
     using System.Data.SqlClient;
