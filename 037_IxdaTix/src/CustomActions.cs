@@ -281,7 +281,7 @@ namespace IxdaTix
                 // If we get to here the input  passes the basic tests
 
                 // The installer also contains certificate utilities within this folder
-                string utilityPath = Path.Combine(workingPath, UTILITY_DIRECTORY);
+                string utilityPath = Path.Combine(workingPath.TrimEnd('\\'), UTILITY_DIRECTORY);
                 // isValid is reused for the utility check, so it has to be reset after the
                 // certificate check has passed.
                 isValid = false;

@@ -8,5 +8,23 @@ namespace CalraVo.Services.Framework
         ChangeCreateUpdate,
         ChangeDelete,
         Read,
+        // The parts name the same change types under other names: one value each.
+        Created = ChangeCreateUpdate,
+        Create = ChangeCreateUpdate,
+        create = ChangeCreateUpdate,
+        CREATED = ChangeCreateUpdate,
+        Add = ChangeCreateUpdate,
+        Insert = ChangeCreateUpdate,
+        insertOrUpdate = ChangeCreateUpdate,
+        Update = ChangeCreateUpdate,
+        Modified = ChangeCreateUpdate,
+        erpctDBChange = ChangeCreateUpdate,
+        Deleted = ChangeDelete,
+        Delete = ChangeDelete,
+        None = 3,
+        NotApplicable = None,
+        undefined = None,
+        Transaction = 4,
+        erpctIDChange = 5,
     }
 }

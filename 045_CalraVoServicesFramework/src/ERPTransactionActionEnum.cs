@@ -8,6 +8,12 @@ namespace CalraVo.Services.Framework
         None,
         Created,
         Updated,
-        Deleted
+        Deleted,
+        // The parts name the same actions under other names: one value each.
+        Unknown = None,
+        Create = Created,
+        Insert = Created,
+        Update = Updated,
+        Delete = Deleted
     }
 }

@@ -9,5 +9,12 @@ namespace CalraVo.Services.Framework
         RecoverableError,
         UnrecoverableError,
         FatalError,
+        // The parts name the same outcomes under other names: one value each.
+        OK = Success,
+        Successful = Success,
+        Complete = Success,
+        Error = RecoverableError,
+        Failed = RecoverableError,
+        PartialSuccess = 4,
     }
 }

@@ -32,8 +32,8 @@ namespace FileServerCustomActions
         {
             session.Log("Begin SetMFGFileInstallPath");
             session["SERVERPATH"] = GetRootPathFromLogon(session["LOGONPATH"]);
-            session["MFGPORTALGROUPFILE"] = Path.Combine(session["LOGONPATH"], @"DesktopSettings\MFGPortalGroup.xml");
-            session["LEGACYMFGPORTALGROUPFILE"] = Path.Combine(session["LOGONPATH"], @"DesktopSettings\LegacyMFGPortalGroup.xml");
+            session["MFGPORTALGROUPFILE"] = Path.Combine(session["LOGONPATH"], "DesktopSettings", "MFGPortalGroup.xml");
+            session["LEGACYMFGPORTALGROUPFILE"] = Path.Combine(session["LOGONPATH"], "DesktopSettings", "LegacyMFGPortalGroup.xml");
             session["DEFAULTMFGFILEPATHSET"] = "1";
             
             session.Log("End SetMFGFileInstallPath");
@@ -257,7 +257,7 @@ namespace FileServerCustomActions
 
             // Installing merges both add-on group files into this shared settings file. It does
             // not replace the file.
-            string portalConfigFile = Path.Combine(session["LOGONPATH"], @"DesktopSettings\\PortalGroup.999.xml");
+            string portalConfigFile = Path.Combine(session["LOGONPATH"], "DesktopSettings", "PortalGroup.999.xml");
 
             try
             {
@@ -440,7 +440,7 @@ namespace FileServerCustomActions
                     SetMFGFileInstallPath(session);
                 }
 
-                string portalConfigFile = Path.Combine(session["LOGONPATH"], @"DesktopSettings\\PortalGroup.999.xml");
+                string portalConfigFile = Path.Combine(session["LOGONPATH"], "DesktopSettings", "PortalGroup.999.xml");
 
                // A failure while changing the file makes the uninstall action fail. Other errors
                // in this method are only logged, and Success is returned.
