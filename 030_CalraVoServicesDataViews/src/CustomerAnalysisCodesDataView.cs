@@ -5,6 +5,7 @@ using Sage.ObjectStore;
 using Sage.Common.Data;
 using System.Collections;
 using CalraVo.Services.DataViews.ObjectStoreViews;
+using FilterOperator = Sage.Common.Data.FilterOperator;
 
 namespace CalraVo.Services.DataViews
 {

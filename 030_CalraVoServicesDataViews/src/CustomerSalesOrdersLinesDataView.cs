@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Sage.Common.Data;
 using Sage.ObjectStore;
 using CalraVo.Services.Framework;
+using FilterOperator = CalraVo.Services.Framework.FilterOperator;
 
 namespace CalraVo.Services.DataViews
 {

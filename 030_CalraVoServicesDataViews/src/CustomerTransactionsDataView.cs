@@ -18,6 +18,7 @@ using CalraVo.Services.DataViews.ObjectStoreViews;
 using CalraVo.Services.DataViews.Utilities;
 using CalraVo.Services.Framework;
 using CalraVo.Services.Framework.Log;
+using FilterOperator = Sage.Common.Data.FilterOperator;
 
 namespace CalraVo.Services.DataViews
 {
@@ -126,9 +127,9 @@ namespace CalraVo.Services.DataViews
                     else 
                         if (FilterByEntry.Operator == Framework.FilterOperator.In || FilterByEntry.Operator == Framework.FilterOperator.NotIn)
                         { 
-                            Sage.Common.Expressions.InOperator inOperatorType = Common.Expressions.InOperator.In;
+                            Sage.Common.Expressions.InOperator inOperatorType = Sage.Common.Expressions.InOperator.In;
                             if (FilterByEntry.Operator == Framework.FilterOperator.NotIn)
-                                inOperatorType = Common.Expressions.InOperator.NotIn;
+                                inOperatorType = Sage.Common.Expressions.InOperator.NotIn;
 
                             ((PersistentObjectCollection)collection).Query.Filters.Add(InFilter.CreateNew(fieldName, inOperatorType, FilterByEntry.Values));
                         }

@@ -8,6 +8,7 @@ using Sage.ObjectStore;
 using CalraVo.Services.Framework;
 using Sage.Common.Api.BusinessEntities;
 using CalraVo.Services.DataViews.ObjectStoreViews;
+using FilterOperator = CalraVo.Services.Framework.FilterOperator;
 
 namespace CalraVo.Services.DataViews
 {

@@ -6,6 +6,7 @@ using Sage.Common.Data;
 using Sage.ObjectStore;
 using CalraVo.Services.Framework;
 using CalraVo.Services.DataViews.ObjectStoreViews;
+using FilterOperator = CalraVo.Services.Framework.FilterOperator;
 
 namespace CalraVo.Services.DataViews
 {

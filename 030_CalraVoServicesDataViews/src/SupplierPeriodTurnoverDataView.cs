@@ -68,7 +68,7 @@ namespace CalraVo.Services.DataViews
             sorts.Add(sortByStartDate);
             sorts.AddRange(orderBy);
             
-            ERPCollection<CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView> financialYearView = new ERPCollection<CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView>();
+            ERPCollection<CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView> financialYearView = new ERPCollection<CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView>(null);
             // Only years with YearRelativeToCurrentYear above 0 are read, ascending, so the loop
             // below sees year 1 and up. Year 0 can never pass this filter, leaving prevYear always
             // null.

@@ -4,6 +4,7 @@ using Sage.Common.Data;
 using Sage.Common.Expressions;
 using Sage.ObjectStore;
 using Sage.Utils.DataAccess;
+using Sage.Common.DataAccess;
 using CalraVo.Services.Framework;
 
 namespace CalraVo.Services.DataViews
@@ -97,7 +98,7 @@ namespace CalraVo.Services.DataViews
                 }
 
                 // The generic foreign-id filter name is mapped to PLSupplierAccountID.
-                if (name == CalraVo.Services.Framework.DataView.FILTER_INTFOREIGNID)
+                if (name == FILTER_INTFOREIGNID)
                 {
                     name = ForeignID;
                 }

@@ -5,7 +5,7 @@ using System.Web.Services.Protocols;
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Web.Services.WebServiceBindingAttribute(Name="FensaTecSyncProgressSoap", Namespace="http://www.sage.com")]
+[System.Web.Services.WebServiceBindingAttribute(Name="FensaTecSyncProgressSoap", Namespace="http://www.vendor.example")]
 public class FensaTecSyncProgress : System.Web.Services.Protocols.SoapHttpClientProtocol {
     
     private System.Threading.SendOrPostCallback CheckSyncRemainingOperationCompleted;
@@ -54,7 +54,7 @@ public class FensaTecSyncProgress : System.Web.Services.Protocols.SoapHttpClient
     }
     
     /// <remarks/>
-    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.sage.com/CheckSyncRemaining", RequestNamespace="http://www.sage.com", ResponseNamespace="http://www.sage.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.vendor.example/CheckSyncRemaining", RequestNamespace="http://www.vendor.example", ResponseNamespace="http://www.vendor.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public EntityResponseList CheckSyncRemaining(EntityRequestList requestList) {
         object[] results = Invoke("CheckSyncRemaining", new object[] {
                 requestList});
@@ -106,7 +106,7 @@ return ((EntityResponseList)(results[0]));
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sage.com")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example")]
 public class EntityRequestList {
     
     private string companyField;
@@ -140,7 +140,7 @@ public class EntityRequestList {
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sage.com")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example")]
 public class EntityRequestEntry {
     
     private string entityField;
@@ -173,7 +173,7 @@ public class EntityRequestEntry {
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sage.com")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example")]
 public class EntityResponseEntry {
     
     private string entityField;
@@ -206,7 +206,7 @@ public class EntityResponseEntry {
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sage.com")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example")]
 public class EntityResponseList {
     
     private string companyField;

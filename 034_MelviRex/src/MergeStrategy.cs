@@ -179,6 +179,14 @@ namespace MelviRex
         }
         #endregion
 
+        #region Abstract methods
+        protected abstract void UpdateEmailEntity(long sourceID, long targetID, long tableID);
+
+        protected abstract void UpdatePhoneEntity(long sourceID, long targetID, long tableID);
+
+        protected abstract string GetUpdateString(Record sourceRecord, Record targetRecord, string fieldName, string fieldType);
+        #endregion
+
         #region Protected methods
 
         /// <summary>

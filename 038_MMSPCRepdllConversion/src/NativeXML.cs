@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using ConvertReport;
+using static MMSPCRep.dll.Conversion.ConvertReport;
 
 namespace MMSPCRep.dll.Conversion
 {

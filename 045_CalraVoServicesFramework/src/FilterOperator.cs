@@ -18,6 +18,16 @@ namespace CalraVo.Services.Framework
         In,
         NotIn,
         And,
-        Or
+        Or,
+        IsNull,
+        NotNull,
+        // Other names the parts use for the same operators.
+        Equals = Equal,
+        NotEquals = NotEqual,
+        LessThanOrEquals = LessThanOrEqual,
+        GreaterThanOrEquals = GreaterThanOrEqual,
+        GreaterThanEqualTo = GreaterThanOrEqual,
+        OneOf = In,
+        NotLessThan = 15
     }
 }

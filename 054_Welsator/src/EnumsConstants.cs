@@ -192,7 +192,7 @@ namespace Welsator
 	/// </summary>
 	public enum EditRecordResult
 	{
-		OK = 0, Cancel = 1,
+		OK = 0, Cancel = 1, Sets = OK,
 	}
 
 	#endregion

@@ -152,7 +152,9 @@ namespace Welsator
     public enum ProgressBarStatus : int
     {
         UserCancelled = 0,
-        Normal = 1
+        Normal = 1,
+        Cancelled = UserCancelled,
+        Continue = Normal
     }
 
 
@@ -206,7 +208,9 @@ namespace Welsator
         // <summary>Move forwards in time (or completion %)</summary>
         Forwards = 0,
         // <summary>Move backwards in time (or completion %)</summary>
-        Backwards = 1
+        Backwards = 1,
+        // <summary>Search forwards from the first record, whatever record is given</summary>
+        FromTopOfGrid = 2
     }
 
 
@@ -330,7 +334,9 @@ namespace Welsator
         /// <summary>whole graph in a forward direction</summary>
         AllForwards = 7,
         /// <summary>whole graph in a backward direction</summary>
-        AllBackwards = 8
+        AllBackwards = 8,
+        /// <summary>added to the selection: keep the operations' current process times</summary>
+        DoNotCalculateProcessTimes = 1000
     }
 
 

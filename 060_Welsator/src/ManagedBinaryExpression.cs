@@ -20,7 +20,7 @@ public class ManagedBinaryExpression : IBinaryExpression {
 
         if (Module1.c( value ) != 0) {
             return syntax.BinaryAdd;
-        } else if (Module1.RemoveDuplicateFormatMapping( value ) != 0) {
+        } else if (Module1.IsBinarySubtract( value ) != 0) {
             return syntax.BinarySubtract;
         } else if (Module1.j( value ) != 0) {
             return syntax.BinaryMultiply;
@@ -34,7 +34,7 @@ public class ManagedBinaryExpression : IBinaryExpression {
             return syntax.BinaryLogicalAnd;
         } else if (Module1.h( value ) != 0) {
             return syntax.BinaryLogicalOr;
-        } else if (Module1.SaveDatasetInformation( value ) != 0) {
+        } else if (Module1.IsBinaryLessThan( value ) != 0) {
             return syntax.BinaryLessThan;
         } else if (Module1.GetIntStatus( value ) != 0) {
             return syntax.BinaryLessThanOrEqualTo;

@@ -54,9 +54,9 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
 		/// exactly, because the mapping finds the backing field by that name. Renaming one unbinds
 		/// its property.
 		/// </summary>
-		protected ObjectStore.Field _oSLCustomerAccountID;
-		protected ObjectStore.Field _oAnalysisHeadingName;
-		protected ObjectStore.Field _oAnalysisValueName;
+		protected Sage.ObjectStore.Field _oSLCustomerAccountID;
+		protected Sage.ObjectStore.Field _oAnalysisHeadingName;
+		protected Sage.ObjectStore.Field _oAnalysisValueName;
 
     }
 }

@@ -120,7 +120,7 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
         /// </summary>
         [Expression(ExpressionName = "Debit - Credit", ExpressionID="A")]
         [FieldExpression(FieldName = "GoodsValueInAccountCurrency", ID = "B")]
-        [BinaryExpression(ID = "A", LeftParameterID = "B", Operator = Common.Expressions.BinaryExpressionOperator.Subtract, RightParameterID = "C")]
+        [BinaryExpression(ID = "A", LeftParameterID = "B", Operator = Sage.Common.Expressions.BinaryExpressionOperator.Subtract, RightParameterID = "C")]
         [FieldExpression(FieldName = "AllocatedValue", ID = "C")]
         [MetaDataField(Name="HasOutstandingValue", IsExpression=true, DbType=DbType.Decimal, IsTransient=true, FieldPropertyName="_oHasOutstandingValue")]
         public decimal HasOutstandingValue

@@ -49,7 +49,7 @@ namespace Welsator.Logging
                     {
                         // Writes to welsator.log under the temp folder, rolling at midnight and
                         // overwriting a file that already carries the rolled name.
-                        _DefaultListener = new RollingFlatFileTraceListener("%temp%\\welsator.log", string.Empty, string.Empty, Formatter, 0, "yyyy-MM-dd", RollFileExistsBehavior.Overwrite, RollInterval.Midnight);
+                        _DefaultListener = new RollingFlatFileTraceListener(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "welsator.log"), string.Empty, string.Empty, Formatter, 0, "yyyy-MM-dd", RollFileExistsBehavior.Overwrite, RollInterval.Midnight);
                     }
                     _DefaultListener.TraceData(eventCache, source, eventType, id, data);
                 }
