@@ -121,7 +121,7 @@ Run under xvfb-run so that message boxes can be shown; each one is recorded and 
             {
                 string before;
                 if (!properties.TryGetValue(p.Key, out before) || before != p.Value)
-                    Console.WriteLine("  " + p.Key + "=" + p.Value);
+                    Console.WriteLine("  " + Indent(p.Key + "=" + p.Value));
             }
             foreach (string removed in properties.Keys.Where(k => !after.ContainsKey(k)).OrderBy(k => k, StringComparer.Ordinal))
                 Console.WriteLine("  " + removed + " (removed)");
@@ -130,11 +130,17 @@ Run under xvfb-run so that message boxes can be shown; each one is recorded and 
                 Console.WriteLine("  " + f.Name + "=" + f.RequestState);
             Console.WriteLine("Message boxes:");
             foreach (string box in boxes)
-                Console.WriteLine("  " + box.Replace("\r\n", "\n").Replace("\n", "\n    "));
+                Console.WriteLine("  " + Indent(box));
             Console.WriteLine("Log:");
             foreach (string line in log)
-                Console.WriteLine("  " + line);
+                Console.WriteLine("  " + Indent(line));
             return (int)result;
+        }
+
+        /// <summary>Continuation lines of a multi-line value are indented further.</summary>
+        static string Indent(string text)
+        {
+            return text.Replace("\r\n", "\n").Replace("\n", "\n    ");
         }
 
         static MethodInfo FindAction(string assemblyPath, string name)
