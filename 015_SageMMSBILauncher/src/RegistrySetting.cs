@@ -201,9 +201,7 @@ namespace Sage.MMS.BILauncher
       }
       set
       {
-        // The setter writes "LastCubeFile" while the getter reads "LastCubFile", so a stored value
-        // is not read back by this getter.
-        RegistrySetting._sLastCubFile = RegistrySetting.SetStringKeyValue(RegistrySetting.RK_CurrentUser_BridaTix_ExcelV4, "LastCubeFile", value);
+        RegistrySetting._sLastCubFile = RegistrySetting.SetStringKeyValue(RegistrySetting.RK_CurrentUser_BridaTix_ExcelV4, "LastCubFile", value);
       }
     }
 

@@ -75,6 +75,8 @@ namespace Sage.MMS.BILauncher
             processID = process1.Id;
             break;
           }
+          // A titled instance from before the launch is not this report's.
+          processID = 0;
         }
       }
       if (processID != 0)
