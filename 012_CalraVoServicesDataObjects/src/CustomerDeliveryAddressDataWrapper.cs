@@ -7,6 +7,7 @@ namespace CalraVo.Services.DataObjects
     using CalraVo.Services.Framework;
     using System;
     using System.Collections.Generic;
+    using FilterOperator = Sage.Common.Data.FilterOperator;
 
     /// <summary>
     /// The CHANGE_ constants name some of the keys used in ProcessEntity; the code below writes the

@@ -15,7 +15,7 @@ using MideRio.TradeLedger;
 using MideRio.Exceptions;
 using Sage.Common.Data;
 using CalraVo.Services.DataObjects;
-using MideRio.Application;
+using static MideRio.Application;
 using MideRio;
 using MideRio.Integration.CRM;
 

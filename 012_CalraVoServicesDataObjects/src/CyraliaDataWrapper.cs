@@ -10,6 +10,7 @@ using CalraVo.Services.Framework;
 using Sage.ObjectStore;
 using MideRio.Integration.CRM;
 using MideRio.Common.Properties;
+using FilterOperator = Sage.Common.Data.FilterOperator;
 
 namespace CalraVo.Services.DataObjects
 {
@@ -19,6 +20,9 @@ namespace CalraVo.Services.DataObjects
     /// </summary>
     public abstract class CyraliaDataWrapper : IDataAccessor
     {
+        /// <summary>The temporary name a trader account carries while it is pseudo-deleted.</summary>
+        public const string DELETED_ACCOUNT_NAME = "Deleted Account";
+
         #region Public Methods
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 using CalraVo.Services.Framework;
+using Accounting = MideRio;
 
 namespace CalraVo.Services.DataObjects
 {
@@ -187,7 +188,7 @@ namespace CalraVo.Services.DataObjects
                     if (_moduleName != null && _moduleInitiator != null)
                     {
                         // Build the path to the module - all modules must be in the 'bin' folder.
-                        String _modulePath = AppDomain.CurrentDomain.BaseDirectory + @"bin\" + _moduleName.Value + ".dll";
+                        String _modulePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin", _moduleName.Value + ".dll");
                         String _initiator = _moduleInitiator.Value;
 
                         // We load the assembly.

@@ -92,7 +92,7 @@ namespace CalraVo.Services.DataObjects
             ERPTransactionResult erpTrxResult = null;
 
             SOPOrderConversionResult oConversionResult = null;
-            SOPQuote oQuote = null; //The created order or quote
+            MideRio.SOP.SOPQuote oQuote = null; //The created order or quote
             string warehouseCode = null;
             bool bConvertedOK = false;
             bool bPrintPickingLists = false;
@@ -105,7 +105,7 @@ namespace CalraVo.Services.DataObjects
             {
                 erpTrxResult = new ERPTransactionResult();
                 erpTrxResult.Action = ERPTransactionActionEnum.Created;
-                oQuote = new SOPQuote();
+                oQuote = new MideRio.SOP.SOPQuote();
 
                 // Delivery dates may be earlier than the document date or in the past without
                 // stopping the save. These entries stay registered against this quote object for
@@ -114,7 +114,7 @@ namespace CalraVo.Services.DataObjects
                 Application.AllowableWarnings.Add(oQuote, typeof(DeliveryDateIsInThePastException));
 
                 DbKey customerKey = (DbKey)erpData.DataList["CustomerDbKey"].ToString();
-                using (Customers customers = CustomersFactory.Factory.CreateNew())
+                using (MideRio.SalesLedger.Customers customers = CustomersFactory.Factory.CreateNew())
                 {
                     customers.Query.Filters.Add(new Filter("SLCustomerAccount", customerKey));
                     customers.Find();
@@ -262,7 +262,7 @@ namespace CalraVo.Services.DataObjects
                         // other failure reaches the outer catch.
                         oLines = ProcessLineItems(oQuote, erpData.DataList, warehouseCode, customerDocumentReference, oQuote.SOPUserPermission.OverrideFulfilmentMethod, bIsOrder, oQuote.Customer, oCurrency);
                     }
-                    catch (Web.Services.Framework.Exceptions.NoWarehouseInfoForStockItemException nwe)
+                    catch (CalraVo.Services.Framework.Exceptions.NoWarehouseInfoForStockItemException nwe)
                     {
                         // The line failure is reported as an Error result without a commit, so
                         // none of this request's lines are committed.
@@ -272,7 +272,7 @@ namespace CalraVo.Services.DataObjects
                         erpTrxResult.Status = ERPTransactionStatusEnum.Error;
                         return erpTrxResult;
                     }
-                    catch (Web.Services.Framework.Exceptions.AlteredTaxRateException ate)
+                    catch (CalraVo.Services.Framework.Exceptions.AlteredTaxRateException ate)
                     {
                         string msg = string.Format("Error in {0}: Unable to process Quote line items. {1}", sMethod, ate.Message);
                         Logger.Error(msg, ate);
@@ -463,7 +463,7 @@ namespace CalraVo.Services.DataObjects
         /// <summary>
         /// Processes Entity Extentions for Quote/Orders
         /// </summary>
-        protected static void ProcessExentionFields(ERPData change, SOPQuote entity, string entityName)
+        protected static void ProcessExentionFields(ERPData change, MideRio.SOP.SOPQuote entity, string entityName)
         {
 
             // Entity extension values come from the same data list as the standard fields. Only
@@ -539,7 +539,7 @@ namespace CalraVo.Services.DataObjects
                                 // definition, so later requests reuse it.
                                 if (field.ConverterForSetMethod == null)
                                 {
-                                    field.ConverterForSetMethod = Web.Services.Framework.Utilities.ObtainMethodInformation(field.ConverterType, field.ConverterForSet);
+                                    field.ConverterForSetMethod = CalraVo.Services.Framework.Utilities.ObtainMethodInformation(field.ConverterType, field.ConverterForSet);
                                     oInfo = field.ConverterForSetMethod;
                                 }
                                 else
@@ -570,7 +570,7 @@ namespace CalraVo.Services.DataObjects
                             // as converters.
                             if (field.PropertySetInfo == null)
                             {
-                                field.PropertySetInfo = Web.Services.Framework.Utilities.ObtainPropertySetMethod(entity.GetType(), field.PropertyName);
+                                field.PropertySetInfo = CalraVo.Services.Framework.Utilities.ObtainPropertySetMethod(entity.GetType(), field.PropertyName);
                                 oInfo = field.PropertySetInfo;
                             }
                             else
@@ -595,7 +595,7 @@ namespace CalraVo.Services.DataObjects
         /// </summary>
         /// <param name="erpData"></param>
         /// <param name="oQuote"></param>
-        private static void ProcessBillingAddress(ERPData erpData, SOPQuote oQuote)
+        private static void ProcessBillingAddress(ERPData erpData, MideRio.SOP.SOPQuote oQuote)
         {
             // Both address values must be string arrays. A null or a non-array value makes a
             // foreach below throw, and that error is rethrown wrapped with this method's name.
@@ -707,7 +707,7 @@ namespace CalraVo.Services.DataObjects
         /// <param name="shippingAddress"></param>
         /// <param name="oQuote"></param>
         /// <returns>True if an address was copied.</returns>
-        private static bool ExistingDeliveryAddressToCopy(string[] shippingAddress, SOPQuote oQuote)
+        private static bool ExistingDeliveryAddressToCopy(string[] shippingAddress, MideRio.SOP.SOPQuote oQuote)
         {
             // Returns false without querying when no element of the address looks like a postcode.
             bool bAddressCopied = false;
@@ -802,7 +802,7 @@ namespace CalraVo.Services.DataObjects
         /// </summary>
         /// <param name="shippingAddress"></param>
         /// <param name="oQuote"></param>
-        private static void TakeDeliveryAddressFromCRM(string[] shippingAddress, SOPQuote oQuote)
+        private static void TakeDeliveryAddressFromCRM(string[] shippingAddress, MideRio.SOP.SOPQuote oQuote)
         {
             // Elements are mapped by position: 0 to 3 are address lines, then city, county and
             // country. Any element that looks like a postcode is left blank in its slot, and the
@@ -880,7 +880,7 @@ namespace CalraVo.Services.DataObjects
         /// <param name="orderQuoteType"></param>
         /// <param name="overrideFulfilmentMethod"></param>
         /// <param name="bIsOrder"></param>
-        private static List<SOPOrderReturnLine> ProcessLineItems(SOPQuote oQuote, Dictionary<string, object> data, string _defaultWarehouse, string orderQuoteType, bool overrideFulfilmentMethod, bool bIsOrder, Customer oCustomer, FinancialCurrency currency)
+        private static List<SOPOrderReturnLine> ProcessLineItems(MideRio.SOP.SOPQuote oQuote, Dictionary<string, object> data, string _defaultWarehouse, string orderQuoteType, bool overrideFulfilmentMethod, bool bIsOrder, Customer oCustomer, FinancialCurrency currency)
         {
             // Orders read their lines from "orderitems" and quotes from "quoteitems". The outer
             // list is a wrapper, and only its first entry's ChangeList holds the actual line list
@@ -1006,7 +1006,7 @@ namespace CalraVo.Services.DataObjects
         /// <param name="_defaultWarehouse"></param>
         /// <param name="orderQuoteType"></param>
         /// <param name="overrideFulfilmentMethod"></param>
-        private static SOPStandardItemLine ProcessStandardItemLine(SOPQuote oQuote, DataChange oOrderQuoteLine, string _defaultWarehouse, string orderQuoteType, bool overrideFulfilmentMethod, Customer customer, FinancialCurrency currency)
+        private static SOPStandardItemLine ProcessStandardItemLine(MideRio.SOP.SOPQuote oQuote, DataChange oOrderQuoteLine, string _defaultWarehouse, string orderQuoteType, bool overrideFulfilmentMethod, Customer customer, FinancialCurrency currency)
         {
             string sMethod = "CalraVo.Services.DataObjects.OrderQuoteUtilities.ProcessStandardItemLine";
             Logger.GetLogger().Debug(string.Format("{0}({1})", sMethod, oOrderQuoteLine));
@@ -1045,7 +1045,7 @@ namespace CalraVo.Services.DataObjects
                 {
                     // CreateOrderQuote catches this exception by type and returns an Error result
                     // without committing.
-                    throw new Web.Services.Framework.Exceptions.AlteredTaxRateException("Tax rate was altered.");
+                    throw new CalraVo.Services.Framework.Exceptions.AlteredTaxRateException("Tax rate was altered.");
                 }
 
                 Logger.GetLogger().Debug(string.Format("{0} complete.", sMethod));
@@ -1064,7 +1064,7 @@ namespace CalraVo.Services.DataObjects
         /// Processes a free text line for a Quote/Order
         /// </summary>
         /// <param name="oOrderQuoteLine"></param>
-        private static SOPFreeTextLine ProcessFreeTextItemLine(SOPQuote oQuote, DataChange oOrderQuoteLine, Customer oCustomer)
+        private static SOPFreeTextLine ProcessFreeTextItemLine(MideRio.SOP.SOPQuote oQuote, DataChange oOrderQuoteLine, Customer oCustomer)
         {
             string sMethod = "CalraVo.Services.DataObjects.OrderQuoteUtilities.ProcessLineItemFreeText";
             Logger.GetLogger().Debug(string.Format("{0}({1})", sMethod, oOrderQuoteLine));
@@ -1125,7 +1125,7 @@ namespace CalraVo.Services.DataObjects
         /// Processes a comment line for a Quote/Order
         /// </summary>
         /// <param name="oOrderQuoteLine"></param>
-        private static SOPCommentLine ProcessCommentLine(SOPQuote oQuote, DataChange oOrderQuoteLine)
+        private static SOPCommentLine ProcessCommentLine(MideRio.SOP.SOPQuote oQuote, DataChange oOrderQuoteLine)
         {
             string sMethod = "CalraVo.Services.DataObjects.OrderQuoteUtilities.ProcessLineItemComment";
             Logger.GetLogger().Debug(string.Format("{0}({1})", sMethod, oOrderQuoteLine));
@@ -1378,10 +1378,10 @@ namespace CalraVo.Services.DataObjects
             object oStockItemPrimaryKey = null;
             string warehouse = null;
             StockItems oStockItems = null;
-            StockItem oStockItem = null;
+            MideRio.Stock.StockItem oStockItem = null;
             long? stockItemID = null;
             Warehouses oWarehouses = null;
-            Warehouse oWarehouse = null;
+            MideRio.Stock.Warehouse oWarehouse = null;
             WarehouseItems oWarehouseItems = null;
             WarehouseItem oWarehouseItem = null;
 
@@ -1684,7 +1684,7 @@ namespace CalraVo.Services.DataObjects
         /// Called from CreateOrder.
         /// </summary>
         /// <param name="oOrder"></param>
-        private static string RunPickingListReport(SOPOrder oOrder)
+        private static string RunPickingListReport(MideRio.SOP.SOPOrder oOrder)
         {
             if (oOrder == null)
             {

@@ -314,7 +314,7 @@ namespace CalraVo.Services.DataObjects
             get
             {
                 // Always reported as HTML, whatever format the formatter would choose.
-                return EmailFormatTypeEnum.HTML;
+                return EmailFormatTypeEnum.Html;
             }
         }
         #endregion

@@ -51,7 +51,7 @@ namespace CalraVo.Services.DataObjects
         #region Overrides
         public override ERPDataList GetChanges(string lastToken)
         {
-            Logger logger = Logger.GetLogger();
+            var logger = Logger.GetLogger();
 
             logger.Debug(String.Format("CalraVo.Services.DataObjects.PaymentTermsBasis.GetChanges({0})", lastToken));
 
@@ -78,7 +78,7 @@ namespace CalraVo.Services.DataObjects
 
         protected override ERPDataList GetCreatedAndUpdated(string lastIdentity)
         {
-            Logger logger = Logger.GetLogger();
+            var logger = Logger.GetLogger();
 
             logger.Debug("CalraVo.Services.DataObjects.PaymentTermsBasis.GetCreatedAndUpdated");
 
@@ -125,7 +125,7 @@ namespace CalraVo.Services.DataObjects
         #region Private methods
         private string GetEnumDescription(int value)
         {
-            Logger logger = Logger.GetLogger();
+            var logger = Logger.GetLogger();
             logger.Debug("CalraVo.Services.DataObjects.PaymentTermsBasis.GetEnumDescription");
 
             String name = String.Empty;

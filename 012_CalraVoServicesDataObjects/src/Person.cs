@@ -8,6 +8,7 @@ namespace CalraVo.Services.DataObjects
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using FilterOperator = Sage.Common.Data.FilterOperator;
 
     public class Person
     {

@@ -12,6 +12,7 @@ using Sage.ObjectStore;
 using CalraVo.Services.DataObjects.DataWrappers.HelperClasses;
 using CalraVo.Services.Framework;
 using CalraVo.Services.Framework.Extensions;
+using FilterOperator = Sage.Common.Data.FilterOperator;
 
 namespace CalraVo.Services.DataObjects
 {

@@ -201,7 +201,7 @@ namespace CalraVo.Services.DataObjects
         /// </summary>
         public decimal CalculateListPriceOfOrderQuoteLine(SOPOrderReturnLine line)
         {
-            var stockObject = line.SOPStandardItemLink.Item as StockItem;
+            var stockObject = line.SOPStandardItemLink.Item as MideRio.Stock.StockItem;
             var stockUnit = line.SOPStandardItemLink.SellingUnit as StockItemUnit;
             var customer = line.SOPOrderReturn.Customer;
             // LineQuantity is in the selling unit; it is converted to the stock unit below before

@@ -1,4 +1,5 @@
 using System;
+using Accounting = MideRio;
 
 namespace CalraVo.Services.DataObjects
 {

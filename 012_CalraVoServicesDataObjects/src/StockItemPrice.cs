@@ -190,7 +190,7 @@ namespace CalraVo.Services.DataObjects
                 // Items whose OpLock equals the last identity are left out, which stops the zero
                 // prices for the item that produced that token from being sent again.
                 toBeUpdatedItems.Query.Filters.Add(new Sage.ObjectStore.Filter(
-                    "OpLock", FilterOperator.NotEqualTo,
+                    "OpLock", Sage.Common.Data.FilterOperator.NotEqualTo,
                     lastIdentity.StringToByteArray()));
 
                 toBeUpdatedItems.Find();

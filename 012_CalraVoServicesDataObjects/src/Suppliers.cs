@@ -172,14 +172,14 @@ namespace CalraVo.Services.DataObjects{
 			}
 		}/// ProcessAccount(DataChange, List<string>, Trader)
 	
-		protected override TraderContacts GetTraderContacts(Trader trader){
+		protected override MideRio.TradeLedger.TraderContacts GetTraderContacts(Trader trader){
 			if (trader == null){
 				throw new System.ArgumentNullException("trader");
 			}
 			if (trader.GetType() != typeof (Supplier)){
 				throw new System.ArgumentOutOfRangeException("trader", "Specified Trader must be of type MideRio.PurchaseLedger.Supplier.");
 			}
-			TraderContacts contacts = null;
+			MideRio.TradeLedger.TraderContacts contacts = null;
 			Supplier obj = null;
 			obj = (trader as Supplier);
 			contacts = obj.Contacts;

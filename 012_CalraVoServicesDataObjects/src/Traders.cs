@@ -29,6 +29,7 @@ using MideRio.Financials.Views;
 using MideRio.SOP;
 using MideRio.SOP.Views;
 using MideRio.OrderProcessing;
+using FilterOperator = Sage.Common.Data.FilterOperator;
 
 namespace CalraVo.Services.DataObjects
 {
@@ -303,7 +304,7 @@ namespace CalraVo.Services.DataObjects
       if (_entity == null) throw new ArgumentOutOfRangeException("_entity");
       if (changes == null) throw new ArgumentNullException("changes");
 
-      TraderContacts contacts = GetTraderContacts(_entity);
+      MideRio.TradeLedger.TraderContacts contacts = GetTraderContacts(_entity);
       bool first = false;
       List<ERPTransactionResult> results = new List<ERPTransactionResult>();
 
@@ -959,7 +960,7 @@ namespace CalraVo.Services.DataObjects
         // people
         if (peopleResult != null)
         {
-          TraderContacts contacts = GetTraderContacts(trader);
+          MideRio.TradeLedger.TraderContacts contacts = GetTraderContacts(trader);
 
           foreach (ERPTransactionResult result in peopleResult)
           {
@@ -2135,7 +2136,7 @@ namespace CalraVo.Services.DataObjects
     /// <summary>
     /// Method is used to retrieve a Trader Contacts collection.
     /// </summary>
-    protected abstract TraderContacts GetTraderContacts(Trader trader);
+    protected abstract MideRio.TradeLedger.TraderContacts GetTraderContacts(Trader trader);
     protected abstract string GetTraderPrimaryKey(Trader trader);
     protected abstract Trader GetTrader(DataChange dataChange);
     protected abstract Trader GetTrader(long dbKey);

@@ -19,6 +19,7 @@ public partial class MvcApplication : System.Web.HttpApplication
         ViewEngines.Engines.Add(new MobileCapableWebFormViewEngine());
 
         MvcHandler.DisableMvcResponseHeader = true;
+        System.Web.Configuration.HttpCapabilitiesBase.BrowserCapabilitiesProvider = new ASP.ApplicationBrowserCapabilitiesProvider();
         RegisterRoutes(RouteTable.Routes);
     }
     

@@ -34,7 +34,7 @@ namespace Sage.Manufacturing.Database.Sql.Cyralia
 
 		#region Protected properetis
 
-		protected override MMSAdmin.DBEngine.SQL.DatabaseType SupportsDatabaseTypeProtected
+		protected override DatabaseType SupportsDatabaseTypeProtected
 		{
 			get { return DatabaseType.Cyralia; }
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Text;
 using System.IO;
 using System.Diagnostics;
@@ -12,6 +13,7 @@ using Sage.Common;
 using Sage.Common.UI;
 using Sage.Common.Extensions;
 using FenraVia.DBEngine.SQL;
+using Sage.BI.Database.SQL;
 using FenraVia.AdminAPI;
 using Sage.Manufacturing.Database.Sql.Exceptions;
 
@@ -107,7 +109,11 @@ namespace Sage.Manufacturing.Database.Sql
 
       [FileName("InsertParallelData")]
       [UserDescription("Inserting Parallel Data...")]
-      InsertParallelData
+      InsertParallelData,
+
+      [UserDescription("Running Product Specific Scripts...")]
+      [FileName("ProductSpecific")]
+      ProductSpecific
     }
 
     /// <summary>

@@ -147,12 +147,12 @@ namespace Sage.Manufacturing.Database.Sql
                     Top = Screen.PrimaryScreen.WorkingArea.Height/2 - Height/2;
 
                     if (Handle != IntPtr.Zero && value != false)
-                        NativeMethods.ShowWindow(Handle, 8);
+                        base.Visible = true;
                     else
                         Visible = value;
                 }
                 else
-                    NativeMethods.ShowWindow(Handle, 0);
+                    base.Visible = false;
 
                 // The getter returns this stored flag, not the window's real state.
                 _bVisible = value;

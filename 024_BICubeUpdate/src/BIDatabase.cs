@@ -150,7 +150,7 @@ namespace BICubeUpdate
                         {
                             bidimhier = bidim.Hierarchys[i];
 
-                            if (((BIRenameBase)bidimhier).RenameTo(sName, NonWordCharacterPattern, "_", BI.SSASRenameType.Dimension) ||
+                            if (((BIRenameBase)bidimhier).RenameTo(sName, NonWordCharacterPattern, "_", BI.SSASRenameType.AnalysisCode) ||
                                 ((BIRenameBase)bidimhier).ResolvedTargetName == NonWordCharacterPattern.Replace(sName, "_"))
                             {
                                 ((BIRenameBase)bidimhier).Deleted = false;
@@ -249,7 +249,7 @@ namespace BICubeUpdate
 
                             if (biAttrib != null)
                             {
-                                if (biAttrib.RenameTo(attributeName, NonWordCharacterPattern, "_", BI.SSASRenameType.Dimension) ||
+                                if (biAttrib.RenameTo(attributeName, NonWordCharacterPattern, "_", BI.SSASRenameType.SearchCategory) ||
                                     biAttrib.ResolvedTargetName == NonWordCharacterPattern.Replace(attributeName, "_"))
                                 {
                                     biAttrib.Deleted = false;
@@ -323,7 +323,7 @@ namespace BICubeUpdate
                 if ((analysisDimension != null) && (biDim != null))
                 {
                     // now get attributes that were previously renamed to the PC specified analysis code fields
-                    biAttributes = biDim.Attributes.FindAll((BIDimensionAttribute bia) => { return (bia.Name != bia.ResolvedTargetName && bia.RenameTypes.Find((BI.SSASRenameType t) => { return t == BI.SSASRenameType.Attribute; }) == BI.SSASRenameType.Attribute); });
+                    biAttributes = biDim.Attributes.FindAll((BIDimensionAttribute bia) => { return (bia.Name != bia.ResolvedTargetName && bia.RenameTypes.Find((BI.SSASRenameType t) => { return t == BI.SSASRenameType.ProjectAdditionalInformation; }) == BI.SSASRenameType.ProjectAdditionalInformation); });
 
                     if (biAttributes != null)
                     {
@@ -338,7 +338,7 @@ namespace BICubeUpdate
                                     string originalAttributeName = attrib.ResolvedTargetName;
                                     string columnName = attrib.Name;
 
-                                    if (attrib.RenameTo(attrib.Name, SSASRenameType.Attribute))
+                                    if (attrib.RenameTo(attrib.Name, SSASRenameType.ProjectAdditionalInformation))
                                     {
                                         analysisAttribute = analysisDimension.Attributes.FindByName(originalAttributeName);
 
@@ -385,7 +385,7 @@ namespace BICubeUpdate
                                 biAttribute.Deleted = true;
 
                                 // now try to rename it back
-                                if (biAttribute.RenameTo(pcAdditionalInfo.PCAnalysisFieldName, NonWordCharacterPattern, "", SSASRenameType.Attribute) ||
+                                if (biAttribute.RenameTo(pcAdditionalInfo.PCAnalysisFieldName, NonWordCharacterPattern, "", SSASRenameType.ProjectAdditionalInformation) ||
                                     biAttribute.ResolvedTargetName == NonWordCharacterPattern.Replace(pcAdditionalInfo.PCAnalysisFieldName, ""))
                                 {
                                     if (biAttribute.Deleted)
@@ -517,7 +517,7 @@ namespace BICubeUpdate
                                     {
                                         var newName = dimensionName.Replace(matchString, configuredTerm);
 
-                                        if ((newName.ToLower() != biCubeDim.ResolvedTargetName.ToLower()) && biCubeDim.RenameTo(newName, BI.SSASRenameType.CubeDimension))
+                                        if ((newName.ToLower() != biCubeDim.ResolvedTargetName.ToLower()) && biCubeDim.RenameTo(newName, BI.SSASRenameType.ProjectConfigurableTerms))
                                         {
                                             analysisCube = SageBIDatabase.Cubes.FindByName(cubeName);
 
@@ -587,7 +587,7 @@ namespace BICubeUpdate
                                                 oldAttributeName = attribToRename.ResolvedTargetName;
 
                                                 if ((oldAttributeName.ToLower() != newAttribName.ToLower()) &&
-                                                    attribToRename.RenameTo(newAttribName, BI.SSASRenameType.CubeDimension))
+                                                    attribToRename.RenameTo(newAttribName, BI.SSASRenameType.ProjectConfigurableTerms))
                                                 {
                                                     analysisDimensionAttribute = analysisDimension.Attributes.FindByName(oldAttributeName);
 
@@ -606,7 +606,7 @@ namespace BICubeUpdate
                                                 oldHierarchyName2 = hierarchyToRename.ResolvedTargetName;
 
                                                 if ((oldHierarchyName2.ToLower() != newAttribName.ToLower()) &&
-                                                    hierarchyToRename.RenameTo(newAttribName, BI.SSASRenameType.CubeDimension))
+                                                    hierarchyToRename.RenameTo(newAttribName, BI.SSASRenameType.ProjectConfigurableTerms))
                                                 {
                                                     analysisHierarchy = analysisDimension.Hierarchies.FindByName(oldHierarchyName2);
 

@@ -18,6 +18,7 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
     using System.Data.SqlClient;
 
     using FenraVia.DBEngine.SQL;
+    using Sage.BI.Database.SQL;
     using MideRio.Database.SQL;
     using Sage.Common.Extensions;
 

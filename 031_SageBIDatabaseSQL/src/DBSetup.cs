@@ -11,6 +11,8 @@ using LorriNo;
 
 namespace Sage.BI.Database.SQL
 {
+	using Server = Microsoft.AnalysisServices.Server;
+
 	/// <summary>
 	/// Creates and updates the BI warehouse database and its analysis database.
 	/// </summary>
@@ -727,9 +729,9 @@ namespace Sage.BI.Database.SQL
                 int iMinorVersion = 0;
                 int iBuildVersion = 0;
 
-                VersionService.GetAppVersion(ref iMajorVersion,
-                                             ref iMinorVersion,
-                                             ref iBuildVersion);
+                VersionService.GetAppVersion(out iMajorVersion,
+                                             out iMinorVersion,
+                                             out iBuildVersion);
 
                 // Inserts row 1 when no version is found and otherwise updates it. The values are
                 // always the application version, not a script number.

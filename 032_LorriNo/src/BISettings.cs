@@ -24,8 +24,8 @@ namespace LorriNo
         /// Both files sit beside each other under the application's Databases folder. Every company
         /// shares one file, and each company is a Company element under the CyraliaBI root.
         /// </summary>
-        public static readonly string OldSettingsFile = MideRio.Application.RootPath + "\\Databases\\settings.xml";
-        public static readonly string NewSettingsFile = MideRio.Application.RootPath + "\\Databases\\BISettings.xml";
+        public static readonly string OldSettingsFile = System.IO.Path.Combine(MideRio.Application.RootPath, "Databases", "settings.xml");
+        public static readonly string NewSettingsFile = System.IO.Path.Combine(MideRio.Application.RootPath, "Databases", "BISettings.xml");
 
         private AnalysisTradingPeriod oCurrentSalesTradingPeriod;
         private string sCyraliaConnectionString = "";

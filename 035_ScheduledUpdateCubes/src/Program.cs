@@ -34,7 +34,7 @@ namespace ScheduledUpdateCubes
             try
             {
                 const string cstrLogFileName = @"\SageBIScheduledUpdate.txt";
-                string sFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + cstrLogFileName;
+                string sFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), cstrLogFileName.TrimStart('\\'));
                 // Appending means every run adds to the same start-up file instead of replacing
                 // it.
                 StreamWriter sw = new StreamWriter(sFile, true);
@@ -123,7 +123,7 @@ namespace ScheduledUpdateCubes
                 // "Company__<ticks>".
                 string sLogFileName = String.Format(cstrLogMask, sCompanyNumber, DateTime.Now.ToFileTime().ToString());
 
-                string sFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + sLogFileName;
+                string sFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), sLogFileName.TrimStart('\\'));
                 LorriNo.Utility.Log.WriteTrace("Creating log file: " + sFile);
 
                 #region " Create and set trace listener "

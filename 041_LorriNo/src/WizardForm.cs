@@ -11,10 +11,8 @@ using System.Reflection;
 using MMSAPI.Exceptions;
 using Sage.MMS.SAA.Client;
 using MMSAPI;
-using Sage.CA.SBS.ERP.Cyralia.Warehouse.ADOMD;
 using System.Collections.Specialized;
 using UpdateData;
-using BISettings;
 using Microsoft.SqlServer.Management.Smo;
 using System.Text.RegularExpressions;
 
@@ -78,7 +76,7 @@ namespace LorriNo
         clsDataTable sampledata;
         UpdateDataCls oUpdateDataCls;
 
-        private BISettings.BISettings oBISettings;
+        private LorriNo.BISettings oBISettings;
 
         ArrayList groups = new ArrayList();
 
@@ -979,12 +977,12 @@ namespace LorriNo
             if (sCompanyName.Length > 0)
             {
                 // A company name gives a run for one company keyed by its number, e.g. number 3
-                // gives "/n:3"; an empty name gives "/ALL".
+                // gives "/n:3"; an empty name gives "ALL", the argument ScheduledUpdateCubes reads as all companies.
                 oNewTask.Parameters = "/n:" + sCompanyNumber;
             }
             else
             {
-                oNewTask.Parameters = "/ALL";
+                oNewTask.Parameters = "ALL";
             }
 
 
@@ -1929,7 +1927,7 @@ namespace LorriNo
                     progressAccelerator.UpdateProgress();
                     // Loaded in both branches, because deleting and blanking both act on the
                     // stored settings.
-                    BISettings.BISettings settings = new BISettings.BISettings(companyName, companyNameAndNumber[companyName]);
+                    LorriNo.BISettings settings = new LorriNo.BISettings(companyName, companyNameAndNumber[companyName]);
                     settings.LoadSettings();
 
                     if (deleteReportSetting)

@@ -12,6 +12,10 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+// The engine layer's connection, script and login helpers are 031's; FenraVia.DBEngine.SQL.DBAuth
+// (the admin tool stand-in) holds only the two it lacks.
+using Sage.BI.Database.SQL;
+using DBAuth = Sage.BI.Database.SQL.DBAuth;
 
 namespace MideRio.Database.SQL
 {
@@ -64,12 +68,12 @@ namespace MideRio.Database.SQL
         protected void PopulateExcludedAssemblies ()
         {
             _excludedAssemblies.Clear ();
-            _excludedAssemblies.AddRange ( new String[] { "MideRio.Database.SQL.dll","Sage.MMS.Database.SQL.dll" , "Sage.Common.Database.SQL.dll" , "Sage.Common.Database.SQL.UnitTests.dll" , "FenraVia.SAA.Database.SQL.dll" } );
+            _excludedAssemblies.AddRange ( new String[] { "MideRio.Database.SQL.dll","Sage.MMS.Database.SQL.dll" , "Sage.Common.Database.SQL.dll" , "Sage.Common.Database.SQL.UnitTests.dll" , "FenraVia.SAA.Database.SQL.dll" , "Sage.BI.Database.SQL.dll" } );
         }
 
         #region IDatabaseMaintenance Implementation
 
-        public void CreateDatabase ( FenraVia.DBEngine.SQL.DBConnectionData connectData , DatabaseCreateArgs createArgs )
+        public void CreateDatabase ( DBConnectionData connectData , DatabaseCreateArgs createArgs )
         {
             try
             {
@@ -95,7 +99,7 @@ namespace MideRio.Database.SQL
         /// <summary>
         /// Returns the version read after the core scripts and module updaters have all run.
         /// </summary>
-        public string UpdateDatabase ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        public string UpdateDatabase ( DBConnectionData connectData )
         {
             try
             {
@@ -112,12 +116,12 @@ namespace MideRio.Database.SQL
             }
         }
 
-        public string TestDatabase ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        public string TestDatabase ( DBConnectionData connectData )
         {
             // check database exists
             try
             {
-                bool lExists = FenraVia.DBEngine.SQL.DBUtils.CheckDbExists ( connectData );
+                bool lExists = DBUtils.CheckDbExists ( connectData );
                 if ( !lExists )
                 {
                     throw new DBSetupException ( "'" + connectData.Database + "' database does not exist." );
@@ -152,7 +156,7 @@ namespace MideRio.Database.SQL
         }
 
 
-        public string GetDBVersion ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        public string GetDBVersion ( DBConnectionData connectData )
         {
             try
             {
@@ -178,14 +182,14 @@ namespace MideRio.Database.SQL
 
         
 
-        protected string TestDatabaseSilent ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected string TestDatabaseSilent ( DBConnectionData connectData )
         {
             string ret = string.Empty;
 
             // check database exists
             try
             {
-                bool lExists = FenraVia.DBEngine.SQL.DBUtils.CheckDbExists ( connectData );
+                bool lExists = DBUtils.CheckDbExists ( connectData );
                 if ( !lExists )
                 {
                     throw new DBSetupException ( "'" + connectData.Database + "' database does not exist." );
@@ -226,7 +230,7 @@ namespace MideRio.Database.SQL
             RunSQLScript ( cmd , sql , scriptName );
         }
 
-        protected void RunCreateSQLScript ( MMSSQLScriptsEnum eMMSSqlScript , FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected void RunCreateSQLScript ( MMSSQLScriptsEnum eMMSSqlScript , DBConnectionData connectData )
         {
             string scriptName = GetScriptNameFromEnum ( eMMSSqlScript );
 
@@ -235,7 +239,7 @@ namespace MideRio.Database.SQL
             RunSQLScript ( connectData , sql , scriptName );
         }
 
-        protected void RunCreateSQLScript ( MMSSQLScriptsEnum eMMSSqlScript , FenraVia.DBEngine.SQL.DBConnectionData connectData , int curYear , int curMonth )
+        protected void RunCreateSQLScript ( MMSSQLScriptsEnum eMMSSqlScript , DBConnectionData connectData , int curYear , int curMonth )
         {
             string scriptName = GetScriptNameFromEnum ( eMMSSqlScript );
 
@@ -259,7 +263,7 @@ namespace MideRio.Database.SQL
             }
         }
 
-        private void RunSQLScript ( FenraVia.DBEngine.SQL.DBConnectionData connectData , string sql , string scriptName )
+        private void RunSQLScript ( DBConnectionData connectData , string sql , string scriptName )
         {
             try
             {
@@ -274,7 +278,7 @@ namespace MideRio.Database.SQL
 
         private string GetSQLFromScriptName ( string scriptName )
         {
-            return FenraVia.DBEngine.SQL.DBUtils.ReadSQLScriptFromResource ( typeof ( DBBuilder ).Assembly , scriptName , CreateScriptResPath );
+            return DBUtils.ReadSQLScriptFromResource ( typeof ( DBBuilder ).Assembly , scriptName , CreateScriptResPath );
         }
 
         private string GetScriptNameFromEnum ( MMSSQLScriptsEnum eMMSSqlScript )
@@ -314,9 +318,9 @@ namespace MideRio.Database.SQL
             return modSql;
         }
 
-        protected void NewDatabaseSilent ( FenraVia.DBEngine.SQL.DBConnectionData connectData , int iCurrentYear , int iCurrentMonth )
+        protected void NewDatabaseSilent ( DBConnectionData connectData , int iCurrentYear , int iCurrentMonth )
         {
-            FenraVia.DBEngine.SQL.DBUtils.CreateDatabase ( connectData );
+            DBUtils.CreateDatabase ( connectData );
 
             bool lRet = true;
 
@@ -362,7 +366,7 @@ namespace MideRio.Database.SQL
             RunAdditionalModulesScripts ( connectData , DatabaseModuleUpdateType.Create );
         }
 
-        protected string UpdateDatabaseSilent ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected string UpdateDatabaseSilent ( DBConnectionData connectData )
         {
 
             string retStr = null;
@@ -377,11 +381,11 @@ namespace MideRio.Database.SQL
             return retStr;
         }
 
-        private void UpdateDatabasePrivate ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        private void UpdateDatabasePrivate ( DBConnectionData connectData )
         {
             TestDatabaseSilent ( connectData );
 
-            using ( System.Data.SqlClient.SqlConnection cn = FenraVia.DBEngine.SQL.DBAuth.NewConnection ( connectData ) )
+            using ( System.Data.SqlClient.SqlConnection cn = DBAuth.NewConnection ( connectData ) )
             {
                 // Get the current database version scripts have already been applied
                 int currentVers = GetDatabaseVersion ( connectData );
@@ -500,13 +504,13 @@ namespace MideRio.Database.SQL
 
         }
 
-        protected string GetDBVersionSilent ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected string GetDBVersionSilent ( DBConnectionData connectData )
         {
             string ret = string.Empty;
 
             try
             {
-                bool lExists = FenraVia.DBEngine.SQL.DBUtils.CheckDbExists ( connectData );
+                bool lExists = DBUtils.CheckDbExists ( connectData );
                 if ( !lExists )
                 {
                     throw new DBSetupException ( "'" + connectData.Database + "' database does not exist." );
@@ -545,7 +549,7 @@ namespace MideRio.Database.SQL
             }
         }
 
-        private void InvokeAdditionalSqlAssembly ( FenraVia.DBEngine.SQL.DBConnectionData connectData , DatabaseModuleUpdateType flag , FileInfo oAssemblyFileInfo )
+        private void InvokeAdditionalSqlAssembly ( DBConnectionData connectData , DatabaseModuleUpdateType flag , FileInfo oAssemblyFileInfo )
         {
             // The match is on the exact file name and is case-sensitive.
             if ( _excludedAssemblies.Contains ( oAssemblyFileInfo.Name ) )
@@ -635,7 +639,7 @@ namespace MideRio.Database.SQL
         /// returned only when an existing login's password could not be updated, and then the role
         /// and grant steps are skipped.
         /// </summary>
-        protected bool FixMMSUserAccount ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected bool FixMMSUserAccount ( DBConnectionData connectData )
         {
             bool result = true;
 
@@ -651,16 +655,16 @@ namespace MideRio.Database.SQL
             if ( !IsMMSUser ( serverName , databaseName , MMS_DB_USER , newPassword ) )
             {
                 // Create MMSUser Login if it doesn't exist
-                if ( !FenraVia.DBEngine.SQL.DBAuth.IsUser ( serverName , MMS_DB_USER , newPassword ) )
+                if ( !DBAuth.IsUser ( serverName , MMS_DB_USER , newPassword ) )
                 {
                     // check if MMSUser exists, but without same password
-                    if ( FenraVia.DBEngine.SQL.DBAuth.IsUserNameValid ( connectData , MMS_DB_USER ) )
+                    if ( DBAuth.IsUserNameValid ( connectData , MMS_DB_USER ) )
                     {
-                        result = FenraVia.DBEngine.SQL.DBAuth.UpdateUserPassword ( connectData , MMS_DB_USER , newPassword );
+                        result = DBAuth.UpdateUserPassword ( connectData , MMS_DB_USER , newPassword );
                     }
                     else
                     {
-                        FenraVia.DBEngine.SQL.DBAuth.AddUser ( connectData , MMS_DB_USER , newPassword );
+                        DBAuth.AddUser ( connectData , MMS_DB_USER , newPassword );
                     }
                 }
                 // This relinks the database user to the login, which is needed when the database
@@ -670,7 +674,7 @@ namespace MideRio.Database.SQL
                 if ( result )
                 {
                     // if database user doesn't exist then try to add
-                    if ( !FenraVia.DBEngine.SQL.DBAuth.IsUserDatabaseMember ( serverName , databaseName , MMS_DB_USER , newPassword ) )
+                    if ( !DBAuth.IsUserDatabaseMember ( serverName , databaseName , MMS_DB_USER , newPassword ) )
                     {
                         FenraVia.DBEngine.SQL.DBAuth.AddUserDatabaseMember ( connectData , MMS_DB_USER );
                     }
@@ -679,14 +683,14 @@ namespace MideRio.Database.SQL
                 {
 
                     // if database user access doesn't exist then try to add
-                    if ( !FenraVia.DBEngine.SQL.DBAuth.IsUserMemberOfDatabaseRole ( serverName , databaseName , MMS_DB_USER , newPassword , "db_datareader" ) )
+                    if ( !DBAuth.IsUserMemberOfDatabaseRole ( serverName , databaseName , MMS_DB_USER , newPassword , "db_datareader" ) )
                     {
                         FenraVia.DBEngine.SQL.DBAuth.AddUserMemberOfDatabaseRole ( connectData , MMS_DB_USER , "db_datareader" );
                     }
                 }
                 if ( result )
                 {
-                    if ( !FenraVia.DBEngine.SQL.DBAuth.IsUserMemberOfDatabaseRole ( serverName , databaseName , MMS_DB_USER , newPassword , "db_datawriter" ) )
+                    if ( !DBAuth.IsUserMemberOfDatabaseRole ( serverName , databaseName , MMS_DB_USER , newPassword , "db_datawriter" ) )
                     {
                         FenraVia.DBEngine.SQL.DBAuth.AddUserMemberOfDatabaseRole ( connectData , MMS_DB_USER , "db_datawriter" );
                     }
@@ -712,7 +716,7 @@ namespace MideRio.Database.SQL
         /// This does the same as FixMMSUserAccount for MMSReader, but with db_datareader only and
         /// no procedure grants.
         /// </summary>
-        protected bool FixMMSReadOnlyUserAccount ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected bool FixMMSReadOnlyUserAccount ( DBConnectionData connectData )
         {
             bool result = true;
 
@@ -726,16 +730,16 @@ namespace MideRio.Database.SQL
             if ( !IsMMSUser ( serverName , databaseName , MMS_DB_READONLY_USER , newPassword ) )
             {
                 // Create MMSUser Login if it doesn't exist
-                if ( !FenraVia.DBEngine.SQL.DBAuth.IsUser ( serverName , MMS_DB_READONLY_USER , newPassword ) )
+                if ( !DBAuth.IsUser ( serverName , MMS_DB_READONLY_USER , newPassword ) )
                 {
                     // check if MMSUser exists, but without same password
-                    if ( FenraVia.DBEngine.SQL.DBAuth.IsUserNameValid ( connectData , MMS_DB_READONLY_USER ) )
+                    if ( DBAuth.IsUserNameValid ( connectData , MMS_DB_READONLY_USER ) )
                     {
-                        result = FenraVia.DBEngine.SQL.DBAuth.UpdateUserPassword ( connectData , MMS_DB_READONLY_USER , newPassword );
+                        result = DBAuth.UpdateUserPassword ( connectData , MMS_DB_READONLY_USER , newPassword );
                     }
                     else
                     {
-                        FenraVia.DBEngine.SQL.DBAuth.AddUser ( connectData , MMS_DB_READONLY_USER , newPassword );
+                        DBAuth.AddUser ( connectData , MMS_DB_READONLY_USER , newPassword );
                     }
                 }
 
@@ -744,7 +748,7 @@ namespace MideRio.Database.SQL
                 if ( result )
                 {
                     // if database user doesn't exist then try to add
-                    if ( !FenraVia.DBEngine.SQL.DBAuth.IsUserDatabaseMember ( serverName , databaseName , MMS_DB_READONLY_USER , newPassword ) )
+                    if ( !DBAuth.IsUserDatabaseMember ( serverName , databaseName , MMS_DB_READONLY_USER , newPassword ) )
                     {
                         FenraVia.DBEngine.SQL.DBAuth.AddUserDatabaseMember ( connectData , MMS_DB_READONLY_USER );
                     }
@@ -753,7 +757,7 @@ namespace MideRio.Database.SQL
                 {
 
                     // if database user access doesn't exist then try to add
-                    if ( !FenraVia.DBEngine.SQL.DBAuth.IsUserMemberOfDatabaseRole ( serverName , databaseName , MMS_DB_READONLY_USER , newPassword , "db_datareader" ) )
+                    if ( !DBAuth.IsUserMemberOfDatabaseRole ( serverName , databaseName , MMS_DB_READONLY_USER , newPassword , "db_datareader" ) )
                     {
                         FenraVia.DBEngine.SQL.DBAuth.AddUserMemberOfDatabaseRole ( connectData , MMS_DB_READONLY_USER , "db_datareader" );
                     }
@@ -782,7 +786,7 @@ namespace MideRio.Database.SQL
             return sql.ToString ();
         }
 
-        protected int GetDatabaseVersion ( FenraVia.DBEngine.SQL.DBConnectionData connectData )
+        protected int GetDatabaseVersion ( DBConnectionData connectData )
         {
             // -1 is returned when SYSSetting has no row.
             int ret = -1;
@@ -970,7 +974,7 @@ namespace MideRio.Database.SQL
         /// Errors from sp_change_users_login are swallowed, for example when there is no user of
         /// that name. False means the relink did not happen.
         /// </summary>
-        protected bool FixOrphanedUser ( FenraVia.DBEngine.SQL.DBConnectionData connectData , string newUserName )
+        protected bool FixOrphanedUser ( DBConnectionData connectData , string newUserName )
         {
             bool ret = false;
 
@@ -991,11 +995,11 @@ namespace MideRio.Database.SQL
         }
 
 
-        protected void AddBulkInsertAdministrator ( FenraVia.DBEngine.SQL.DBConnectionData connectData , string userName )
+        protected void AddBulkInsertAdministrator ( DBConnectionData connectData , string userName )
         {
             // The copy with no database connects at server level, because bulkadmin is a server
             // role. The caller's connectData is left unchanged.
-            FenraVia.DBEngine.SQL.DBConnectionData serverConnectData = connectData.Clone ();
+            DBConnectionData serverConnectData = connectData.Clone ();
             serverConnectData.Database = "";
             using ( System.Data.SqlClient.SqlConnection cn = DBAuth.NewConnection ( serverConnectData ) )
             {

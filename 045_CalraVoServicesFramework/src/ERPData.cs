@@ -27,6 +27,13 @@ namespace CalraVo.Services.Framework
 			changeType		= change;
 		}
 
+		/// <summary>
+		/// A created or updated record read from the ERP, with its token.
+		/// </summary>
+		public ERPData( string token ) : this( token, ERPChangeTypeEnum.Created )
+		{
+		}
+
 		public ERPData()
 		{
 			dataList		= new Dictionary<string, object>();

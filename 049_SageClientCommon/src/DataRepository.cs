@@ -7,9 +7,9 @@ using Sage.Common.Contracts;
 using CalraVo.Common.Contracts;
 using CalraVo.Queries.Contracts;
 
-using Filter = Sage.Common.Contracts.Filter;
+using Filter = Sage.Client.Common.Filter;
 using CyraliaChannelFactory = Sage.Client.Common.Helpers.CyraliaChannelFactory<CalraVo.Queries.Contracts.IQueryServiceChannel>;
-using Sort = Sage.Common.Contracts.Sort;
+using Sort = Sage.Client.Common.Sort;
 
 namespace Sage.Client.Common
 {

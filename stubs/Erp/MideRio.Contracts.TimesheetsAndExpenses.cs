@@ -304,4 +304,55 @@ namespace MideRio.Contracts.TimesheetsAndExpenses
         [DataMember]
         public decimal UnitRate { get; set; }
     }
+
+    /// <summary>The project-item searches of the front ends (049 SearchRepository).</summary>
+    public interface ISearchRepository
+    {
+        IEnumerable<ISearchProjectItemMatch> SearchProjectItemsWithTimesheetMRU(string searchString);
+        IEnumerable<ISearchProjectItemMatch> SearchProjectItemsWithExpenseMRU(string searchString);
+        IEnumerable<ISearchProjectItemMatch> GetProjectItemsDetail(IList<long> projectItemIds);
+    }
+
+    /// <summary>The expense calls of the front ends (049 ExpensesRepository).</summary>
+    public interface IExpensesRepository
+    {
+        bool IsExpenseEntryEnabled();
+        bool IsPaymentMethodValid();
+        IExpenseConfirmation GetExpenseSheet(long expenseSheetId);
+        IExpenseConfirmation GetExpenseRecord(long expenseRecordId);
+        IEnumerable<IExpenseConfirmation> GetExpenses(List<long> claimsheetIds);
+        IExpenseConfirmation AddNewExpense(IExpense model, System.Collections.Specialized.NameValueCollection formData);
+        IExpenseConfirmation AddExpenseItem(long expenseSheetId, IExpenseRecord expenseRecord);
+        IExpenseConfirmation UpdateExpenseItem(IExpense expense);
+        IExpenseConfirmation UpdateExpenseHeader(IExpenseSheet expenseSheet);
+        IExpenseConfirmation DeleteExpenseItem(IExpense expense);
+        void DeleteExpenses(IEnumerable<IExpense> expenses, System.Collections.Specialized.NameValueCollection formData);
+        void SubmitExpenses(IEnumerable<IExpense> expenses, System.Collections.Specialized.NameValueCollection formData);
+        void AuthoriseExpenses(IEnumerable<IExpense> expenses, System.Collections.Specialized.NameValueCollection formData);
+        void RejectExpenses(IEnumerable<IExpense> expenses, string rejectReason, System.Collections.Specialized.NameValueCollection formData);
+        IExpenseSettings GetExpenseSettings();
+        IExpenseSettingsForAdd GetExpenseSettingsForAdd();
+        IExpenseSettingsForAdd GetExpenseSettingsForAdd(IExpenseConfirmation expenseConfirmation);
+        System.IO.Stream RunExpenseReport(System.Collections.IEnumerable keys);
+    }
+
+    /// <summary>The timesheet calls of the front ends (049 TimesheetsRepository).</summary>
+    public interface ITimesheetsRepository
+    {
+        bool IsTimesheetEntryEnabled();
+        bool IsUserAssociatedWithResource();
+        bool CreateNewSingleTimesheet(ITimesheet model, System.Collections.Specialized.NameValueCollection formData);
+        bool CreateNewWeeklyTimesheet(List<ITimesheet> models, System.Collections.Specialized.NameValueCollection formData);
+        bool UpdateSingleTimesheet(ITimesheet model, System.Collections.Specialized.NameValueCollection formData);
+        bool UpdateWeeklyTimesheet(List<ITimesheet> models, System.Collections.Specialized.NameValueCollection formData);
+        ITimesheet GetSingleTimesheet(long timeRecordId);
+        IEnumerable<ITimesheet> GetTimesheets(List<long> timeRecordIds);
+        IEnumerable<ITimesheet> GetTimesheetsBetweenDates(DateTime fromInclusive, DateTime toInclusive);
+        ITimesheetSettings GetTimesheetSettings(bool clearCache = false);
+        void DeleteTimesheets(IEnumerable<ITimesheet> model, System.Collections.Specialized.NameValueCollection formData);
+        void SubmitTimesheets(IEnumerable<ITimesheet> timesheets, System.Collections.Specialized.NameValueCollection formData);
+        void AuthoriseTimesheets(IEnumerable<ITimesheet> timesheets, System.Collections.Specialized.NameValueCollection formData);
+        void RejectTimesheets(IEnumerable<ITimesheet> timesheets, string rejectReason, System.Collections.Specialized.NameValueCollection formData);
+        System.IO.Stream RunTimesheetReport(System.Collections.IEnumerable keys);
+    }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the ERP host API namespace MideRio.POP: purchase orders.
 // Business objects keep their fields in rows of the named in-memory tables (Sage.ObjectStore.MemoryStore).
-// Generated from the stand-in spec; only the members the parts call.
+// Only the members the parts call.
 using System;
 using System.Collections.Generic;
 using Sage.Common.Data;
@@ -9,7 +9,7 @@ using Sage.ObjectStore;
 namespace MideRio.POP
 {
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "POPOrderReturn")]
-    public class POPOrder : Sage.Common.DataAccess.BusinessObject
+    public partial class POPOrder : Sage.Common.DataAccess.BusinessObject
     {
         public string DocumentNo
         {

@@ -1,6 +1,6 @@
 // Stand-in for the ERP host API namespace MideRio.Reporting: the report engine (a renderer): plain, it records the run and writes no output.
 // Business objects keep their fields in rows of the named in-memory tables (Sage.ObjectStore.MemoryStore).
-// Generated from the stand-in spec; only the members the parts call.
+// Only the members the parts call.
 using System;
 using System.Collections.Generic;
 using Sage.Common.Data;
@@ -17,22 +17,22 @@ namespace MideRio.Reporting
         Preview
     }
 
-    public class Criterion
+    public partial class Criterion
     {
         public int Type { get; set; }
         public object Low { get; set; }
         public object High { get; set; }
     }
 
-    public class Criteria : List<Criterion>
+    public partial class Criteria : List<Criterion>
     {
     }
 
-    public class KeyValues : Dictionary<string, object>
+    public partial class KeyValues : Dictionary<string, object>
     {
     }
 
-    public class Report
+    public partial class Report
     {
         public string FileName { get; set; }
         public string OutputFileName { get; set; }
@@ -43,7 +43,7 @@ namespace MideRio.Reporting
         public void Run() { HasRun = true; }
     }
 
-    public class ReportingService
+    public partial class ReportingService
     {
         public Report CreateReport() { return new Report(); }
     }

@@ -1,6 +1,9 @@
 // Stand-in for the ERP host's core API (namespace MideRio): the application object and the licence
 // answers. The licence answers always say not licensed: the expiry check refuses and no module is
-// enabled.
+// enabled. RootPath/LogonPath come from the environment (MIDERIO_ROOTPATH, MIDERIO_LOGONPATH); ConfigurableName
+// swaps default product names for configured ones.
+using System.Collections.Generic;
+using System.IO;
 using MideRio.Exceptions;
 
 namespace MideRio
@@ -25,6 +28,131 @@ namespace MideRio
         public static void CheckExpiryDate()
         {
             throw new MideRioException("The licence has expired.");
+        }
+    }
+
+    public static partial class Application
+    {
+        /// <summary>The host's installation root (programs and shared data).</summary>
+        public static string RootPath
+        {
+            get { return PathFromEnvironment("MIDERIO_ROOTPATH", "Root"); }
+        }
+
+        /// <summary>The host's logon folder (the shared settings of all companies).</summary>
+        public static string LogonPath
+        {
+            get { return PathFromEnvironment("MIDERIO_LOGONPATH", "Logon"); }
+        }
+
+        private static string PathFromEnvironment(string variable, string folder)
+        {
+            string path = System.Environment.GetEnvironmentVariable(variable);
+            if (string.IsNullOrEmpty(path))
+            {
+                path = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "MideRio", folder);
+            }
+            return path;
+        }
+    }
+
+    /// <summary>
+    /// The product names a site may configure: ReplaceDefaultWithConfigurableName swaps each default
+    /// name for the configured one (none are configured unless set in Names).
+    /// </summary>
+    public static class ConfigurableName
+    {
+        public static readonly Dictionary<string, string> Names = new Dictionary<string, string>();
+
+        public static string ReplaceDefaultWithConfigurableName(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            foreach (KeyValuePair<string, string> name in Names)
+            {
+                text = text.Replace(name.Key, name.Value);
+            }
+            return text;
+        }
+    }
+}
+
+namespace MideRio
+{
+    public enum ConfigurableNameTypeEnum
+    {
+        Warehouse,
+        Location,
+        configurable
+    }
+
+    public enum ConfigurableNameFormatTypeEnum
+    {
+        Singular,
+        Plural,
+        Abbreviated,
+        CAPITALISED_SINGULAR
+    }
+
+    /// <summary>
+    /// Gives controls texts built from a format and a configurable product name (e.g. "Default {0}" with the
+    /// warehouse name): GenerateText sets each registered control's Text.
+    /// </summary>
+    public class ConfigurableNameExtender
+    {
+        private class Setting
+        {
+            public string Format = "{0}";
+            public ConfigurableNameFormatTypeEnum Modifier;
+            public ConfigurableNameTypeEnum Type;
+        }
+
+        private readonly Dictionary<System.Windows.Forms.Control, Setting> _settings = new Dictionary<System.Windows.Forms.Control, Setting>();
+
+        private Setting For(System.Windows.Forms.Control control)
+        {
+            Setting s;
+            if (!_settings.TryGetValue(control, out s))
+                _settings[control] = s = new Setting();
+            return s;
+        }
+
+        public void SetConfigurationFormat(System.Windows.Forms.Control control, string format)
+        {
+            For(control).Format = format;
+        }
+
+        public void SetConfigurationModifier(System.Windows.Forms.Control control, ConfigurableNameFormatTypeEnum modifier)
+        {
+            For(control).Modifier = modifier;
+        }
+
+        public void SetConfigurationType(System.Windows.Forms.Control control, ConfigurableNameTypeEnum type)
+        {
+            For(control).Type = type;
+        }
+
+        public void GenerateText()
+        {
+            foreach (var kv in _settings)
+                kv.Key.Text = string.Format(kv.Value.Format, NameOf(kv.Value.Type, kv.Value.Modifier));
+        }
+
+        /// <summary>The (configured) name of a thing in the given form.</summary>
+        public static string NameOf(ConfigurableNameTypeEnum type, ConfigurableNameFormatTypeEnum modifier)
+        {
+            string singular = ConfigurableName.ReplaceDefaultWithConfigurableName(type == ConfigurableNameTypeEnum.Location ? "Location" : "Warehouse");
+            switch (modifier)
+            {
+                case ConfigurableNameFormatTypeEnum.Plural:
+                    return singular + "s";
+                case ConfigurableNameFormatTypeEnum.CAPITALISED_SINGULAR:
+                    return singular.ToUpperInvariant();
+                default:
+                    return singular;
+            }
         }
     }
 }

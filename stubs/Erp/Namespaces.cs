@@ -64,6 +64,7 @@ namespace Sage.Common.Query { internal static class NamespaceMarker { } }
 namespace Sage.Common.Query.Builders { internal static class NamespaceMarker { } }
 namespace Sage.Common.Query.Builders.Execution { internal static class NamespaceMarker { } }
 namespace Sage.Common.Repository { internal static class NamespaceMarker { } }
+namespace Sage.Common.Resources { internal static class NamespaceMarker { } }
 namespace Sage.Common.Serialization { internal static class NamespaceMarker { } }
 namespace Sage.Common.Services { internal static class NamespaceMarker { } }
 namespace Sage.Common.Syndication { internal static class NamespaceMarker { } }
@@ -75,11 +76,8 @@ namespace Sage.Common.VersionInfo { internal static class NamespaceMarker { } }
 namespace Sage.Common.WorkFlow { internal static class NamespaceMarker { } }
 namespace Sage.Configuration { internal static class NamespaceMarker { } }
 namespace Sage.Data { internal static class NamespaceMarker { } }
-namespace Sage.ERPWebServices.SAA.Adapter { internal static class NamespaceMarker { } }
 namespace Sage.MMS.Exceptions { internal static class NamespaceMarker { } }
 namespace Sage.MMS.SAA.Client { internal static class NamespaceMarker { } }
-namespace Sage.MMS.SAA.Client.Messaging { internal static class NamespaceMarker { } }
-namespace Sage.MMS.SAA.Client.RemoteAuthorisation { internal static class NamespaceMarker { } }
 namespace Sage.ObjectStore { internal static class NamespaceMarker { } }
 namespace Sage.ObjectStore.Builder { internal static class NamespaceMarker { } }
 namespace Sage.ObjectStore.Query { internal static class NamespaceMarker { } }

@@ -18,6 +18,13 @@ namespace Sage.Common.Contracts
         Like,
     }
 
+    /// <summary>Kind of target a feature grants access to.</summary>
+    public enum TargetType
+    {
+        Feature,
+        Workspace,
+    }
+
     public enum SortOperatorEnum
     {
         None,
@@ -129,6 +136,100 @@ namespace Sage.Common.Contracts
                 string name;
                 return Names.TryGetValue(m.Groups[1].Value, out name) ? name : m.Value;
             });
+        }
+    }
+
+    /// <summary>One page of a query's rows (each row its column values as text).</summary>
+    public class QueryResult
+    {
+        public int Page { get; set; }
+        public int TotalRecords { get; set; }
+        public IEnumerable<IEnumerable<string>> Data { get; set; }
+    }
+
+    /// <summary>Runs the back end's named queries (049 DataRepository).</summary>
+    public interface IDataRepository
+    {
+        QueryResult RunQuery(string queryID, int page, int pageSize, IEnumerable<IFilter> filters, IEnumerable<ISort> sorts);
+    }
+
+    /// <summary>The common-service calls of the front ends (049 CommonRepository).</summary>
+    public interface ICommonRepository
+    {
+        IEnumerable<IFeatureTargetItem> GetAccessibleFeatures();
+        ConfigurableNameManager GetConfigurableNameManager();
+        IEnumerable<ISimpleCurrency> GetCurrencies();
+        IEnumerable<ISimpleEnum> GetEnums(Type enumType);
+        ValueCoordinator GetValueCoordinator(string companyCode);
+    }
+
+    /// <summary>The features of the navigation bar (049 NavigationRepository).</summary>
+    public interface INavigationRepository
+    {
+        IEnumerable<IFeatureTargetItem> GetNavigationItems();
+    }
+
+    /// <summary>The messages of the day (049 MessageOfTheDayRepository).</summary>
+    public interface IMessageOfTheDayRepository
+    {
+        string GetExpenseMessage();
+        string GetTimesheetMessage();
+    }
+
+    /// <summary>Log-on, companies and passwords of the signed-in user (049 DefaultMembershipRepository).</summary>
+    public interface IMembershipRepository
+    {
+        bool ValidateUser(string userName, string password);
+        IList<string> AvailableCompanies { get; }
+        string SessionID { get; }
+        string PasswordStrengthHint();
+        bool ChangePassword(Sage.Common.Contracts.Authentication.IForgottenPasswordToken systemToken, string newPassword);
+        bool ChangePassword(string userName, string oldPassword, string newPassword);
+        string ResetPassword(string userName, string emailAddress, string controllerActionLink);
+    }
+
+    /// <summary>A source of rows for workspace content parts.</summary>
+    public interface IDataProvider
+    {
+        string Name { get; }
+        ICollection<IDictionary<string, object>> Query(string source, string workspaceID, string contentPartID, string filter);
+    }
+
+    public interface IWorkspaceDefinition
+    {
+        string ID { get; }
+        string Caption { get; }
+    }
+
+    public interface IContentPanelDefinition
+    {
+        string ID { get; }
+        string Caption { get; }
+    }
+
+    public interface IContentPartDefinition
+    {
+        string ID { get; }
+        string ContentPartType { get; }
+        string Caption { get; }
+    }
+
+    public interface IContentPartRelationship
+    {
+        string SourceContentPanelID { get; }
+        string WatchedField { get; }
+        string TargetField { get; }
+        string TargetContentPanelID { get; }
+    }
+
+    /// <summary>Splits an amount into net, tax and gross for a company's country (filled in by the expense front end).</summary>
+    public class ValueCoordinator
+    {
+        public string CountryCode { get; private set; }
+
+        public static ValueCoordinator CreateNew(string countryCode)
+        {
+            return new ValueCoordinator { CountryCode = countryCode };
         }
     }
 }

@@ -55,6 +55,11 @@ namespace Sage.Common.Data
             return new DbKey(value);
         }
 
+        public static explicit operator DbKey(string value)
+        {
+            return new DbKey(string.IsNullOrEmpty(value) ? 0 : long.Parse(value));
+        }
+
         public static implicit operator long(DbKey key)
         {
             return key == null ? 0 : key._value;

@@ -30,7 +30,7 @@ namespace Sage.ObjectStore
 
         public string KeyColumn
         {
-            get { return Name + "ID"; }
+            get { return MemoryStore.KeyColumnOf(Name); }
         }
 
         public static Dictionary<string, object> NewRow()
@@ -80,6 +80,18 @@ namespace Sage.ObjectStore
         public static IEnumerable<string> TableNames
         {
             get { return _tables.Keys.ToList(); }
+        }
+
+        /// <summary>Tables whose identity column is not the table name + "ID".</summary>
+        private static readonly Dictionary<string, string> _keyColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "StockItem", "ItemID" },
+        };
+
+        public static string KeyColumnOf(string table)
+        {
+            string column;
+            return _keyColumns.TryGetValue(table, out column) ? column : table + "ID";
         }
 
         /// <summary>Adds one row to a table (seeding); returns its key.</summary>
@@ -169,6 +181,19 @@ namespace Sage.ObjectStore
         {
             get { return ValueRaw; }
             set { ValueRaw = value; }
+        }
+
+        /// <summary>The value as last read from (or written to) the store.</summary>
+        public object OriginalValue
+        {
+            get
+            {
+                if (IsTransient)
+                    return _transient;
+                var row = Owner.OriginalRowOf(TableName);
+                object v;
+                return row != null && row.TryGetValue(ColumnName, out v) ? v : null;
+            }
         }
 
         public bool IsNull
@@ -295,9 +320,12 @@ namespace Sage.ObjectStore
                 Field f;
                 if (_declared.TryGetValue(name, out f))
                     return f;
+                // A key field XDbKey is the column XID.
+                if (!ContainsKey(name) && name.EndsWith("DbKey", StringComparison.Ordinal))
+                    return new DeltaField(_owner, name, _owner.TableName, name.Substring(0, name.Length - 5) + "ID");
                 if (!ContainsKey(name))
                     throw new ArgumentException("The field " + name + " does not exist on " + _owner.GetType().Name + ".");
-                return new Field(_owner, name, _owner.TableName, name, false);
+                return new DeltaField(_owner, name, _owner.TableName, name);
             }
         }
 
@@ -322,6 +350,7 @@ namespace Sage.ObjectStore
     {
         private readonly FieldCollection _fields;
         private Dictionary<string, Dictionary<string, object>> _record = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
+        private Dictionary<string, Dictionary<string, object>> _original = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
         private bool _stored;
 
         public MetaDataObject()
@@ -347,7 +376,7 @@ namespace Sage.ObjectStore
 
         public string KeyColumn
         {
-            get { return TableName + "ID"; }
+            get { return MemoryStore.KeyColumnOf(TableName); }
         }
 
         public virtual DbKey PrimaryKey
@@ -359,6 +388,18 @@ namespace Sage.ObjectStore
         public byte[] OpLock
         {
             get { return GetValue<byte[]>("OpLock") ?? new byte[0]; }
+        }
+
+        /// <summary>Copies the other object's own row into this one, leaving out the named columns.</summary>
+        public void CopyFrom(MetaDataObject other, params string[] except)
+        {
+            var row = RowOf(TableName, true);
+            var source = other.RowOf(other.TableName);
+            if (source == null)
+                return;
+            foreach (var kv in source)
+                if (!except.Contains(kv.Key, StringComparer.OrdinalIgnoreCase))
+                    row[kv.Key] = kv.Value;
         }
 
         public bool IsSamePrimaryKey(MetaDataObject other)
@@ -398,6 +439,7 @@ namespace Sage.ObjectStore
                 stored["OpLock"] = MemoryStore.NextOpLock();
             }
             _record[TableName] = Copy(stored);
+            _original[TableName] = Copy(stored);
             return true;
         }
 
@@ -450,6 +492,12 @@ namespace Sage.ObjectStore
             return row;
         }
 
+        internal Dictionary<string, object> OriginalRowOf(string table)
+        {
+            Dictionary<string, object> row;
+            return _original.TryGetValue(table ?? TableName, out row) ? row : null;
+        }
+
         internal IEnumerable<Dictionary<string, object>> Rows
         {
             get { return _record.Values; }
@@ -460,6 +508,9 @@ namespace Sage.ObjectStore
             _record = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
             foreach (var kv in record)
                 _record[kv.Key] = Copy(kv.Value);
+            _original = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
+            foreach (var kv in record)
+                _original[kv.Key] = Copy(kv.Value);
             _stored = true;
             EvaluateExpressions();
             AfterRead(true);
@@ -625,6 +676,31 @@ namespace Sage.ObjectStore
     {
     }
 
+    public enum DeltaFieldUpdateType
+    {
+        OverRide,
+        Increment,
+        Decrement
+    }
+
+    /// <summary>A field written as a change to the stored value (the in-memory store writes the value itself).</summary>
+    public class DeltaField : Field
+    {
+        public DeltaField(MetaDataObject owner, string name, string tableName, string columnName)
+            : base(owner, name, tableName, columnName, false)
+        {
+        }
+
+        public DeltaFieldUpdateType UpdateType { get; set; }
+
+        /// <summary>The amount the stored value changes by.</summary>
+        public decimal AbsoluteValue
+        {
+            get { return GetDecimal(); }
+            set { ValueRaw = GetDecimal() + value; }
+        }
+    }
+
     /// <summary>A collection of objects added by the caller (an ArrayList).</summary>
     public class MetaDataObjectCollection : ArrayList, IMetaDataObjectCollection
     {
@@ -718,8 +794,44 @@ namespace Sage.ObjectStore
         }
     }
 
+    public enum LogicalOperator
+    {
+        And,
+        Or
+    }
+
+    /// <summary>Filters combined by their LogicalOperator (And unless set); a Filters added to another is one group of it.</summary>
     public class Filters : List<Filter>
     {
+        public LogicalOperator LogicalOperator { get; set; }
+
+        public void Add(Filters group)
+        {
+            Add(new FilterGroup(group));
+        }
+
+        public bool Matches(MetaDataObject o)
+        {
+            if (Count == 0)
+                return true;
+            return LogicalOperator == LogicalOperator.Or ? this.Any(f => f.Matches(o)) : this.All(f => f.Matches(o));
+        }
+    }
+
+    /// <summary>A group of filters inside another Filters.</summary>
+    public class FilterGroup : Filter
+    {
+        public FilterGroup(Filters filters)
+        {
+            Group = filters;
+        }
+
+        public Filters Group { get; private set; }
+
+        public override bool Matches(MetaDataObject o)
+        {
+            return Group.Matches(o);
+        }
     }
 
     public class Sort
@@ -748,6 +860,11 @@ namespace Sage.ObjectStore
         public Join()
         {
             Type = JoinType.Inner;
+        }
+
+        /// <summary>A join from a column of the collection's own table.</summary>
+        public Join(string rightTable, string leftColumn, string rightColumn) : this(null, rightTable, leftColumn, rightColumn)
+        {
         }
 
         public Join(string leftTable, string rightTable, string leftColumn, string rightColumn) : this()
@@ -906,11 +1023,17 @@ namespace Sage.ObjectStore
             _query.Filters.Add(new Filter(column, key));
         }
 
+        /// <summary>Column values every object added to the collection gets (besides its parent's key).</summary>
+        public Dictionary<string, object> NewItemValues { get; } = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
         /// <summary>Adds an object to the collection (a child collection points it at its parent).</summary>
         public virtual void Add(MetaDataObject item)
         {
+            var row = item.RowOf(item.TableName, true);
             if (_parentColumn != null)
-                item.RowOf(item.TableName, true)[_parentColumn] = _parentKey;
+                row[_parentColumn] = _parentKey;
+            foreach (var kv in NewItemValues)
+                row[kv.Key] = kv.Value;
             Items.Add(item);
         }
 
@@ -920,6 +1043,18 @@ namespace Sage.ObjectStore
             var o = (MetaDataObject)Activator.CreateInstance(Owner.GetType());
             Add(o);
             return o;
+        }
+
+        /// <summary>Finds with the given query's filters, sorts and maximum.</summary>
+        public void Find(ObjectQuery query)
+        {
+            _query.Filters.Clear();
+            _query.Filters.AddRange(query.Filters);
+            _query.Filters.LogicalOperator = query.Filters.LogicalOperator;
+            _query.Sorts.Clear();
+            _query.Sorts.AddRange(query.Sorts);
+            _query.Max = query.Max;
+            Find();
         }
 
         public virtual void Find()
@@ -940,7 +1075,7 @@ namespace Sage.ObjectStore
             {
                 var o = (MetaDataObject)Activator.CreateInstance(type);
                 o.Bind(record);
-                if (_query.Filters.All(f => f.Matches(o)))
+                if (_query.Filters.Matches(o))
                     items.Add(o);
             }
             if (_query.Sorts.Count > 0)
@@ -971,7 +1106,7 @@ namespace Sage.ObjectStore
             {
                 Dictionary<string, object> left;
                 object leftValue = null;
-                if (record.TryGetValue(join.LeftTable, out left) && left != null)
+                if (record.TryGetValue(join.LeftTable ?? record.Keys.First(), out left) && left != null)
                     left.TryGetValue(join.LeftColumn, out leftValue);
                 var matches = leftValue == null ? new List<Dictionary<string, object>>()
                     : right.Where(r => r.ContainsKey(join.RightColumn) && ValueComparer.Compare(r[join.RightColumn], leftValue) == 0).ToList();
@@ -1026,6 +1161,30 @@ namespace Sage.ObjectStore
             get { return Items.Count == 0; }
         }
 
+        /// <summary>Stores every object the collection holds.</summary>
+        public void Update()
+        {
+            foreach (var o in Items)
+                o.Update();
+        }
+
+        /// <summary>Sets one field on every object the query finds and stores them.</summary>
+        public void UpdateField(string fieldName, object value, DeltaFieldUpdateType updateType)
+        {
+            Find();
+            foreach (var o in Items)
+            {
+                var f = o.Fields[fieldName];
+                switch (updateType)
+                {
+                    case DeltaFieldUpdateType.Increment: f.ValueRaw = f.GetDecimal() + Convert.ToDecimal(value); break;
+                    case DeltaFieldUpdateType.Decrement: f.ValueRaw = f.GetDecimal() - Convert.ToDecimal(value); break;
+                    default: f.ValueRaw = value; break;
+                }
+                o.Update();
+            }
+        }
+
         /// <summary>Takes an object out of the collection and deletes it from its table.</summary>
         public virtual void Remove(MetaDataObject item)
         {
@@ -1061,6 +1220,30 @@ namespace Sage.ObjectStore
             get { return (T)base.First; }
         }
 
+        /// <summary>The column the string indexer looks a reference up in.</summary>
+        protected virtual string ReferenceColumn
+        {
+            get { return "Reference"; }
+        }
+
+        /// <summary>The object with this key, or null.</summary>
+        public T this[DbKey key]
+        {
+            get { var o = new T(); return o.Read(key) ? o : null; }
+        }
+
+        /// <summary>The object with this reference, or null.</summary>
+        public T this[string reference]
+        {
+            get
+            {
+                var c = new PersistentObjectCollection<T>();
+                c.Query.Filters.Add(new Filter(ReferenceColumn, reference));
+                c.Find();
+                return c.First;
+            }
+        }
+
         public new T this[int index]
         {
             get { return (T)base[index]; }
@@ -1070,6 +1253,12 @@ namespace Sage.ObjectStore
         public new T AddNew()
         {
             return (T)base.AddNew();
+        }
+
+        /// <summary>A new object added to the collection for the given owner (a child collection already points at it).</summary>
+        public T AddNew(MetaDataObject owner)
+        {
+            return AddNew();
         }
 
         public new IEnumerator<T> GetEnumerator()
@@ -1132,5 +1321,38 @@ namespace Sage.ObjectStore
         public void Dispose()
         {
         }
+    }
+}
+
+namespace Sage.ObjectStore
+{
+    /// <summary>What Copy/Duplicate carry over: PrepareForUpdate leaves the copy new (no key, stored as its own row).</summary>
+    [Flags]
+    public enum CopyFlags
+    {
+        None = 0,
+        PrepareForUpdate = 1,
+        IncludeChildObjects = 2
+    }
+
+    [Flags]
+    public enum ObjectStatusFlags
+    {
+        None = 0,
+        IsNew = 1,
+        IsDirty = 2,
+        IsDeleted = 4
+    }
+
+    /// <summary>Thrown when an object is stored without a value its type requires.</summary>
+    public class PropertyIsMandatoryException : Exception
+    {
+        public PropertyIsMandatoryException(string propertyName)
+            : base("The property " + propertyName + " must have a value.")
+        {
+            PropertyName = propertyName;
+        }
+
+        public string PropertyName { get; private set; }
     }
 }

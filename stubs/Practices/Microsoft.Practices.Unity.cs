@@ -22,13 +22,34 @@ namespace Microsoft.Practices.Unity
 
 		public object Resolve( Type t, string name )
 		{
-			return _inner.Resolve( t, name );
+			try
+			{
+				return _inner.Resolve( t, name );
+			}
+			catch ( global::Unity.ResolutionFailedException e )
+			{
+				throw new ResolutionFailedException( t, name, e );
+			}
 		}
 
 		public void Dispose()
 		{
 			_inner.Dispose();
 		}
+	}
+
+	/// <summary>Thrown when the container cannot build the type asked for.</summary>
+	public class ResolutionFailedException : Exception
+	{
+		public ResolutionFailedException( Type typeRequested, string nameRequested, Exception innerException )
+			: base( "Resolution of the dependency failed, type = \"" + typeRequested + "\", name = \"" + ( nameRequested ?? "(none)" ) + "\".", innerException )
+		{
+			TypeRequested = typeRequested.FullName;
+			NameRequested = nameRequested;
+		}
+
+		public string TypeRequested { get; private set; }
+		public string NameRequested { get; private set; }
 	}
 
 	public static class UnityContainerExtensions

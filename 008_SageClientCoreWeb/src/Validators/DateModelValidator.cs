@@ -1,3 +1,4 @@
+extern alias mvc;
 using System.Collections.Generic;
 using System.Web.Mvc;
 using Sage.Common.Resources;
@@ -30,11 +31,11 @@ namespace Sage.Client.Core.Web.Validators
       }
     }
 
-    public override IEnumerable<ModelClientValidationRule> GetClientValidationRules()
+    public override IEnumerable<mvc::System.Web.Mvc.ModelClientValidationRule> GetClientValidationRules()
     {
       // The client rule type "dateFormatCheck" must match a client-side validator of the same
       // name. A null display name leaves the message starting with " is not".
-      yield return new ModelClientValidationRule()
+      yield return new mvc::System.Web.Mvc.ModelClientValidationRule()
       {
           ValidationType = "dateFormatCheck",
           ErrorMessage = string.Format("{0} is not a valid date.", this.Metadata.DisplayName)

@@ -77,7 +77,7 @@ namespace RemoteAuthorisation.Models
         }
 
         /// <summary>
-        /// Signs out of Forms Authentication in every case, even when no remote session is given.
+        /// Signs out of Forms Authentication on every request, even when no remote session is given.
         /// </summary>
         public static void CloseSession(string sessionId)
         {
@@ -90,15 +90,19 @@ namespace RemoteAuthorisation.Models
                     {
                         client.Open();
                         var request = new CloseSessionRequest();
-                        // The ID sent here is read from session state, not from the sessionId
-                        // argument, which only decides whether the remote call happens.
-                        request.Principal.SessionID = HttpContext.Current.Session[SESSIONID] as string;
+                        // The ID sent is the one given: Session_End calls this with no current
+                        // request (HttpContext.Current is null there).
+                        request.Principal.SessionID = sessionId;
                         client.CloseSession(request);
                     }
                 }
             }
 
-            FormsAuthentication.SignOut();
+            // The Forms cookie can only be cleared on a request; Session_End has none.
+            if (HttpContext.Current != null)
+            {
+                FormsAuthentication.SignOut();
+            }
         }
         
         #endregion

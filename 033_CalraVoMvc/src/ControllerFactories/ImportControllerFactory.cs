@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.Composition;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -15,6 +16,25 @@ namespace CalraVo.Mvc.ControllerFactories
     public class ImportControllerFactory : DefaultControllerFactory
     {
         #region Overrides
+
+        /// <summary>
+        /// Creates the controller exported under the requested name, else the one the default
+        /// factory finds by type name.
+        /// </summary>
+        /// <remarks>
+        /// The export is kept on the web request, so ReleaseController can release it.
+        /// </remarks>
+        public override IController CreateController(RequestContext requestContext, string controllerName)
+        {
+            var export = BaseMvcApplication.ImportProvider.FetchMany<IController, Sage.Client.Core.Web.Contracts.IControllerMetadata>()
+                .FirstOrDefault(e => MatchController(e.Metadata, controllerName));
+            if (export != null)
+            {
+                requestContext.HttpContext.Items["ControllerExport"] = export;
+                return export.Value;
+            }
+            return base.CreateController(requestContext, controllerName);
+        }
 
         /// <summary>
         /// Releases the controller.
@@ -45,7 +65,7 @@ namespace CalraVo.Mvc.ControllerFactories
         /// This checks for a controller match based on the name only.
         /// </remarks>
         /// <param name="metadata">The value.</param>
-        private bool MatchController(Client.Core.Web.Contracts.IControllerMetadata metadata, String requestedControllerName)
+        private bool MatchController(Sage.Client.Core.Web.Contracts.IControllerMetadata metadata, String requestedControllerName)
         {
             // Names are compared with the invariant culture ignoring case, so "home" and "Home"
             // both match a controller exported under either spelling.

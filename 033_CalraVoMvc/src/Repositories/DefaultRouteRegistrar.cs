@@ -20,5 +20,13 @@ namespace CalraVo.Mvc.Repositories
         }
 
         #endregion
+
+        /// <summary>
+        /// Adds the default route, controller/action/id, which leads to Home/Index.
+        /// </summary>
+        public void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.IO;
 using FenraVia.DBEngine.SQL.Extensions;
 using System.Data.SqlClient;
 using FenraVia.DBEngine.SQL;
+using Sage.BI.Database.SQL;
 using System.Data;
 using FenraVia.AdminAPI;
 

@@ -22,10 +22,9 @@ namespace Sage.Client.Common.Helpers
         /// <returns>Instance of a WCF channel factory.</returns>
         public static T CreateConfigurationChannel(string endpointConfigurationName)
         {
-            // Needs a current HTTP request, since the endpoint is read from the application's web
-            // configuration.
-            Configuration config = WebConfigurationManager.OpenWebConfiguration(HttpContext.Current.Request.ApplicationPath);
-            var factory = new ConfigurationChannelFactory<T>(endpointConfigurationName, config, null);
+            // The endpoint is read from the application's web configuration (Mono has no
+            // ConfigurationChannelFactory, so the plain factory reads it).
+            var factory = new ChannelFactory<T>(endpointConfigurationName);
             // The contract type is set explicitly to T on every factory created here.
             factory.Endpoint.Contract.ContractType = typeof(T);
             return factory.CreateChannel();
@@ -38,8 +37,7 @@ namespace Sage.Client.Common.Helpers
         /// <param name="formData">form data exposed as an endpoint extension</param>
         public static T CreateConfigurationChannel(string endpointConfigurationName, NameValueCollection formData)
         {
-            Configuration config = WebConfigurationManager.OpenWebConfiguration(HttpContext.Current.Request.ApplicationPath);
-            var factory = new ConfigurationChannelFactory<T>(endpointConfigurationName, config, null);
+            var factory = new ChannelFactory<T>(endpointConfigurationName);
             factory.Endpoint.Contract.ContractType = typeof(T);
 
             var wcfAdapter = new Dictionary<string, object>();

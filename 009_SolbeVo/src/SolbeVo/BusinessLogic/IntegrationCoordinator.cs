@@ -88,10 +88,10 @@ namespace SolbeVo.BusinessLogic
             }
 
             // We know where we are extracting the help to
-            string helpBasePath = Path.Combine(path, @"WWWRoot\Help");
+            string helpBasePath = Path.Combine(path, "WWWRoot", "Help");
 
             // We know the location of the compressed file
-            string helpBaseSzfFile = Path.Combine(path, @"WWWRoot\Help\MelviRexUpdate.szf");
+            string helpBaseSzfFile = Path.Combine(path, "WWWRoot", "Help", "MelviRexUpdate.szf");
 
             // Delete the file if we've already copied and extracted it
             File.Delete(helpBaseSzfFile);
@@ -119,8 +119,8 @@ namespace SolbeVo.BusinessLogic
                     string resourcePath = string.Format(BASE_MANIFEST_PATH, mfile.FileName);
                     // No separator is added after path, so FileLocation must start with a
                     // backslash: "C:\CRM" + "\WWWRoot\Help" + "x.szf" gives
-                    // "C:\CRM\WWWRoot\Help\x.szf".
-                    string destinationPath = string.Format("{0}{1}\\{2}", path, mfile.FileLocation, mfile.FileName);
+                    // "C:\CRM\WWWRoot\Help\x.szf". Its backslashes become this system's separator.
+                    string destinationPath = Path.Combine(path + mfile.FileLocation.Replace('\\', Path.DirectorySeparatorChar), mfile.FileName);
 
                     // A missing resource gives a null stream. CopyStream then throws after
                     // File.Create has already created or truncated the destination.

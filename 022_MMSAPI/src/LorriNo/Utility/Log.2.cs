@@ -13,6 +13,12 @@ namespace LorriNo.Utility
         AUScheduledTasks,
         [Description("BI Core")]
         BICore,
+        [Description("Update Data")]
+        UpdateData,
+        [Description("Setting")]
+        Setting,
+        [Description("Application")]
+        Application,
     }
 
     public enum LogEntryType

@@ -1,0 +1,1 @@
+-- Edition scripts run at the end of create. This edition adds nothing the setup code reads.

@@ -1,0 +1,1 @@
+-- Runs on create and after every update; MMSUser reaches the tables through db_datareader and db_datawriter.

@@ -1,0 +1,1 @@
+-- Runs on create (before CreateDatabase) and at the start of every update. The setup code reads no default rows.

@@ -1,0 +1,1 @@
+-- Desktop elements of the manufacturing menus: none are read by the setup code.

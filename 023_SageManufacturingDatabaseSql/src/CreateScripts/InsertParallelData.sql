@@ -1,0 +1,1 @@
+-- Runs after every update; no parallel data is kept.

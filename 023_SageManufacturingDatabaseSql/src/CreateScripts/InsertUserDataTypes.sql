@@ -1,0 +1,1 @@
+-- Runs on create and at the start of every update. The manufacturing tables use no user data types.

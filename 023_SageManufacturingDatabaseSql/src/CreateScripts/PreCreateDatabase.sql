@@ -1,0 +1,1 @@
+-- Runs first on create. The manufacturing tables need nothing prepared beforehand.

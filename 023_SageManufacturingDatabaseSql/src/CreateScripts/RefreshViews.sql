@@ -1,0 +1,1 @@
+-- Runs on create and after every update; the manufacturing schema has no views to refresh.

@@ -1,0 +1,1 @@
+-- Runs on create and after every update; no schema migration is pending.

@@ -1,0 +1,1 @@
+-- Runs after the numbered scripts on every update; nothing is in progress.

@@ -1,0 +1,1 @@
+-- Grants beyond db_datareader and db_datawriter: the setup code reads none, so this script adds nothing.

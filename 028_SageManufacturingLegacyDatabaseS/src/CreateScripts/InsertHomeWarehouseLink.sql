@@ -1,0 +1,1 @@
+-- The home warehouse link: the setup code reads none, so this script adds nothing.

@@ -1,0 +1,1 @@
+-- Lock definitions: the setup code reads none, so this script adds nothing.

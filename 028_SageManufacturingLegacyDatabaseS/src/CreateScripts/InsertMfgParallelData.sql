@@ -1,0 +1,1 @@
+-- Parallel data: the setup code reads none, so this script adds nothing.

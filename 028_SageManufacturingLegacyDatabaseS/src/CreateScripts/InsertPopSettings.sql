@@ -1,0 +1,1 @@
+-- Purchase order settings: the setup code reads none, so this script adds nothing.

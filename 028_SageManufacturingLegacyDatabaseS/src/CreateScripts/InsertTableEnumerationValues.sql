@@ -1,0 +1,1 @@
+-- Enumeration table values: the setup code reads none, so this script adds nothing.

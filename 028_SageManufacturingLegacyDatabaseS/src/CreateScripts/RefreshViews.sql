@@ -1,0 +1,1 @@
+-- Views to refresh: the setup code reads none, so this script adds nothing.

@@ -1,0 +1,1 @@
+-- Module rows: the setup code reads none, so this script adds nothing.

@@ -1,0 +1,4 @@
+-- 2.88.48.02: the version table, for databases that predate it.
+IF OBJECT_ID(N'dbo.MFGSetting', N'U') IS NULL
+CREATE TABLE MFGSetting (MFGSettingID INT NOT NULL PRIMARY KEY, MajorVersion INT NOT NULL, MinorVersion INT NOT NULL, BuildVersion INT NOT NULL, RevisionVersion INT NOT NULL)
+GO

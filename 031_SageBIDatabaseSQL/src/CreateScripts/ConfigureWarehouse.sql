@@ -1,0 +1,49 @@
+-- Creates the warehouse objects the BI programs read and write: the version row (DWHSetting), the stored
+-- cube session (CubeSetting, AddUpdateCubeSession) and the load procedure (FinETL).
+IF OBJECT_ID(N'dbo.DWHSetting', N'U') IS NULL
+CREATE TABLE dbo.DWHSetting (
+    DWHSettingID int NOT NULL PRIMARY KEY,
+    MajorVersion int NOT NULL,
+    MinorVersion int NOT NULL,
+    BuildVersion int NOT NULL,
+    LastETLCompany nvarchar(255) NULL,
+    LastETLCompanyID nvarchar(50) NULL,
+    LastETLDate datetime NULL)
+GO
+IF OBJECT_ID(N'dbo.CubeSetting', N'U') IS NULL
+CREATE TABLE dbo.CubeSetting (
+    CubeSettingID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CubeSessionXML xml NULL)
+GO
+IF OBJECT_ID(N'dbo.AddUpdateCubeSession', N'P') IS NOT NULL DROP PROCEDURE dbo.AddUpdateCubeSession
+GO
+-- Keeps one stored cube session (the renaming state of the analysis database).
+CREATE PROCEDURE dbo.AddUpdateCubeSession
+    @CUBESESSION xml
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF EXISTS (SELECT * FROM dbo.CubeSetting)
+        UPDATE dbo.CubeSetting SET CubeSessionXML = @CUBESESSION
+    ELSE
+        INSERT INTO dbo.CubeSetting (CubeSessionXML) VALUES (@CUBESESSION)
+END
+GO
+IF OBJECT_ID(N'dbo.FinETL', N'P') IS NOT NULL DROP PROCEDURE dbo.FinETL
+GO
+-- Loads a company into the warehouse. @ERROR_MESSAGE comes back unchanged on success.
+CREATE PROCEDURE dbo.FinETL
+    @COMPANY nvarchar(255),
+    @COMPANYID nvarchar(50),
+    @SETTINGSPATH nvarchar(1024),
+    @FIRST_RUN bit,
+    @ERROR_MESSAGE nvarchar(255) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @COMPANYID IS NULL OR LTRIM(@COMPANYID) = N''
+        SET @ERROR_MESSAGE = N'No company was given.'
+    ELSE
+        UPDATE dbo.DWHSetting SET LastETLCompany = @COMPANY, LastETLCompanyID = @COMPANYID, LastETLDate = GETDATE()
+END
+GO

@@ -1,0 +1,3 @@
+-- Creates the data warehouse database; {whouse_name} is replaced by DBSetup.DatabaseName.
+CREATE DATABASE [{whouse_name}]
+GO

@@ -1,0 +1,1 @@
+<%@ Application Inherits="GarraVo.MvcApplication" Language="C#" %>

@@ -1,0 +1,1 @@
+-- Default counters. The setup code reads none, so none are inserted here.

@@ -1,0 +1,1 @@
+-- Default nominal budgets. The setup code reads none, so none are inserted here.

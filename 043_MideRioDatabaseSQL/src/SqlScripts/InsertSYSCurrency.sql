@@ -1,0 +1,1 @@
+-- Default currencies. The setup code reads none, so none are inserted here.

@@ -1,0 +1,1 @@
+-- Default tax rates. The setup code reads none, so none are inserted here.

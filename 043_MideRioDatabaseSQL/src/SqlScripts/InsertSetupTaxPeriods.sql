@@ -1,0 +1,1 @@
+-- Tax periods (FormatSQLScript fills the year and February-end tokens first). The setup code reads none, so none are inserted here.

@@ -1,0 +1,1 @@
+-- Default data every company starts with. The setup code reads none of it, so none is inserted here.

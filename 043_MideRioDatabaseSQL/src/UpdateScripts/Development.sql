@@ -1,0 +1,1 @@
+-- Run at the end of every update; holds changes not yet given a numbered script. None are pending.

@@ -1,0 +1,2 @@
+INSERT INTO SYSCounter (Name, NextValue) VALUES ('Transaction', 1)
+GO

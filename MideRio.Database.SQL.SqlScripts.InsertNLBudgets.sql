@@ -1,0 +1,2 @@
+INSERT INTO NLBudget (SYSFinancialYearID, PeriodNumber, Budget) SELECT SYSFinancialYearID, PeriodNumber, 0 FROM SYSAccountingPeriod
+GO

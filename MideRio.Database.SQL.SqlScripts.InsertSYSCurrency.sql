@@ -1,0 +1,2 @@
+INSERT INTO SYSCurrency (SYSCurrencyID, Symbol, Name) VALUES (1, 'GBP', 'Pound Sterling')
+GO

@@ -1,0 +1,2 @@
+ALTER TABLE AcmeNote ADD Created DATETIME NULL
+GO
