@@ -21,9 +21,9 @@ namespace Sage.Manufacturing.Integration.Cyralia
     {
         #region "Fields"
 
-        Accounting.Stock.ProductGroup _productGroup;
-        Accounting.Stock.StockItem _stockItem;
-        Accounting.Stock.Warehouse _warehouse;
+        MideRio.Stock.ProductGroup _productGroup;
+        MideRio.Stock.StockItem _stockItem;
+        MideRio.Stock.Warehouse _warehouse;
         ContactMode _contactMode;
         MseProductGroup _mseProductGroup;
         MseStockItem _mseStockItem;
@@ -42,7 +42,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
             _contactMode = oContactMode;
         }
 
-        public ContactDetailsCoordinator(Accounting.Stock.ProductGroup oProductGroup)
+        public ContactDetailsCoordinator(MideRio.Stock.ProductGroup oProductGroup)
         {
 
 
@@ -52,7 +52,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
             GetMseProductGroup();
         }
 
-        public ContactDetailsCoordinator(Accounting.Stock.StockItem oStockItem)
+        public ContactDetailsCoordinator(MideRio.Stock.StockItem oStockItem)
         {
             _stockItem = oStockItem;
 
@@ -61,7 +61,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
             GetMseStockItem();
         }
 
-        public ContactDetailsCoordinator(Accounting.Stock.Warehouse oWarehouse)
+        public ContactDetailsCoordinator(MideRio.Stock.Warehouse oWarehouse)
         {
             _warehouse = oWarehouse;
             ContactMode = ContactMode.Warehouse;
@@ -102,13 +102,13 @@ namespace Sage.Manufacturing.Integration.Cyralia
             set { _mseProductGroup = value; }
         }
 
-        public Accounting.Stock.ProductGroup ProductGroup
+        public MideRio.Stock.ProductGroup ProductGroup
         {
             get
             {
                 if (_productGroup == null)
                 {
-                    _productGroup = new Accounting.Stock.ProductGroup();
+                    _productGroup = new MideRio.Stock.ProductGroup();
                 }
 
                 return _productGroup;
@@ -135,13 +135,13 @@ namespace Sage.Manufacturing.Integration.Cyralia
             }
         }
 
-        public Accounting.Stock.StockItem StockItem
+        public MideRio.Stock.StockItem StockItem
         {
             get
             {
                 if (_stockItem == null)
                 {
-                    _stockItem = new Accounting.Stock.StockItem();
+                    _stockItem = new MideRio.Stock.StockItem();
                 }
 
                 return _stockItem;
@@ -182,13 +182,13 @@ namespace Sage.Manufacturing.Integration.Cyralia
             _mseProductGroup = mseProductGroups.First;
         }
 
-        public Accounting.Stock.Warehouse Warehouse
+        public MideRio.Stock.Warehouse Warehouse
         {
             get
             {
                 if (_warehouse == null)
                 {
-                    _warehouse = new Accounting.Stock.Warehouse();
+                    _warehouse = new MideRio.Stock.Warehouse();
                 }
 
                 return _warehouse;
@@ -261,11 +261,11 @@ namespace Sage.Manufacturing.Integration.Cyralia
             }
         }
 
-        public Accounting.Common.Salutation ContactSalutation
+        public MideRio.TradeLedger.Salutation ContactSalutation
         {
             get
             {
-                return SalutationFactory.Factory.FetchWithSalutationCode(MseContact.SalutationCode);
+                return MideRio.TradeLedger.SalutationFactory.Factory.FetchWithSalutationCode(MseContact.SalutationCode);
             }
             set
             {

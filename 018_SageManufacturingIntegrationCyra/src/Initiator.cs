@@ -2,8 +2,6 @@ using System;
 using Sage.Common.Messaging;
 using MideRio.NominalLedger;
 using Sage.Manufacturing.Integration.Cyralia.MessageHandlers;
-using Sage.Manufacturing.Integration.Cyralia.MessageHandlers.Stock;
-using Sage.Manufacturing.Integration.Cyralia.MessageHandlers.Operations;
 using Sage.Manufacturing.BusinessObjects.Exceptions;
 using Sage.Manufacturing.BusinessObjects.Stock;
 
@@ -66,7 +64,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
             if (isBeingUsed)
             {
                 EntityInUseException exception = new EntityInUseException(oCoordinator.Message);
-                oArgs.Exception = new Accounting.Exceptions.Ex10616Exception(exception);
+                oArgs.Exception = new MideRio.Exceptions.Ex10616Exception(exception);
             }
             return isBeingUsed;
         }

@@ -31,7 +31,7 @@ using Button = Sage.Common.Controls.Button;
 
 namespace Sage.Manufacturing.Integration.Cyralia
 {
-	internal class ProductGroupCoordinator : MetaDataObject
+	internal class ProductGroupCoordinator : Sage.Manufacturing.ObjectStore.MetaDataObject
 	{
 		#region Private variables
 		private MaintainProductGroupForm maintainProductGroupForm;

@@ -79,7 +79,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
 			this.contactsButton.Click += new EventHandler(this.ContactsButton_Click);
 			// The button is created and wired in every variant but is inserted only when the
 			// variant is not MicrobizMM.
-			if (Application.Instance.Variant != ProductVariants.MicrobizMM)
+			if (Sage.Manufacturing.Application.Instance.Variant != ProductVariants.MicrobizMM)
             {
 				this.maintainWarehouseDetailsForm.InsertContactsButton(this.contactsButton);
             }
@@ -165,7 +165,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
                 //// as it is not owning form
                 DialogResult result = System.Windows.Forms.MessageBox.Show(
                     WarehouseMustBeSavedException.GetMessage,
-                    Application.Instance.Title,
+                    Sage.Manufacturing.Application.Instance.Title,
                     MessageBoxButtons.YesNo);
                 if (result == DialogResult.No)
                 {

@@ -30,7 +30,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
     /// Adds a default manufacturing warehouse check box to the item warehouse form for manufactured
     /// and subcontracted items, and keeps at most one default per stock item when the form saves.
     /// </summary>
-    internal class WorksOrderWarehouseCoordinator : MetaDataObject
+    internal class WorksOrderWarehouseCoordinator : Sage.Manufacturing.ObjectStore.MetaDataObject
     {
         #region Controls
         private Panel panel = new Panel();
@@ -253,7 +253,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
 
                 if (accWarehouseItems.IsEmpty || accWarehouseItems.Count == 1)
                 {
-                    MessageBox.Show(WarehouseCannotBeUnsetException.GetMessage, Application.Instance.Title, MessageBoxButtons.OK);
+                    MessageBox.Show(WarehouseCannotBeUnsetException.GetMessage, Sage.Manufacturing.Application.Instance.Title, MessageBoxButtons.OK);
                     defaultWOWarehouseCheckBox.Checked = true;
                 }
             }

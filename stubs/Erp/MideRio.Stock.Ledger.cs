@@ -534,3 +534,15 @@ namespace MideRio.Stock
     {
     }
 }
+
+namespace MideRio.Stock
+{
+    public partial class Warehouses
+    {
+        /// <summary>Warehouses are looked up by name.</summary>
+        protected override string ReferenceColumn
+        {
+            get { return "Name"; }
+        }
+    }
+}

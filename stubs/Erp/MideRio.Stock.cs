@@ -50,6 +50,11 @@ namespace MideRio.Stock
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "StockItemUnit")]
     public partial class StockItemUnit : StockItemUnitRecord
     {
+        /// <summary>The unit's name (of its unit of measure).</summary>
+        public string Name
+        {
+            get { var unit = Unit; return unit == null ? string.Empty : unit.Name; }
+        }
         public StockItem Item
         {
             get { return GetReference<StockItem>("ItemID"); }

@@ -10,7 +10,9 @@ namespace MideRio
 {
     public enum LedgerNumberEnum
     {
-        AddOn3
+        AddOn3,
+        Commercials,
+        Stock
     }
 
     public static partial class Application
@@ -96,63 +98,4 @@ namespace MideRio
         CAPITALISED_SINGULAR
     }
 
-    /// <summary>
-    /// Gives controls texts built from a format and a configurable product name (e.g. "Default {0}" with the
-    /// warehouse name): GenerateText sets each registered control's Text.
-    /// </summary>
-    public class ConfigurableNameExtender
-    {
-        private class Setting
-        {
-            public string Format = "{0}";
-            public ConfigurableNameFormatTypeEnum Modifier;
-            public ConfigurableNameTypeEnum Type;
-        }
-
-        private readonly Dictionary<System.Windows.Forms.Control, Setting> _settings = new Dictionary<System.Windows.Forms.Control, Setting>();
-
-        private Setting For(System.Windows.Forms.Control control)
-        {
-            Setting s;
-            if (!_settings.TryGetValue(control, out s))
-                _settings[control] = s = new Setting();
-            return s;
-        }
-
-        public void SetConfigurationFormat(System.Windows.Forms.Control control, string format)
-        {
-            For(control).Format = format;
-        }
-
-        public void SetConfigurationModifier(System.Windows.Forms.Control control, ConfigurableNameFormatTypeEnum modifier)
-        {
-            For(control).Modifier = modifier;
-        }
-
-        public void SetConfigurationType(System.Windows.Forms.Control control, ConfigurableNameTypeEnum type)
-        {
-            For(control).Type = type;
-        }
-
-        public void GenerateText()
-        {
-            foreach (var kv in _settings)
-                kv.Key.Text = string.Format(kv.Value.Format, NameOf(kv.Value.Type, kv.Value.Modifier));
-        }
-
-        /// <summary>The (configured) name of a thing in the given form.</summary>
-        public static string NameOf(ConfigurableNameTypeEnum type, ConfigurableNameFormatTypeEnum modifier)
-        {
-            string singular = ConfigurableName.ReplaceDefaultWithConfigurableName(type == ConfigurableNameTypeEnum.Location ? "Location" : "Warehouse");
-            switch (modifier)
-            {
-                case ConfigurableNameFormatTypeEnum.Plural:
-                    return singular + "s";
-                case ConfigurableNameFormatTypeEnum.CAPITALISED_SINGULAR:
-                    return singular.ToUpperInvariant();
-                default:
-                    return singular;
-            }
-        }
-    }
 }

@@ -10,6 +10,9 @@ namespace Sage.Common.Data
     {
         private readonly long _value;
 
+        /// <summary>The key of no record.</summary>
+        public static readonly DbKey Null = new DbKey(0);
+
         public DbKey(long value)
         {
             _value = value;

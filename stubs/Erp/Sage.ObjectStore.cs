@@ -127,7 +127,7 @@ namespace Sage.ObjectStore
 
     public interface IMetaDataObject
     {
-        FieldCollection Fields { get; }
+        Fields Fields { get; }
     }
 
     public interface IMetaDataObjectCollection : IEnumerable
@@ -280,12 +280,12 @@ namespace Sage.ObjectStore
     }
 
     /// <summary>An object's fields by name (case-insensitive): its declared fields, then the columns of its base row.</summary>
-    public class FieldCollection : IEnumerable<Field>
+    public class Fields : IEnumerable<Field>
     {
         private readonly MetaDataObject _owner;
         private readonly Dictionary<string, Field> _declared = new Dictionary<string, Field>(StringComparer.OrdinalIgnoreCase);
 
-        internal FieldCollection(MetaDataObject owner)
+        internal Fields(MetaDataObject owner)
         {
             _owner = owner;
         }
@@ -348,14 +348,14 @@ namespace Sage.ObjectStore
     /// <summary>Base of every stored object: the rows it reads (its own table's row, and joined rows for views).</summary>
     public class MetaDataObject : IMetaDataObject, IDisposable
     {
-        private readonly FieldCollection _fields;
+        private readonly Fields _fields;
         private Dictionary<string, Dictionary<string, object>> _record = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
         private Dictionary<string, Dictionary<string, object>> _original = new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase);
         private bool _stored;
 
         public MetaDataObject()
         {
-            _fields = new FieldCollection(this);
+            _fields = new Fields(this);
             DeclareFields();
         }
 
@@ -369,7 +369,7 @@ namespace Sage.ObjectStore
             }
         }
 
-        public virtual FieldCollection Fields
+        public virtual Fields Fields
         {
             get { return _fields; }
         }

@@ -64,11 +64,12 @@ namespace SelfService.Tests
             get { lock (_backEndOutput) return _backEndOutput.ToArray(); }
         }
 
-        /// <summary>The body of the last mail the back end sent to an address (it writes mails to its output).</summary>
+        /// <summary>The body of the last mail the back end sent to an address (it writes mails to its output, read as it comes).</summary>
         public string LastMailBody(string to)
         {
             string prefix = "MAIL to=" + to + " ";
-            string line = BackEndOutput.LastOrDefault(l => l.StartsWith(prefix));
+            string line = null;
+            WaitFor(() => (line = BackEndOutput.LastOrDefault(l => l.StartsWith(prefix))) != null, 10);
             return line == null ? null : line.Substring(line.IndexOf(" body=", StringComparison.Ordinal) + 6);
         }
 

@@ -30,6 +30,8 @@ namespace ServiceLibrary.Tests
             DateTime t;
             if (text == "true" || text == "false")
                 return text == "true";
+            if (text.Length > 1 && text[0] == '0' && char.IsDigit(text[1]))
+                return text;
             if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l))
                 return l;
             if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out d))

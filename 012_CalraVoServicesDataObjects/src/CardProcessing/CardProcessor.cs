@@ -122,10 +122,13 @@ namespace CalraVo.Services.CardProcessing.Protx
         /// <summary>Expiry as MMYY, not before the current month.</summary>
         private static bool IsExpiryValid(string expiry)
         {
-            DateTime date;
-            if (!DateTime.TryParseExact(expiry, "MMyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            int month, year;
+            if (expiry == null || expiry.Length != 4
+                || !int.TryParse(expiry.Substring(0, 2), NumberStyles.None, CultureInfo.InvariantCulture, out month)
+                || !int.TryParse(expiry.Substring(2, 2), NumberStyles.None, CultureInfo.InvariantCulture, out year)
+                || month < 1 || month > 12)
                 return false;
-            return date.AddMonths(1) > DateTime.Today;
+            return new DateTime(2000 + year, month, 1).AddMonths(1) > DateTime.Today;
         }
     }
 }

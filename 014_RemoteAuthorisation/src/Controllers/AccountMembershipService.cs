@@ -1,4 +1,5 @@
 using System.Web.Security;
+using CalraVo.Security.Accounting;
 using RemoteAuthorisation.Models;
 
 namespace RemoteAuthorisation.Controllers
@@ -46,7 +47,15 @@ namespace RemoteAuthorisation.Controllers
         /// <returns></returns>
         public bool ValidateUser(string userName, string password)
         {
-            return _provider.ValidateUser(userName, password);
+            // The ERP provider reports wrong credentials by throwing; here they are a failed validation.
+            try
+            {
+                return _provider.ValidateUser(userName, password);
+            }
+            catch (MembershipInvalidCredentialsException)
+            {
+                return false;
+            }
         }        
     }
 }

@@ -12,7 +12,7 @@ namespace Sage.Manufacturing.Integration.Cyralia.MessageHandlers
     {
         public static Response SupplierDeleting(object sender, CancelMessageArgs args)
         {
-            Accounting.PurchaseLedger.Supplier oSupplier = sender as Accounting.PurchaseLedger.Supplier;
+            MideRio.PurchaseLedger.Supplier oSupplier = sender as MideRio.PurchaseLedger.Supplier;
             if (sender != null)
             {
                 OperationSubcontractSupplierCollection oOperationSubcontractSuppliers = BusinessObjects.Operations.Factories.OperationSubcontractSupplierCollectionFactory.Factory.FetchForSupplier(oSupplier.PLSupplierAccount);

@@ -622,7 +622,7 @@ namespace Sage.Manufacturing.Integration.Cyralia.MessageHandlers
 				{
 					// Set the component source warehouse to the real warehouse in the multiple location setting workaround
 					var oHomeWarehouses = new MideRio.Stock.Warehouses();
-                    Sage.ObjectStore.Query q = new Sage.ObjectStore.Query();
+                    Sage.ObjectStore.ObjectQuery q = new Sage.ObjectStore.ObjectQuery();
                     q.Filters.Add(new Filter("WarehouseTypeDbKey", FilterOperator.Equals, WarehouseTypeEnum.Home));
                     // Only one home warehouse is fetched.
                     q.Max = 1;

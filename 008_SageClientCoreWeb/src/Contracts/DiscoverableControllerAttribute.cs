@@ -1,9 +1,8 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Web.Mvc;
-using Sage.Client.Core.Web.Contracts;
 
-namespace Sage.Client.Core.Web.Attributes
+namespace Sage.Client.Core.Web.Contracts
 {
     /// <summary>
     /// Exports a controller to MEF under its name, the name the controller factory matches.
