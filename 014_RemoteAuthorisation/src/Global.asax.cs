@@ -35,7 +35,8 @@ public partial class MvcApplication : System.Web.HttpApplication
     /// <summary>
     /// Application Session has ended - clean up SOAP and clear Sage 200 session
     /// </summary>
-    protected void Session_End()
+    /// <remarks>The runtime calls it with sender and event arguments (Mono ignores a parameterless Session_End).</remarks>
+    protected void Session_End(object sender, EventArgs e)
     {              
         // Logout of web service
         var sessionID = Session["SessionID"] as string;

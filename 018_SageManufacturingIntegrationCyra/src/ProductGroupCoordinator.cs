@@ -492,7 +492,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
 				this.contactDetailsCoordinator.ProductGroup = oProductGroup;
 
 				//refresh info
-				mseProductGroup = mseProductGroupCollection[(Sage.Common.Data.DbKey)oProductGroup.Code];
+				mseProductGroup = mseProductGroupCollection[oProductGroup.PrimaryKey.GetDbKey()];
 
 				PopulateProperties();
 			}

@@ -105,7 +105,7 @@ namespace Sage.Manufacturing.Database.Sql
 
         private void DoEvents()
         {
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
 
         public bool UserAborted

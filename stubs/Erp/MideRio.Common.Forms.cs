@@ -1,7 +1,8 @@
 // Stand-in for the ERP host's form base (namespace MideRio.Common.Forms): add-ons subscribe to the
 // BeginLoad of a form type (SubscribeBeginLoad) and get every form of that type as it loads; a form's Save
 // raises BeginSave (cancellable), saves its data (each host form saves its own object, publishing the
-// host's messages), raises DataRefresh with the saved object and then EndSave(success).
+// host's messages), raises DataRefresh with the object when it was saved for the first time (the form
+// reloads it to get its key) and then EndSave(success).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -60,8 +61,10 @@ namespace MideRio.Common.Forms
             var handler = BeginSave;
             if (handler != null)
                 handler(this, beginSave);
+            var data = DataObject as Sage.ObjectStore.MetaDataObject;
+            bool wasNew = data != null && data.IsNew;
             bool success = !beginSave.Cancel && SaveData();
-            if (success)
+            if (success && wasNew)
                 OnDataRefresh(DataObject);
             var endSave = EndSave;
             if (endSave != null)

@@ -248,9 +248,12 @@ namespace MideRio.Contracts.TimesheetsAndExpenses
         [DataMember]
         public string Description { get; set; }
 
+        private string codePlusDescription;
+
         public string CodePlusDescription
         {
-            get { return Code + " - " + Description; }
+            get { return codePlusDescription ?? Code + " - " + Description; }
+            set { codePlusDescription = value; }
         }
 
         [DataMember]
@@ -303,6 +306,10 @@ namespace MideRio.Contracts.TimesheetsAndExpenses
 
         [DataMember]
         public decimal UnitRate { get; set; }
+
+        /// <summary>The tax rate, in percent, included in the category's gross amounts.</summary>
+        [DataMember]
+        public decimal TaxRate { get; set; }
     }
 
     /// <summary>The project-item searches of the front ends (049 SearchRepository).</summary>

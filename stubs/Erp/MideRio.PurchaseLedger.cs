@@ -11,6 +11,20 @@ namespace MideRio.PurchaseLedger
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "PLSupplierAccount")]
     public partial class Supplier : MideRio.TradeLedger.Trader
     {
+        /// <summary>The supplier account columns behind the trader fields.</summary>
+        protected override string ColumnFor(string field)
+        {
+            switch (field)
+            {
+                case "Name": return "SupplierAccountName";
+                case "Reference": return "SupplierAccountNumber";
+                case "ShortName": return "SupplierAccountShortName";
+                case "OnHold": return "AccountIsOnHold";
+                case "Balance": return "AccountBalance";
+                default: return field;
+            }
+        }
+
         public SupplierContacts Contacts
         {
             get { return Children<SupplierContacts>("PLSupplierAccountID"); }
@@ -38,6 +52,13 @@ namespace MideRio.PurchaseLedger
 
     public partial class SupplierFactory : Sage.ObjectStore.BusinessObjectFactory<Supplier>
     {
+        public override Supplier CreateNew()
+        {
+            var account = base.CreateNew();
+            account.SetNewAccountDefaults();
+            return account;
+        }
+
         public static readonly SupplierFactory Factory = new SupplierFactory();
         protected override string ReferenceColumn { get { return "SupplierAccountNumber"; } }
     }

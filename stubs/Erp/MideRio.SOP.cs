@@ -101,7 +101,7 @@ namespace MideRio.SOP
         }
         public SOPDocDelAddress SOPDocDelAddress
         {
-            get { return GetReference<SOPDocDelAddress>("SOPDocDelAddressID"); }
+            get { return GetOwned<SOPDocDelAddress>("SOPDocDelAddressID"); }
             set { SetReference("SOPDocDelAddressID", value); }
         }
         public SOPDocDelAddress SOPDocDelAddresss { get { return SOPDocDelAddress; } }

@@ -11,6 +11,20 @@ namespace MideRio.SalesLedger
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "SLCustomerAccount")]
     public partial class Customer : MideRio.TradeLedger.Trader
     {
+        /// <summary>The customer account columns behind the trader fields.</summary>
+        protected override string ColumnFor(string field)
+        {
+            switch (field)
+            {
+                case "Name": return "CustomerAccountName";
+                case "Reference": return "CustomerAccountNumber";
+                case "ShortName": return "CustomerAccountShortName";
+                case "OnHold": return "AccountIsOnHold";
+                case "Balance": return "AccountBalance";
+                default: return field;
+            }
+        }
+
         public CustomerContacts Contacts
         {
             get { return Children<CustomerContacts>("SLCustomerAccountID"); }
@@ -112,6 +126,13 @@ namespace MideRio.SalesLedger
 
     public partial class CustomerFactory : Sage.ObjectStore.BusinessObjectFactory<Customer>
     {
+        public override Customer CreateNew()
+        {
+            var account = base.CreateNew();
+            account.SetNewAccountDefaults();
+            return account;
+        }
+
         public static readonly CustomerFactory Factory = new CustomerFactory();
         protected override string ReferenceColumn { get { return "CustomerAccountNumber"; } }
     }

@@ -10,6 +10,28 @@ namespace MideRio.TradeLedger
 {
     public partial class Trader : Sage.Common.DataAccess.BusinessObject
     {
+        /// <summary>A new account starts with the ledger defaults: the home currency, tax code and country (the first set up of each).</summary>
+        internal void SetNewAccountDefaults()
+        {
+            Currency = FirstOf<MideRio.SystemManager.FinancialCurrency>();
+            DefaultTaxCode = FirstOf<MideRio.TaxModule.TaxCode>();
+            CountryCode = FirstOf<MideRio.SystemManager.CountryCode>();
+            MainAddress.AddressCountryCode = CountryCode;
+        }
+
+        private static T FirstOf<T>() where T : PersistentObject, new()
+        {
+            var all = new PersistentObjectCollection<T>();
+            all.Query.Sorts.Add(new Sort(new T().KeyColumn));
+            return all.First;
+        }
+
+        /// <summary>The column a trader field is kept in (the customer and supplier tables name some differently).</summary>
+        protected virtual string ColumnFor(string field)
+        {
+            return field;
+        }
+
         /// <summary>Makes the contact the account's default contact.</summary>
         public void SetDefaultContact(TraderContact contact) { foreach (TraderContact c in ContactsOf()) { c.SetValue("IsDefaultContact", c.PrimaryKey == contact.PrimaryKey); c.Update(); } }
         public void AddRoleToDefaultContact(object role) { }
@@ -49,7 +71,7 @@ namespace MideRio.TradeLedger
         }
         public TraderAddress MainAddress
         {
-            get { return GetReference<TraderAddress>("MainAddressID"); }
+            get { return GetOwned<TraderAddress>("MainAddressID"); }
             set { SetReference("MainAddressID", value); }
         }
         public string MainFaxAreaCode
@@ -89,13 +111,13 @@ namespace MideRio.TradeLedger
         }
         public string Name
         {
-            get { return GetValue<string>("Name"); }
-            set { SetValue("Name", value); }
+            get { return GetValue<string>(ColumnFor("Name")); }
+            set { SetValue(ColumnFor("Name"), value); }
         }
         public bool OnHold
         {
-            get { return GetValue<bool>("OnHold"); }
-            set { SetValue("OnHold", value); }
+            get { return GetValue<bool>(ColumnFor("OnHold")); }
+            set { SetValue(ColumnFor("OnHold"), value); }
         }
         public string OrderPriority
         {
@@ -114,13 +136,13 @@ namespace MideRio.TradeLedger
         }
         public string Reference
         {
-            get { return GetValue<string>("Reference"); }
-            set { SetValue("Reference", value); }
+            get { return GetValue<string>(ColumnFor("Reference")); }
+            set { SetValue(ColumnFor("Reference"), value); }
         }
         public string ShortName
         {
-            get { return GetValue<string>("ShortName"); }
-            set { SetValue("ShortName", value); }
+            get { return GetValue<string>(ColumnFor("ShortName")); }
+            set { SetValue(ColumnFor("ShortName"), value); }
         }
         public string TaxRegistrationCode
         {
@@ -135,8 +157,8 @@ namespace MideRio.TradeLedger
         }
         public decimal Balance
         {
-            get { return GetValue<decimal>("Balance"); }
-            set { SetValue("Balance", value); }
+            get { return GetValue<decimal>(ColumnFor("Balance")); }
+            set { SetValue(ColumnFor("Balance"), value); }
         }
         public decimal CreditLimit
         {

@@ -222,14 +222,46 @@ namespace Sage.Common.Contracts
         string TargetContentPanelID { get; }
     }
 
-    /// <summary>Splits an amount into net, tax and gross for a company's country (filled in by the expense front end).</summary>
+    /// <summary>The kind of transaction a ValueCoordinator splits values for.</summary>
+    public enum ValueCoordinatorTransTypeEnum
+    {
+        Sale,
+        Purchase
+    }
+
+    /// <summary>
+    /// Splits an amount into net, tax and gross for a company's country: from a defined gross and
+    /// a defined tax (net = gross - tax), or from a defined gross and a tax rate in percent that
+    /// the gross includes (tax = gross * rate / (100 + rate)). Values are not rounded.
+    /// </summary>
     public class ValueCoordinator
     {
         public string CountryCode { get; private set; }
 
+        public ValueCoordinatorTransTypeEnum TransType { get; set; }
+
+        public decimal? DefinedGrossValue { get; set; }
+
+        public decimal? DefinedTaxValue { get; set; }
+
+        public decimal TaxRate { get; set; }
+
+        public decimal NetValue { get; private set; }
+
+        public decimal GrossValue { get; private set; }
+
+        public decimal TaxValue { get; private set; }
+
         public static ValueCoordinator CreateNew(string countryCode)
         {
             return new ValueCoordinator { CountryCode = countryCode };
+        }
+
+        public void CalculateValues()
+        {
+            GrossValue = DefinedGrossValue ?? 0m;
+            TaxValue = DefinedTaxValue.HasValue ? DefinedTaxValue.Value : GrossValue * TaxRate / (100m + TaxRate);
+            NetValue = GrossValue - TaxValue;
         }
     }
 }

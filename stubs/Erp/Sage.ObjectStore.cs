@@ -424,6 +424,15 @@ namespace Sage.ObjectStore
         /// <summary>Writes this object's own row to its table: a new row gets the next key; each write the next OpLock.</summary>
         public virtual bool Update()
         {
+            _updating = true;
+            try
+            {
+                UpdateReferences();
+            }
+            finally
+            {
+                _updating = false;
+            }
             var table = MemoryStore.Table(TableName);
             var row = RowOf(TableName, true);
             var stored = _stored ? table.FindByKey(MemoryStore.KeyOf(row, KeyColumn)) : null;
@@ -563,8 +572,9 @@ namespace Sage.ObjectStore
         {
             object v;
             var row = RowOf(TableName);
+            // Text columns are never null in the host's database: an unset one reads as empty.
             if (row == null || !row.TryGetValue(column, out v) || v == null || v is DBNull)
-                return default(T);
+                return typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T);
             return ConvertTo<T>(v);
         }
 
@@ -581,19 +591,81 @@ namespace Sage.ObjectStore
             return c;
         }
 
-        /// <summary>The object a key column points to, read from the given table type.</summary>
+        // The objects read or set through key columns, kept so that changes made through them are written
+        // with this object (see Update).
+        private readonly Dictionary<string, MetaDataObject> _references = new Dictionary<string, MetaDataObject>(StringComparer.OrdinalIgnoreCase);
+        private bool _updating;
+
+        /// <summary>The object a key column points to, read from the given table type (the same instance each time).</summary>
         protected T GetReference<T>(string column) where T : MetaDataObject, new()
         {
             long key = Field.ToLong(GetValue<object>(column));
+            MetaDataObject cached;
+            if (_references.TryGetValue(column, out cached) && cached is T
+                && (cached.PrimaryKey.GetInt64() == key || (key == 0 && cached.IsNew)))
+                return (T)cached;
             if (key == 0)
                 return null;
             var o = new T();
-            return o.Read(key) ? o : null;
+            if (!o.Read(key))
+                return null;
+            _references[column] = o;
+            return o;
+        }
+
+        /// <summary>An object this one owns through a key column: read, or made new (and stored with this one) when there is none.</summary>
+        protected T GetOwned<T>(string column) where T : MetaDataObject, new()
+        {
+            var o = GetReference<T>(column);
+            if (o == null)
+            {
+                o = new T();
+                _references[column] = o;
+            }
+            return o;
         }
 
         protected void SetReference(string column, MetaDataObject value)
         {
             SetValue(column, value == null ? 0L : value.PrimaryKey.GetInt64());
+            if (value == null)
+                _references.Remove(column);
+            else
+                _references[column] = value;
+        }
+
+        /// <summary>Writes the referenced objects that were changed (or are new) and points the key columns at them.</summary>
+        private void UpdateReferences()
+        {
+            foreach (var kv in _references.ToList())
+            {
+                var o = kv.Value;
+                if (o._updating || (!o.IsNew && !o.HasChanges))
+                    continue;
+                o.Update();
+                RowOf(TableName, true)[kv.Key] = o.PrimaryKey.GetInt64();
+            }
+        }
+
+        /// <summary>Whether the object's own row differs from what was last read or written.</summary>
+        internal bool HasChanges
+        {
+            get
+            {
+                var row = RowOf(TableName);
+                var original = OriginalRowOf(TableName);
+                if (row == null)
+                    return false;
+                if (original == null)
+                    return true;
+                foreach (var kv in row)
+                {
+                    object o;
+                    if (!original.TryGetValue(kv.Key, out o) || ValueComparer.Compare(o, kv.Value) != 0)
+                        return true;
+                }
+                return false;
+            }
         }
 
         internal static T ConvertTo<T>(object v)

@@ -37,6 +37,7 @@ namespace BIAdmin.Tests
         {
             Database db = AnalysisDatabase.Create("amo-024s", "DemoADB");
             BIDatabase biDatabase = new BIDatabase("amo-024s", "DemoADB");
+            biDatabase.BICubeSession = BIRenameService.GetService().DefaultCubeSession;
             biDatabase.Connect();
             ArrayList categories = new ArrayList { "Colour", "Size", "", "", "", "", "", "", "", "" };
 

@@ -30,7 +30,7 @@ namespace ServiceLibrary.Tests
                 string mail = Assert.Single(smtp.Messages);
                 Assert.Contains("To: \"Dana Approver\" <dana@example.test>", mail);
                 Assert.Contains("Subject: Purchase order 0000000042 needs authorising", mail);
-                string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\r\n\r\n") + 4)));
+                string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n") + 2)));
                 Assert.Contains("<a href=\"http://127.0.0.1:8080/RemoteAuthorisation/UnauthorisedPurchaseOrder/Detail/0000000042?CompanyName=Demo\">", body);
                 Assert.True((bool)MemoryStore.Table("SYSNotification").Rows[0]["NotificationSent"]);
             }

@@ -147,7 +147,7 @@ namespace LorriNo
             ProgressUpdateInternal(string.Format("Acquiring database server ({0})" , sCompanyName));
             Server oServer = null;
             //get servername of company name
-            for (int i = 0; i < sSageCompanyServerList.Length; i++ )
+            for (int i = 0; i < CompanyCount; i++ )
             {
                 // Companies are matched by number only; the name is used just in messages.
                 if (sSageCompanyList[i, 1] == sCompanyNumber)
@@ -181,7 +181,7 @@ namespace LorriNo
         public Microsoft.AnalysisServices.Server GetAnalysisServer(String companyName, string companyNumber)
         {
             //get servername of company name
-            for (int i = 0; i < sSageCompanyServerList.Length; i++)
+            for (int i = 0; i < CompanyCount; i++)
             {
                 // Unlike GetDatabaseServer, a failed connection here is thrown, not skipped.
                 if (sSageCompanyList[i, 1] == companyNumber)

@@ -23,6 +23,7 @@ namespace GarraVo.Controllers
     /// Timesheets and expenses controller class
     /// </summary>
     [TSEAcccess]
+    [LastActionResultMessage]
     public class WTEController : BaseController
     {
         private const string SORT_ASCENDING = "asc";
@@ -84,6 +85,66 @@ namespace GarraVo.Controllers
             this.MessageOfTheDayRepository = new MessageOfTheDayRepository();
             this.ExpensesRepository = new ExpensesRepository();
             this.TimesheetsRepository = new TimesheetsRepository();
+        }
+
+        /// <summary>
+        /// The timesheets page: the user's time records in the daily list and the weekly grid, with
+        /// the timesheet settings the grids need and the timesheet message of the day.
+        /// </summary>
+        public ActionResult Timesheets()
+        {
+            this.SetTimesheetViewData();
+            ViewData[ViewCacheKey] = this.RetrieveCachedMessage(this.HttpContext, TimesheetCacheKey, () => this.MessageOfTheDayRepository.GetTimesheetMessage());
+            return View();
+        }
+
+        /// <summary>
+        /// The authoriser's timesheets page: the time records the user authorises.
+        /// </summary>
+        public ActionResult AuthoriseTimesheets()
+        {
+            this.SetTimesheetViewData();
+            return View();
+        }
+
+        /// <summary>
+        /// The expenses page: the user's expense claims, with the expense settings the grid needs
+        /// and the expense message of the day.
+        /// </summary>
+        public ActionResult Expenses()
+        {
+            this.SetExpenseViewData();
+            ViewData[ViewCacheKey] = this.RetrieveCachedMessage(this.HttpContext, ExpenseCacheKey, () => this.MessageOfTheDayRepository.GetExpenseMessage());
+            return View();
+        }
+
+        /// <summary>
+        /// The authoriser's expenses page: the expense claims the user authorises.
+        /// </summary>
+        public ActionResult AuthoriseExpenses()
+        {
+            this.SetExpenseViewData();
+            return View();
+        }
+
+        private void SetTimesheetViewData()
+        {
+            var settings = this.TimesheetsRepository.GetTimesheetSettings(true);
+            ViewData[TimesheetChargeRatesViewKey] = settings.EnableChargeRates;
+            ViewData[TimesheetCostRatesViewKey] = settings.EnableCostRates;
+            ViewData[TimesheetPayRatesViewKey] = settings.EnablePayRates;
+            ViewData[TimesheetAllowWeekendWorkingViewKey] = settings.AllowWeekendWorking;
+            ViewData[TimesheetStartOfWeekViewKey] = settings.StartDayOfWeek;
+            ViewData[PostingViewKey] = settings.IsIntegratedWithProjectAccounting;
+            ViewData[IsHoursMins] = settings.TimesheetWorkUnit == WorkUnitEnum.HoursMinutes;
+        }
+
+        private void SetExpenseViewData()
+        {
+            var settings = this.ExpensesRepository.GetExpenseSettings();
+            ViewData[EXPENSE_CATEGORY_ENABLED_VIEW_KEY] = settings.UseExpenseCategories;
+            ViewData[EXPENSE_CURRENCY_SYMBOL_VIEW_KEY] = settings.CurrencySymbol;
+            ViewData[PostingViewKey] = settings.IsIntegratedWithFinancials || settings.IsIntegratedWithProjectAccounting;
         }
 
         /// <summary>

@@ -20,5 +20,15 @@ namespace CalraVo.Mvc.Expenses.RouteRegistrars
         public ExpensesRouteRegistrar()
         {
         }
+
+        /// <summary>
+        /// Adds the routes of the expenses controllers, Expenses/{action}/{id} (Index by default)
+        /// and ExpensesInvalid/{action} (ExpenseEntryInvalid by default).
+        /// </summary>
+        public void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute("Expenses", "Expenses/{action}/{id}", new { controller = "Expenses", action = "Index", id = UrlParameter.Optional });
+            routes.MapRoute("ExpensesInvalid", "ExpensesInvalid/{action}", new { controller = "ExpensesInvalid", action = "ExpenseEntryInvalid" });
+        }
     }
 }

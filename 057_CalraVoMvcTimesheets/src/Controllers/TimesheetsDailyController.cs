@@ -805,7 +805,7 @@ namespace CalraVo.Mvc.Timesheets.Controllers
             string errorMessage = string.Empty;
             bool isValid =
                 Sage.Client.Core.Web.Validators.DateRangeValidator.IsValidDate(
-                    model.Timesheet.StartDate, ref errorMessage);
+                    model.Timesheet.StartDate, out errorMessage);
 
             return isValid;
         }
@@ -840,7 +840,7 @@ namespace CalraVo.Mvc.Timesheets.Controllers
         private bool MatchInjectedContent(IActionVerb verb, IActionVerbMetadata metadata, string layoutPart)
         {
             return
-                    metadata.Category.Equals(Client.Core.Web.Attributes.InjectedActionAttribute.Key, StringComparison.InvariantCultureIgnoreCase) &&
+                    metadata.Category.Equals(Sage.Client.Core.Web.Attributes.InjectedActionAttribute.Key, StringComparison.InvariantCultureIgnoreCase) &&
                     !string.IsNullOrEmpty(verb.Parent) &&
                     verb.Parent.Equals(layoutPart, StringComparison.InvariantCultureIgnoreCase);
         }

@@ -10,8 +10,8 @@ using CalraVo.Mvc.Timesheets.Controllers;
 namespace CalraVo.Mvc.Timesheets.RouteRegistrars
 {
     /// <summary>
-    /// Found through MEF with an Order of 10 among the route registrars; it adds no routes of its
-    /// own.
+    /// Found through MEF with an Order of 10 among the route registrars, so its route comes before
+    /// the site's default route.
     /// </summary>
     [Export(typeof(IRouteRegistrar))]
     [ExportMetadata("Order", 10)]
@@ -20,6 +20,25 @@ namespace CalraVo.Mvc.Timesheets.RouteRegistrars
         [ImportingConstructor]
         public TimesheetsRouteRegistrar()
         {
+        }
+
+        /// <summary>
+        /// Adds the route of the timesheet controllers: controller/action/id, Index by default.
+        /// </summary>
+        public void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute(
+                "Timesheets",
+                "{controller}/{action}/{id}",
+                new { action = TimesheetsDailyController.IndexAction, id = UrlParameter.Optional },
+                new
+                    {
+                        controller = string.Format("^({0}|{1}|{2}|{3})$",
+                            TimesheetsDailyController.ControllerName,
+                            TimesheetsWeeklyController.ControllerName,
+                            TimesheetsAuthoriseController.ControllerName,
+                            TimesheetsUnauthorisedController.ControllerName)
+                    });
         }
     }
 }

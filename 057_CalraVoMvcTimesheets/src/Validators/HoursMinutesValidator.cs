@@ -1,3 +1,4 @@
+extern alias mvc;
 namespace CalraVo.Mvc.Timesheets.Validators
 {
     using System.Collections.Generic;
@@ -143,27 +144,27 @@ namespace CalraVo.Mvc.Timesheets.Validators
         /// Get client validation rules.
         /// </summary>
         /// <returns>Validation rules for the client.</returns>
-        public override IEnumerable<ModelClientValidationRule> GetClientValidationRules()
+        public override IEnumerable<mvc::System.Web.Mvc.ModelClientValidationRule> GetClientValidationRules()
         {
             // The client always gets both the hours and minutes ranges, whatever the work unit.
             var rangeHours = this.GetRange(this.GetProperty("Hours"));
             var rangeMinutes = this.GetRange(this.GetProperty("Minutes"));
 
-            var rules = new List<ModelClientValidationRule>();
+            var rules = new List<mvc::System.Web.Mvc.ModelClientValidationRule>();
 
             if (rangeHours != null)
             {
-                rules.Add(new ModelClientValidationRangeRule("Hours Value", rangeHours.Minimum, rangeHours.Maximum));
+                rules.Add(new mvc::System.Web.Mvc.ModelClientValidationRangeRule("Hours Value", rangeHours.Minimum, rangeHours.Maximum));
             }
 
             if (rangeMinutes != null)
             {
-                rules.Add(new ModelClientValidationRangeRule("Minutes Value", rangeMinutes.Minimum, rangeMinutes.Maximum));
+                rules.Add(new mvc::System.Web.Mvc.ModelClientValidationRangeRule("Minutes Value", rangeMinutes.Minimum, rangeMinutes.Maximum));
             }
 
             // The required rule is added unconditionally, so the client demands a value even
             // though the server accepts a null model.
-            rules.Add(new ModelClientValidationRequiredRule("This field is required"));
+            rules.Add(new mvc::System.Web.Mvc.ModelClientValidationRequiredRule("This field is required"));
 
             return rules;
         }

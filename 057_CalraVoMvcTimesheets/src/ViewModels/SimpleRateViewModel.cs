@@ -4,7 +4,7 @@ namespace CalraVo.Mvc.Timesheets.ViewModels
     using System.Collections.Generic;
     using System.Linq;
     using System.Web.Mvc;
-    using Accounting.Contracts.TimesheetsAndExpenses;
+    using MideRio.Contracts.TimesheetsAndExpenses;
 
     /// <summary>
     /// Holds the rates for one rate drop-down and which one is selected; the three named constants

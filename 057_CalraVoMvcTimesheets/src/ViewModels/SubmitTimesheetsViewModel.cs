@@ -1,7 +1,7 @@
 namespace CalraVo.Mvc.Timesheets.ViewModels
 {
     using System.Collections.Generic;
-    using Accounting.Contracts.TimesheetsAndExpenses;
+    using MideRio.Contracts.TimesheetsAndExpenses;
 
     /// <summary>
     /// View model for the submit view

@@ -1,7 +1,7 @@
 namespace CalraVo.Mvc.Timesheets.ViewModels
 {
     using System;
-    using Accounting.Contracts.TimesheetsAndExpenses;
+    using MideRio.Contracts.TimesheetsAndExpenses;
 
     /// <summary>
     /// Maps view models and service results onto ITimesheet for service calls.

@@ -5,7 +5,7 @@ namespace CalraVo.Mvc.Timesheets.ViewModels
     using System.Web.Mvc;
     using CalraVo.Mvc.Timesheets.Validators;
     using Sage.Client.Core.Web.Attributes;
-    using Client.Common;
+    using Sage.Client.Common;
 
     /// <summary>
     /// One day's entry in the weekly grid.

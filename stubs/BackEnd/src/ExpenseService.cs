@@ -328,14 +328,17 @@ namespace Stubs.BackEnd
             {
                 ExpenseEntryValid = entry,
                 AllowExpenseUserEntry = entry,
-                PaymentMethodNoneValid = seed.PaymentMethodNoneValid,
+                // Whether the user's own payment method may be used on a claim (None only where the company allows it).
+                PaymentMethodNoneValid = resource != null && (ParsePaymentMethod(resource.PaymentMethod) == PaymentMethodEnum.None
+                    ? seed.PaymentMethodNoneValid
+                    : seed.PaymentMethods.Split(',').Select(p => ParsePaymentMethod(p.Trim())).Contains(ParsePaymentMethod(resource.PaymentMethod))),
                 RequireExpenseAuthorisation = seed.RequireExpenseAuthorisation,
                 UseExpenseCategories = seed.UseExpenseCategories,
                 CurrentCompanyCountryCode = company.Seed.CountryCode,
                 CurrencySymbol = company.BaseCurrency == null ? null : company.BaseCurrency.Symbol,
                 CurrenciesForUser = company.Seed.Currencies.Select(c => new Sage.Common.Contracts.SimpleCurrency { CurrencyId = c.Id, Name = c.Name, Symbol = c.Symbol, ThisIsBaseCurrency = c.Base }).ToList(),
                 CategoryGroups = company.Seed.CategoryGroups.Select(g => new SimpleCategoryGroup { CategoryGroupId = g.Id, Name = g.Name }).ToList(),
-                CategoryItems = company.Seed.CategoryItems.Select(c => new SimpleCategoryItem { CategoryItemId = c.Id, ParentCategoryID = c.GroupId, Name = c.Name, IsUnitBased = c.IsUnitBased, UnitRate = c.UnitRate }).ToList(),
+                CategoryItems = company.Seed.CategoryItems.Select(c => new SimpleCategoryItem { CategoryItemId = c.Id, ParentCategoryID = c.GroupId, Name = c.Name, IsUnitBased = c.IsUnitBased, UnitRate = c.UnitRate, TaxRate = c.TaxRate }).ToList(),
                 ReceiptAttachedEnums = Enum.GetValues(typeof(ExpenseReceiptAttachedStatusEnum)).Cast<object>()
                     .Select(v => new Sage.Common.Contracts.SimpleEnum { EnumId = Convert.ToInt64(v), Description = Store.EnumText(typeof(ExpenseReceiptAttachedStatusEnum), v) }).ToList(),
                 PaymentMethod = resource == null ? PaymentMethodEnum.None : ParsePaymentMethod(resource.PaymentMethod),

@@ -1,5 +1,6 @@
 // Stand-in implementation of CalraVo.Queries.Contracts.IQueryService: the seed's named queries run
-// over the live time records, expense claims and purchase orders, with filters, sorts and paging.
+// over the live time records, expense claims and purchase orders (and the authorisers' per-resource
+// summaries of them), with filters, sorts and paging.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -90,6 +91,17 @@ namespace Stubs.BackEnd
                     return company.Sheets.Where(s => s.ResourceId == own).Select(s => ExpenseFields(company, s));
                 case "AuthoriseExpenses":
                     return company.Sheets.Where(s => company.IsAuthoriserOf(session.User.Name, s.ResourceId)).Select(s => ExpenseFields(company, s));
+                case "AuthoriseTimesheetsSummary":
+                    return company.Seed.Resources.Where(r => company.IsAuthoriserOf(session.User.Name, r.Id))
+                        .Select(r => SummaryFields(r, company.TimeRecords.Where(t => t.ResourceId == r.Id)
+                            .Select(t => new SummaryItem { Date = t.Data.Date, Amount = t.Data.Hours, ToAuthorise = t.Data.Status == TimeRecordStatusEnum.Submitted || t.Data.Status == TimeRecordStatusEnum.WaitingApproval,
+                                NotPosted = t.Data.Status == TimeRecordStatusEnum.Authorised && !t.Data.IsPosted, Rejected = t.Data.Status == TimeRecordStatusEnum.Rejected })));
+                case "AuthoriseExpensesSummary":
+                    return company.Seed.Resources.Where(r => company.IsAuthoriserOf(session.User.Name, r.Id))
+                        .Select(r => SummaryFields(r, company.Sheets.Where(s => s.ResourceId == r.Id)
+                            .Select(s => new SummaryItem { Date = s.Header.ClaimDate, Amount = s.Records.Sum(x => x.GrossAmount ?? 0),
+                                ToAuthorise = s.Header.ExpenseSheetStatus == ExpenseSheetStatusEnum.Submitted || s.Header.ExpenseSheetStatus == ExpenseSheetStatusEnum.Awaiting_Authorisation,
+                                NotPosted = s.Header.ExpenseSheetStatus == ExpenseSheetStatusEnum.Approved, Rejected = s.Header.ExpenseSheetStatus == ExpenseSheetStatusEnum.Rejected })));
                 case "PurchaseOrders":
                     return company.Orders.Where(o => (o.Seed.Authorisers ?? string.Empty).Split(',')
                             .Any(a => string.Equals(a.Trim(), session.User.Name, StringComparison.OrdinalIgnoreCase)) || session.User.SuperAuthoriser)
@@ -143,6 +155,31 @@ namespace Stubs.BackEnd
                 fields["Day" + (i + 1)] = i == day ? (object)t.Hours : null;
             }
             return fields;
+        }
+
+        /// <summary>A time record or expense claim of a resource, as the authorisers' summary counts it.</summary>
+        private sealed class SummaryItem
+        {
+            public DateTime Date;
+            public decimal Amount;
+            public bool ToAuthorise, NotPosted, Rejected;
+        }
+
+        /// <summary>One row of an authorisers' summary: a resource with its totals to authorise, authorised but
+        /// not posted, rejected, and dated within the last 12 months.</summary>
+        private static Dictionary<string, object> SummaryFields(SeedResource resource, IEnumerable<SummaryItem> items)
+        {
+            var list = items.ToList();
+            return new Dictionary<string, object>
+            {
+                { "ResourceId", resource.Id },
+                { "ResourceName", resource.Name },
+                { "Authoriser", resource.Authoriser },
+                { "ToAuthorise", list.Where(i => i.ToAuthorise).Sum(i => i.Amount) },
+                { "NotPosted", list.Where(i => i.NotPosted).Sum(i => i.Amount) },
+                { "Rejected", list.Where(i => i.Rejected).Sum(i => i.Amount) },
+                { "Last12Months", list.Where(i => i.Date.Date > DateTime.Today.AddYears(-1)).Sum(i => i.Amount) },
+            };
         }
 
         private static string Code(SeedRate rate)
