@@ -7,7 +7,7 @@ public partial class FensaTec_Orders_AddLineItemStandard : System.Web.UI.Page
 		try
 		{
 			this.lb_error.Text = string.Empty;
-			using (CalraVo.Services.Framework.CRMContext context = new CalraVo.Services.Framework.CRMContext(string.Empty, "2", string.Empty, "demodata_2"))
+			using (CRMContext context = new CRMContext(string.Empty, "2", string.Empty, "demodata_2"))
 			{
 				if (!this.Page.IsPostBack)
 					this.BuildPageContent();
@@ -133,7 +133,7 @@ public partial class FensaTec_Orders_AddLineItemStandard : System.Web.UI.Page
 		try
 		{
 			this.lb_error.Text = string.Empty;
-			using (CalraVo.Services.Framework.CRMContext context = new CalraVo.Services.Framework.CRMContext(string.Empty, "2", string.Empty, "demodata_2"))
+			using (CRMContext context = new CRMContext(string.Empty, "2", string.Empty, "demodata_2"))
 			{
 				int selectedProductGroup = System.Convert.ToInt32(this.dp_productFamily.SelectedValue);
 				this.PopulateProductControl(selectedProductGroup);
@@ -151,7 +151,7 @@ public partial class FensaTec_Orders_AddLineItemStandard : System.Web.UI.Page
 		try
 		{
 			this.lb_error.Text = string.Empty;
-			using (CalraVo.Services.Framework.CRMContext context = new CalraVo.Services.Framework.CRMContext(string.Empty, "2", string.Empty, "demodata_2"))
+			using (CRMContext context = new CRMContext(string.Empty, "2", string.Empty, "demodata_2"))
 			{
 				int stockItemID = System.Convert.ToInt32(this.dp_product.SelectedValue);
 				this.PopulateSeelingUnitControl(stockItemID);

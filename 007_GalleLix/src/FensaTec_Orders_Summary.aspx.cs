@@ -11,6 +11,7 @@ using MideRio.Common;
 using MideRio.SalesLedger;
 using CalraVo.Services.DataObjects;
 using CalraVo.Services.Framework;
+using Customers = CalraVo.Services.DataObjects.Customers;
 
 public partial class FensaTec_Orders_Summary : System.Web.UI.Page
 {

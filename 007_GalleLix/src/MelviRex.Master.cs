@@ -26,11 +26,11 @@ public class FensaTec_Orders_MelviRex : System.Web.UI.MasterPage
     }
   }
 
-  protected ASP.global_asax ApplicationInstance
+  protected Global ApplicationInstance
   {
     get
     {
-      return (ASP.global_asax)this.Context.ApplicationInstance;
+      return (Global)this.Context.ApplicationInstance;
     }
   }
   protected void Page_Load(object sender, EventArgs e)

@@ -85,6 +85,12 @@ namespace Sage.Client.Core.Web
             MembershipRepository = ImportProvider.Fetch<IMembershipRepository>();
 
             GlobalFilters.Filters.Add(new SessionAuthorizeAttribute());
+
+            // The parts' filter attributes (TSEAcccess, TimesheetsAccess) take the request's context
+            // and repositories when they are made, so they are made for each request: MVC 3 would
+            // otherwise keep one instance per action for all users.
+            FilterProviders.Providers.Remove(FilterProviders.Providers.OfType<FilterAttributeFilterProvider>().First());
+            FilterProviders.Providers.Add(new FilterAttributeFilterProvider(false));
         }
 
         /// <summary>

@@ -36,7 +36,6 @@ namespace Microsoft.AnalysisServices
     public abstract class MajorObject : NamedComponent
     {
         public void Refresh() { }
-        public void Refresh(bool full) { }
         public void Update() { Update(UpdateOptions.Default); }
         public virtual void Update(UpdateOptions options) { }
     }
@@ -214,8 +213,6 @@ namespace Microsoft.AnalysisServices
     public class Database : ProcessableMajorObject
     {
         public Database() { Cubes = new CubeCollection(this); Dimensions = new DimensionCollection(this); DataSources = new DataSourceCollection(this); }
-        public Database(string name) : this() { Name = name; ID = name; }
-        public Database(string name, string id) : this() { Name = name; ID = id; }
 
         public CubeCollection Cubes { get; private set; }
         public DimensionCollection Dimensions { get; private set; }
@@ -244,7 +241,6 @@ namespace Microsoft.AnalysisServices
     public class Dimension : ProcessableMajorObject
     {
         public Dimension() { Attributes = new DimensionAttributeCollection(this); Hierarchies = new HierarchyCollection(this); }
-        public Dimension(string name, string id) : this() { Name = name; ID = id; }
 
         public DimensionAttributeCollection Attributes { get; private set; }
         public HierarchyCollection Hierarchies { get; private set; }
@@ -272,7 +268,6 @@ namespace Microsoft.AnalysisServices
     public class DimensionAttribute : NamedComponent
     {
         public DimensionAttribute() { KeyColumns = new DataItemCollection(); AttributeHierarchyVisible = true; }
-        public DimensionAttribute(string name) : this() { Name = name; ID = name; }
         public DimensionAttribute(string name, string id) : this() { Name = name; ID = id; }
 
         public DataItemCollection KeyColumns { get; private set; }
@@ -291,7 +286,6 @@ namespace Microsoft.AnalysisServices
     public class Hierarchy : NamedComponent
     {
         public Hierarchy() { Levels = new LevelCollection(this); }
-        public Hierarchy(string name) : this() { Name = name; ID = name; }
         public Hierarchy(string name, string id) : this() { Name = name; ID = id; }
 
         public LevelCollection Levels { get; private set; }
@@ -301,7 +295,6 @@ namespace Microsoft.AnalysisServices
     public class Level : NamedComponent
     {
         public Level() { }
-        public Level(string name) { Name = name; ID = name; }
         public Level(string name, string id) { Name = name; ID = id; }
 
         public string SourceAttributeID { get; set; }
@@ -310,7 +303,6 @@ namespace Microsoft.AnalysisServices
     public class Cube : ProcessableMajorObject
     {
         public Cube() { Dimensions = new CubeDimensionCollection(this); }
-        public Cube(string name, string id) : this() { Name = name; ID = id; }
 
         public CubeDimensionCollection Dimensions { get; private set; }
         public Database Parent { get { return base.Parent as Database; } }

@@ -11,6 +11,22 @@ namespace MideRio.Integration.CRM
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "DeleteLog")]
     public partial class DeleteLog : Sage.Common.DataAccess.BusinessObject
     {
+        /// <summary>
+        /// What the host database's delete triggers do for the CRM integration: deleting a stock item, price,
+        /// product group, price band, warehouse or tax code writes a delete-log row (entity name, deleted key).
+        /// </summary>
+        static DeleteLog()
+        {
+            foreach (var table in new[] { DELMSG_STOCKITEM, DELMSG_STOCKITEMPRICE, DELMSG_PRODUCTGROUP, DELMSG_PRICELIST, DELMSG_LOCATION, DELMSG_TAXCODE, DELMSG_UNITOFMEASURE })
+            {
+                string entityName = table;
+                DeleteTriggers.Register(table, (o, row) => MemoryStore.Insert("DeleteLog", new Dictionary<string, object>
+                {
+                    { "EntityName", entityName }, { "ForeignID", o.PrimaryKey.GetInt64().ToString() }, { "ParentKey", "" }
+                }));
+            }
+        }
+
         public const string DELMSG_CUSTOMERACCOUNT = "SLCustomerAccount";
         public const string DELMSG_CUSTOMERCONTACT = "SLCustomerContact";
         public const string DELMSG_CUSTOMERDELIVERYADDRESS = "SLCustomerLocation";

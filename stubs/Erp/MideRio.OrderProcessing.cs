@@ -17,7 +17,10 @@ namespace MideRio.OrderProcessing
         Freight,
         Standard,
         Stock,
-        EnumLineTypeStandard = Standard
+        EnumLineTypeStandard = Standard,
+        // 007's names: a free-text ("offer") line and a template line.
+        Offer = FreeText,
+        Template = 20
     }
 
     public enum DiscountOrSurchargeTypeEnum

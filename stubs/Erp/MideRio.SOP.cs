@@ -19,7 +19,35 @@ namespace MideRio.SOP
     public partial class SOPOrderReturn : SOPOrderReturnRecord, MideRio.OrderProcessing.IOrderReturn
     {
         /// <summary>Stores the document and its lines.</summary>
-        public bool Post(bool validate = true) { Update(); foreach (SOPOrderReturnLine l in Lines) { l.SetValue("SOPOrderReturnID", PrimaryKey.GetInt64()); l.Update(); } return true; }
+        /// <summary>Stores the document and its lines, then its totals (the sums of its lines).</summary>
+        public bool Post(bool validate = true)
+        {
+            Update();
+            foreach (SOPOrderReturnLine l in Lines)
+            {
+                l.SetValue("SOPOrderReturnID", PrimaryKey.GetInt64());
+                l.Update();
+            }
+            RecalculateTotals();
+            return true;
+        }
+
+        /// <summary>Sets the document totals from its stored lines and stores them.</summary>
+        public void RecalculateTotals()
+        {
+            var lines = new SOPOrderReturnLines();
+            lines.Query.Filters.Add(new Filter("SOPOrderReturnID", PrimaryKey.GetInt64()));
+            decimal net = 0, tax = 0;
+            foreach (SOPOrderReturnLine l in lines)
+            {
+                net += l.LineTotalValue;
+                tax += l.LineTaxValue;
+            }
+            TotalNetValue = net;
+            TotalTaxValue = tax;
+            TotalGrossValue = net + tax;
+            Update();
+        }
         /// <summary>Marks the document cancelled.</summary>
         public void Cancel() { SetValue("DocumentStatus", 2); Update(); }
         private SOPOrderReturnLines _lines;
@@ -34,15 +62,21 @@ namespace MideRio.SOP
             get { return GetReference<MideRio.SystemManager.FinancialCurrency>("SYSCurrencyID"); }
             set { SetReference("SYSCurrencyID", value); }
         }
+        /// <summary>The document's customer; setting it also gives the document the customer's currency.</summary>
         public MideRio.SalesLedger.Customer Customer
         {
             get { return GetReference<MideRio.SalesLedger.Customer>("CustomerID"); }
-            set { SetReference("CustomerID", value); }
+            set
+            {
+                SetReference("CustomerID", value);
+                if (value != null)
+                    Currency = value.Currency;
+            }
         }
         public DbKey CustomerDbKey
         {
-            get { return GetValue<DbKey>("CustomerDbKey"); }
-            set { SetValue("CustomerDbKey", value); }
+            get { return GetValue<DbKey>("CustomerID"); }
+            set { SetValue("CustomerID", value); }
         }
         public string CustomerDocumentNo
         {
@@ -142,7 +176,7 @@ namespace MideRio.SOP
             set { SetValue("DocumentNo", value); }
         }
         public SOPLedger SOPLedger { get { return new SOPLedger(); } }
-        public SOPOrder() { SetValue("DocumentTypeID", 0); }
+        public SOPOrder() { SetValue("DocumentTypeID", 0); SetValue("DocumentDate", DateTime.Today); }
         
     }
 
@@ -165,8 +199,8 @@ namespace MideRio.SOP
         }
         public DbKey CustomerDbKey
         {
-            get { return GetValue<DbKey>("CustomerDbKey"); }
-            set { SetValue("CustomerDbKey", value); }
+            get { return GetValue<DbKey>("CustomerID"); }
+            set { SetValue("CustomerID", value); }
         }
         public string CustomerDocumentNo
         {
@@ -225,7 +259,7 @@ namespace MideRio.SOP
             get { return GetValue<bool>("UseInvoiceAddress"); }
             set { SetValue("UseInvoiceAddress", value); }
         }
-        public SOPQuote() { SetValue("DocumentTypeID", 4); }
+        public SOPQuote() { SetValue("DocumentTypeID", 4); SetValue("DocumentDate", DateTime.Today); }
         
     }
 
@@ -241,6 +275,15 @@ namespace MideRio.SOP
     {
         internal new void SetValue(string column, object value) { base.SetValue(column, value); }
         public void Post() { Update(); }
+
+        /// <summary>Stores the line with its values worked out: total = quantity x (unit price - unit discount), and its tax.</summary>
+        public override bool Update()
+        {
+            var tax = TaxCode;
+            LineTotalValue = Math.Round(LineQuantity * (UnitSellingPrice - UnitDiscountValue), 2, MidpointRounding.AwayFromZero);
+            LineTaxValue = Math.Round(LineTotalValue * (tax == null ? 0m : tax.TaxRate) / 100m, 2, MidpointRounding.AwayFromZero);
+            return base.Update();
+        }
         public decimal AllocatedQuantity
         {
             get { return GetValue<decimal>("AllocatedQuantity"); }
@@ -759,13 +802,10 @@ namespace MideRio.SOP
         public SOPQuotes() { Query.Filters.Add(new Filter("DocumentTypeID", 4)); }
     }
 
-    public partial class PersistentSOPOrderReturns : Sage.ObjectStore.PersistentObjectCollection<SOPOrderReturn>
-    {
-    }
-
     public partial class PersistentSOPQuoteNumbers : Sage.ObjectStore.PersistentObjectCollection<SOPQuote>
     {
     }
+
 
     public enum SOPConfirmationIntentEnum
     {
@@ -804,7 +844,8 @@ namespace MideRio.SOP
         copy.SOPOrderReturn = order;
         copy.Update();
         }
-        return new SOPOrderConversionResult { ConversionState = SOPOrderConversionStateEnum.Total, ConvertedOrder = order };
+        order.RecalculateTotals();
+      return new SOPOrderConversionResult { ConversionState = SOPOrderConversionStateEnum.Total, ConvertedOrder = order };
         }
     }
 

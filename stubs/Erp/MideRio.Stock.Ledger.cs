@@ -146,7 +146,10 @@ namespace MideRio.Stock
     {
         Home = 1,
         Returns = 2,
-        DirectDelivery = 3
+        DirectDelivery = 3,
+        // 007's names for the stocking warehouse types.
+        FinishedGoods = Home,
+        RawMaterials = 4
     }
 
     public enum SOPOrderFulfilmentMethodEnum
@@ -300,6 +303,11 @@ namespace MideRio.Stock
         {
             get { return GetValue<string>("BinName"); }
             set { SetValue("BinName", value); }
+        }
+        public Warehouse Warehouse
+        {
+            get { return GetReference<Warehouse>("WarehouseID"); }
+            set { SetReference("WarehouseID", value); }
         }
     }
 

@@ -18,6 +18,15 @@ namespace MideRio.Stock
             get { return GetValue<string>("Code"); }
             set { SetValue("Code", value); }
         }
+        public string Name
+        {
+            get { return GetValue<string>("Name"); }
+            set { SetValue("Name", value); }
+        }
+        /// <summary>The item's units with their unit-of-measure types.</summary>
+        public StockItemUnitUOMTypes UnitUoMTypes { get { var c = new StockItemUnitUOMTypes(); c.Query.Filters.Add(new Filter("ItemID", PrimaryKey.GetInt64())); return c; } }
+        /// <summary>The item's default bin location (DefaultBinItemID).</summary>
+        public BinItem DefaultLocation { get { return GetReference<BinItem>("DefaultBinItemID"); } }
         public ProductGroup ProductGroup
         {
             get { return GetReference<ProductGroup>("ProductGroupID"); }
@@ -72,8 +81,8 @@ namespace MideRio.Stock
         }
         public Unit Unit
         {
-            get { return GetReference<Unit>("StockItemUnitNameID"); }
-            set { SetReference("StockItemUnitNameID", value); }
+            get { return GetReference<Unit>("UnitID"); }
+            set { SetReference("UnitID", value); }
         }
         public bool IsStockUnit
         {
@@ -337,7 +346,9 @@ namespace MideRio.Stock
     {
         Stock,
         NonStocked,
-        Service
+        Service,
+        NominalCode,
+        Kit
     }
 
     public enum TraceableTypeEnum

@@ -150,10 +150,10 @@ namespace MideRio.TradeLedger
             set { SetValue("TaxRegistrationCode", value); }
         }
         public Trader TradingAccount { get { return this; } }
+        /// <summary>The trading account's key (the account itself).</summary>
         public DbKey TradingAccountID
         {
-            get { return GetValue<DbKey>("TradingAccountID"); }
-            set { SetValue("TradingAccountID", value); }
+            get { return PrimaryKey; }
         }
         public decimal Balance
         {

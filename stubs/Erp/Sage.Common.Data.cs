@@ -125,6 +125,8 @@ namespace Sage.Common.Data
         GreaterThanEqualTo = GreaterThanOrEqualTo,
         LessThanOrEqual = LessThanOrEqualTo,
         LessThanEqualTo = LessThanOrEqualTo,
+        GreaterThanEqual = GreaterThanOrEqualTo,
+        LessThanEqual = LessThanOrEqualTo,
     }
 
     public enum JoinType

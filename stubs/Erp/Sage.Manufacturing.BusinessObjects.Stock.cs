@@ -427,13 +427,15 @@ namespace Sage.Manufacturing.BusinessObjects.Stock.Factories
             return new Cyralia.Stock.MseStockItem();
         }
 
-        /// <summary>The record with this stock code (new when none); while caching, the same instance on every fetch.</summary>
+        /// <summary>The record of the stock item with this code (a new one for it when none); while caching, the same instance on every fetch.</summary>
         public MseStockItem Fetch(string stockCode)
         {
             MseStockItem item;
             if (_cache != null && _cache.TryGetValue(stockCode ?? string.Empty, out item))
                 return item;
             item = new MseStockItemCollection()[stockCode];
+            if (item.IsNew)
+                item.StockCode = stockCode;
             if (_cache != null)
                 _cache[stockCode ?? string.Empty] = item;
             return item;

@@ -719,6 +719,14 @@ namespace Sage.ObjectStore
         /// <summary>The value a filter or sort names: a field, a property, or a column (also Name+"ID", XDbKey as XID).</summary>
         internal object ValueFor(string name)
         {
+            // A column named with its table, as in SQL: [Table].[Column].
+            var qualified = Regex.Match(name, @"^\[?(\w+)\]?\.\[?(\w+)\]?$");
+            if (qualified.Success)
+            {
+                var row = RowOf(qualified.Groups[1].Value);
+                object v;
+                return row != null && row.TryGetValue(qualified.Groups[2].Value, out v) ? v : null;
+            }
             if (_fields.ContainsDeclared(name))
                 return _fields[name].ValueRaw;
             var p = GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
@@ -789,8 +797,18 @@ namespace Sage.ObjectStore
             _handlers[table] = handler;
         }
 
+        private static bool _loaded;
+
         internal static void Run(MetaDataObject o, Dictionary<string, object> row)
         {
+            // The CRM integration's delete-log triggers are defined with its DeleteLog table.
+            if (!_loaded)
+            {
+                _loaded = true;
+                var deleteLog = typeof(DeleteTriggers).Assembly.GetType("MideRio.Integration.CRM.DeleteLog");
+                if (deleteLog != null)
+                    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(deleteLog.TypeHandle);
+            }
             Action<MetaDataObject, Dictionary<string, object>> h;
             if (_handlers.TryGetValue(o.TableName, out h))
                 h(o, row);

@@ -21,10 +21,6 @@ namespace Microsoft.SqlServer.Management.Smo
             ConnectionContext = serverConnection;
         }
 
-        public Server(string serverName) : this(new ServerConnection { ServerInstance = serverName })
-        {
-        }
-
         public ServerConnection ConnectionContext { get; private set; }
 
         public string Name
@@ -146,11 +142,6 @@ namespace Microsoft.SqlServer.Management.Smo
                 }
                 return items;
             }
-        }
-
-        public int Count
-        {
-            get { return Items.Count; }
         }
 
         public Database this[string name]

@@ -10,7 +10,7 @@ using System.Xml;
 
 namespace TaskScheduler
 {
-    public class ScheduledTasks : IDisposable
+    public class ScheduledTasks
     {
         internal static string Folder
         {
@@ -56,11 +56,6 @@ namespace TaskScheduler
             return new Task(name);
         }
 
-        public Task OpenTask(string name)
-        {
-            return File.Exists(FileOf(name)) ? Task.Load(name) : null;
-        }
-
         public bool DeleteTask(string name)
         {
             string file = FileOf(name);
@@ -70,10 +65,6 @@ namespace TaskScheduler
             }
             File.Delete(file);
             return true;
-        }
-
-        public void Dispose()
-        {
         }
     }
 
@@ -91,10 +82,6 @@ namespace TaskScheduler
             DaysInterval = daysInterval;
         }
 
-        public DailyTrigger(short hour, short minutes) : this(hour, minutes, 1)
-        {
-        }
-
         public short StartHour { get; set; }
         public short StartMinute { get; set; }
         public short DaysInterval { get; set; }
@@ -109,7 +96,7 @@ namespace TaskScheduler
     {
     }
 
-    public class Task : IDisposable
+    public class Task
     {
         private string account = string.Empty;
 
@@ -131,12 +118,6 @@ namespace TaskScheduler
         public TimeSpan MaxRunTime { get; set; }
         public ProcessPriorityClass Priority { get; set; }
         public TriggerList Triggers { get; private set; }
-
-        /// <summary>The account the task runs as ("" is the local system account).</summary>
-        public string AccountName
-        {
-            get { return account; }
-        }
 
         public void SetAccountInformation(string accountName, string password)
         {
@@ -169,29 +150,6 @@ namespace TaskScheduler
                 Add(root, "Trigger", trigger.Describe());
             }
             doc.Save(ScheduledTasks.FileOf(Name));
-        }
-
-        internal static Task Load(string name)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(ScheduledTasks.FileOf(name));
-            XmlElement root = doc.DocumentElement;
-            Task task = new Task(root["Name"].InnerText);
-            task.ApplicationName = root["ApplicationName"].InnerText;
-            task.Parameters = root["Parameters"].InnerText;
-            task.WorkingDirectory = root["WorkingDirectory"].InnerText;
-            task.Comment = root["Comment"].InnerText;
-            task.Creator = root["Creator"].InnerText;
-            task.account = root["Account"].InnerText;
-            return task;
-        }
-
-        public void Close()
-        {
-        }
-
-        public void Dispose()
-        {
         }
 
         private static void Add(XmlElement parent, string name, string value)

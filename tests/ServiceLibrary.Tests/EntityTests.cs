@@ -50,14 +50,66 @@ namespace ServiceLibrary.Tests
                 { "ForeignID", "9001" }, { "LocalID", created.ERPID }, { "Currency", "GBP" }, { "AccountName", "Dale Timber Ltd" }
             }));
             Assert.Equal(ERPTransactionStatusEnum.Success, updated.Status);
-            Assert.Equal("Dale Timber Ltd", customers.GetChanges(row.Token).DataList.Single().DataList["AccountName"]);
+            ERPData renamed = customers.GetChanges(row.Token).DataList.Single();
+            Assert.Equal("Dale Timber Ltd", renamed.DataList["AccountName"]);
 
             ERPTransactionResult deleted = Execute(customers, Change("account", ERPTransactionActionEnum.Delete, new Dictionary<string, object>
             {
                 { "ForeignID", "9001" }, { "LocalID", created.ERPID }
             }));
             Assert.Equal(ERPTransactionStatusEnum.Success, deleted.Status);
-            Assert.Equal(3, customers.GetChanges("").DataList.Count(d => d.ChangeType == ERPChangeTypeEnum.Created));
+            // The deletion comes back as a change flagged deleted, keyed by the removed account.
+            ERPData removal = customers.GetChanges(renamed.Token).DataList.Single();
+            Assert.Equal("Y-" + created.ERPID, removal.DataList["ERPDeleted"]);
+            Assert.Equal(3, new EntityFactory().Create("customers").GetChanges("").DataList.Count(d => !d.DataList.ContainsKey("ERPDeleted")));
+        }
+    
+        [Fact]
+        public void ProductChangesFollowTheStockItemsToken()
+        {
+            Entity products = new EntityFactory().Create("products");
+            ERPDataList all = products.GetChanges("");
+            Assert.Equal(new[] { "HAM-01", "SAW-01" }, all.DataList.Select(d => d.DataList["Code"]));
+
+            // The item is changed and then deleted in the ERP.
+            var saw = new MideRio.Stock.StockItems()["SAW-01"];
+            saw.Fields["Name"].Value = "Panel saw 24in";
+            saw.Update();
+            ERPData changed = products.GetChanges(all.DataList.Last().Token).DataList.Single();
+            Assert.Equal("Panel saw 24in", changed.DataList["Name"]);
+
+            var hammer = new MideRio.Stock.StockItems()["HAM-01"];
+            hammer.Delete();
+            ERPData removed = products.GetChanges(changed.Token).DataList.Single();
+            Assert.Equal(ERPChangeTypeEnum.Deleted, removed.ChangeType);
+            Assert.Equal(hammer.PrimaryKey.GetInt64().ToString(), removed.DataList["ForeignID"]);
+        }
+    
+        [Fact]
+        public void SalesOrderIsCreatedFromACrmOrderAndReadBack()
+        {
+            Entity orders = new EntityFactory().Create("orders");
+            var line = Change("orderitems", ERPTransactionActionEnum.Create, new Dictionary<string, object>
+            {
+                { "ForeignID", "7001" }, { "LineType", MideRio.OrderProcessing.LineTypeEnum.Stock }, { "StockItemPrimaryKey", "1" },
+                { "SellingPriceUnit", "1" }, { "LineQuantity", "3" }, { "UnitSellingPrice", "0" }, { "DoNotReprice", "false" },
+                { "PrintSequenceNumber", "1" }, { "ERPLocation", "1" }
+            });
+            var lines = Change("orderitems", ERPTransactionActionEnum.Create, new Dictionary<string, object>
+            {
+                { "orderitems", new List<DataChange> { line } }
+            });
+            ERPTransactionResult created = Execute(orders, Change("orders", ERPTransactionActionEnum.Create, new Dictionary<string, object>
+            {
+                { "ForeignID", "5001" }, { "CustomerDbKey", "1" }, { "Currency", "GBP" }, { "Warehouse", "Home" },
+                { "BillingAddress", new[] { "1 Abbey Road", "Leeds", "LS1 1AA" } }, { "SOPDocDelAddress", new[] { "1 Abbey Road", "Leeds", "LS1 1AA" } },
+                { "orderitems", new List<DataChange> { lines } }
+            }));
+            Assert.True(created.Status == ERPTransactionStatusEnum.Success, created.Message);
+
+            ERPData order = orders.GetChanges("").DataList.Single();
+            Assert.Equal(created.ERPID, order.DataList["PrimaryKey"]);
+            System.IO.File.WriteAllText("/tmp/order.txt", string.Join("\n", order.DataList.Select(kv => kv.Key + "=" + kv.Value)));
         }
     }
 }

@@ -302,12 +302,12 @@ namespace GalleLix
     {
       TransactionResult result = new TransactionResult();
 
-      result.Action = transaction.Action;
+      result.Action = TransactionActionConversion.ERPToCRM(transaction.Action);
       result.CRMID = transaction.ForeignID;
       result.EntityName = transaction.Name;
       result.ID = transaction.ERPID;
       result.Message = transaction.Message;
-      result.Status = transaction.Status;
+      result.Status = TransactionStatusConversion.ERPToCRM(transaction.Status);
 
       return result;
     }

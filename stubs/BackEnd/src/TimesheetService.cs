@@ -382,12 +382,13 @@ namespace Stubs.BackEnd
                 }
             }
 
-            data.ResourceChargeRateId = settings.DefaultChargeRateId;
-            data.ResourceCostRateId = settings.DefaultCostRateId;
-            data.ResourcePayRateId = settings.DefaultPayRateId == 0 ? null : settings.DefaultPayRateId;
             CheckRate(errors, "ChargeRateId", settings.EnableChargeRates, settings.ChargeRates, data.ChargeRateId, v => data.ChargeRateId = v);
             CheckRate(errors, "CostRateId", settings.EnableCostRates, settings.CostRates, data.CostRateId, v => data.CostRateId = v);
             CheckRate(errors, "PayRateId", settings.EnablePayRates, settings.PayRates, data.PayRateId, v => data.PayRateId = v);
+            // The record's resource rates: the front end shows and edits the rates of a time record under these names.
+            data.ResourceChargeRateId = data.ChargeRateId;
+            data.ResourceCostRateId = data.CostRateId;
+            data.ResourcePayRateId = data.PayRateId;
             return errors;
         }
 
@@ -448,10 +449,12 @@ namespace Stubs.BackEnd
             return null;
         }
 
+        /// <summary>The key of a record's errors in a batch fault: its id as text (the key the front end
+        /// reads the results by), or its date and project item while it has no id.</summary>
         private static string Key(Timesheet timesheet)
         {
             return timesheet.TimeRecordId.HasValue
-                ? "Time record " + timesheet.TimeRecordId.Value
+                ? timesheet.TimeRecordId.Value.ToString()
                 : string.Format("{0:yyyy-MM-dd} project item {1}", timesheet.Date, timesheet.ProjectItemId);
         }
 
@@ -472,7 +475,7 @@ namespace Stubs.BackEnd
                         : change(session, new TimeRecord { Data = new Timesheet(record.Data), ResourceId = record.ResourceId, Version = record.Version }, item.Reason);
                     if (error != null)
                     {
-                        errors["Time record " + id] = new List<ApplicationError> { new ApplicationError("Status", error) };
+                        errors[id.ToString()] = new List<ApplicationError> { new ApplicationError("Status", error) };
                     }
                 }
                 if (errors.Count > 0)

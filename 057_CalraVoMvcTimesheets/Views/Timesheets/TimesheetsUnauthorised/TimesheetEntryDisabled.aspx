@@ -1,4 +1,6 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
+<%@ Assembly Name="CalraVo.Mvc.Timesheets" %>
+<%@ Assembly Name="CalraVo.Mvc.Common.ViewModels" %>
 <asp:Content ID="Title" ContentPlaceHolderID="TitleContent" runat="server">Timesheet entry disabled</asp:Content>
 <asp:Content ID="Main" ContentPlaceHolderID="MainContent" runat="server">
     <h2>Timesheet entry disabled</h2>
