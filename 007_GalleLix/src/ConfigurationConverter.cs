@@ -661,7 +661,7 @@ public class ConfigurationConverter
                     filter.Operator = FilterOperator.Equal;
                     break;
                 case OperatorValue.le:
-                    filter.Operator = FilterOperator.LessThanEqual;
+                    filter.Operator = FilterOperator.LessThanOrEqual;
                     break;
                 case OperatorValue.lt:
                     filter.Operator = FilterOperator.LessThan;
@@ -674,7 +674,7 @@ public class ConfigurationConverter
                     break;
                 case OperatorValue.ge:
                     //Use GreatherThenEqualTo instead.
-                    filter.Operator = FilterOperator.GreaterThanEqual;
+                    filter.Operator = FilterOperator.GreaterThanOrEqual;
                     break;
                 default:
                     // Any operator not listed, including one added to OperatorValue later, aborts

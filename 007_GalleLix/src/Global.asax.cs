@@ -17,7 +17,8 @@ public class Global : System.Web.HttpApplication
 
     private void Application_Start(Object sender, EventArgs e)
     {
-
+        // The log4net section of Web.config (the framework's Logger writes through log4net).
+        log4net.Config.XmlConfigurator.Configure();
     }
 
     private void Application_End(Object sender, EventArgs e)

@@ -63,7 +63,7 @@ namespace MideRio.OrderProcessing
     }
     /// <summary>
     /// The values of one order line: the discount (a percentage or a value per unit), the discounted unit price,
-    /// the line total for the quantity (prices per pricing unit scaled to the trading unit) and its tax.
+    /// the tax and the line total for the quantity including tax (prices per pricing unit scaled to the trading unit).
     /// </summary>
     public partial class TradeLineValueCoordinator : IDisposable
     {
@@ -103,11 +103,13 @@ namespace MideRio.OrderProcessing
             }
             DiscountedUnitPrice = UnitPrice - UnitDiscountValue;
             decimal scale = TradingUnitMultiple != 0 && PricingUnitMultiple != 0 ? TradingUnitMultiple / PricingUnitMultiple : 1m;
-            LineTotal = Math.Round(LineQuantity * DiscountedUnitPrice * scale, 2, MidpointRounding.AwayFromZero);
+            decimal goods = Math.Round(LineQuantity * DiscountedUnitPrice * scale, 2, MidpointRounding.AwayFromZero);
             decimal rate = TaxCode == null ? 0m : TaxCode.TaxRate;
             LineTaxValue = ArePricesTaxInclusive
-                ? Math.Round(LineTotal - LineTotal / (1m + rate / 100m), 2, MidpointRounding.AwayFromZero)
-                : Math.Round(LineTotal * rate / 100m, 2, MidpointRounding.AwayFromZero);
+                ? Math.Round(goods - goods / (1m + rate / 100m), 2, MidpointRounding.AwayFromZero)
+                : Math.Round(goods * rate / 100m, 2, MidpointRounding.AwayFromZero);
+            // The line total is what the customer pays for the line, tax included.
+            LineTotal = ArePricesTaxInclusive ? goods : goods + LineTaxValue;
         }
         public void Dispose()
         {

@@ -276,10 +276,12 @@ namespace MideRio.SOP
         internal new void SetValue(string column, object value) { base.SetValue(column, value); }
         public void Post() { Update(); }
 
-        /// <summary>Stores the line with its values worked out: total = quantity x (unit price - unit discount), and its tax.</summary>
+        /// <summary>Stores the line with its values worked out: the unit discount (from its percentage, when given), total = quantity x (unit price - unit discount), and its tax.</summary>
         public override bool Update()
         {
             var tax = TaxCode;
+            if (UnitDiscountPercent != 0)
+                UnitDiscountValue = Math.Round(UnitSellingPrice * UnitDiscountPercent / 100m, 2, MidpointRounding.AwayFromZero);
             LineTotalValue = Math.Round(LineQuantity * (UnitSellingPrice - UnitDiscountValue), 2, MidpointRounding.AwayFromZero);
             LineTaxValue = Math.Round(LineTotalValue * (tax == null ? 0m : tax.TaxRate) / 100m, 2, MidpointRounding.AwayFromZero);
             return base.Update();

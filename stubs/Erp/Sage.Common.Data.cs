@@ -125,8 +125,6 @@ namespace Sage.Common.Data
         GreaterThanEqualTo = GreaterThanOrEqualTo,
         LessThanOrEqual = LessThanOrEqualTo,
         LessThanEqualTo = LessThanOrEqualTo,
-        GreaterThanEqual = GreaterThanOrEqualTo,
-        LessThanEqual = LessThanOrEqualTo,
     }
 
     public enum JoinType

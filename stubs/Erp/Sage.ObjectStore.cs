@@ -66,6 +66,9 @@ namespace Sage.ObjectStore
         private static readonly Dictionary<string, MemoryTable> _tables = new Dictionary<string, MemoryTable>(StringComparer.OrdinalIgnoreCase);
         private static long _opLock;
 
+        // The company database's rows: loaded from the configured seed file at first use (Sage.ObjectStore.Seed.cs).
+        static MemoryStore() { MemoryStoreSeed.LoadConfigured(); }
+
         public static MemoryTable Table(string name)
         {
             lock (_tables)

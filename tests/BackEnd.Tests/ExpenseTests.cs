@@ -90,7 +90,7 @@ namespace BackEnd.Tests
             var detail = new ExpensesDetailRequest { ClaimSheetIds = new List<long> { claim.ClaimSheetId.Value } };
             detail.Principal.SessionID = bob;
             var submitted = Call(c => c.GetExpensesDetail(detail)).Expenses.Single();
-            Assert.Equal(ExpenseSheetStatusEnum.Submitted, submitted.ExpenseSheetStatus);
+            Assert.Equal(ExpenseSheetStatusEnum.Awaiting_Authorisation, submitted.ExpenseSheetStatus);
 
             var authorise = new ChangeExpenseStatusesRequest { Expenses = new[] { Change(submitted) } };
             authorise.Principal.SessionID = bob;
@@ -120,13 +120,13 @@ namespace BackEnd.Tests
             stale.Principal.SessionID = alice;
             Assert.Throws<FaultException<ApplicationFault>>(() => Call(c => c.UpdateExpenseHeader(stale)));
 
-            // Alice is not her own authoriser: the batch fails as a whole, keyed by claim number.
+            // Alice is not her own authoriser: the batch fails as a whole, keyed by claim sheet id.
             var current = new ExpenseDetailRequest { ClaimSheetId = claim.ClaimSheetId.Value };
             current.Principal.SessionID = alice;
             var reject = new ChangeExpenseStatusesRequest { Expenses = new[] { Change(Call(c => c.GetExpenseDetail(current)).Expense) } };
             reject.Principal.SessionID = alice;
             var batch = Assert.Throws<FaultException<ContractValidationFaults>>(() => Call(c => c.RejectExpenses(reject)));
-            Assert.Equal(claim.ClaimNumber, batch.Detail.Errors.Keys.Single());
+            Assert.Equal(claim.ClaimSheetId.Value.ToString(), batch.Detail.Errors.Keys.Single());
 
             var foreign = new ExpenseDetailRequest { ClaimSheetId = claim.ClaimSheetId.Value };
             foreign.Principal.SessionID = BackEndFixture.Logon("ERIN", "erin1234");

@@ -39,7 +39,7 @@ namespace BackEnd.Tests
             var between = new TimeRecordsBetweenDatesRequest { FromDateInclusive = tuesday, ToDateInclusive = tuesday };
             between.Principal.SessionID = alice;
             var record = Call(c => c.GetTimeRecordsBetweenDates(between)).TimeRecords.Single();
-            Assert.Equal(TimeRecordStatusEnum.Saved, record.Status);
+            Assert.Equal(TimeRecordStatusEnum.Unsubmitted, record.Status);
             Assert.Equal(101, record.ChargeRateId);
 
             record.Hours = 4m;
@@ -58,7 +58,7 @@ namespace BackEnd.Tests
 
             detail.Principal.SessionID = bob;
             record = Call(c => c.GetTimesheetDetail(detail)).Timesheet;
-            Assert.Equal(TimeRecordStatusEnum.Submitted, record.Status);
+            Assert.Equal(TimeRecordStatusEnum.Entered, record.Status);
             var reject = new ChangeTimesheetStatusesRequest { Timesheets = new[] { Change(record, "Wrong project") } };
             reject.Principal.SessionID = bob;
             Call(c => c.RejectTimesheets(reject));

@@ -92,7 +92,7 @@ namespace ServiceLibrary.Tests
             var line = Change("orderitems", ERPTransactionActionEnum.Create, new Dictionary<string, object>
             {
                 { "ForeignID", "7001" }, { "LineType", MideRio.OrderProcessing.LineTypeEnum.Stock }, { "StockItemPrimaryKey", "1" },
-                { "SellingPriceUnit", "1" }, { "LineQuantity", "3" }, { "UnitSellingPrice", "0" }, { "DoNotReprice", "false" },
+                { "SellingPriceUnit", "1" }, { "LineQuantity", "3" }, { "UnitSellingPrice", "10.00" }, { "DoNotReprice", "false" },
                 { "PrintSequenceNumber", "1" }, { "ERPLocation", "1" }
             });
             var lines = Change("orderitems", ERPTransactionActionEnum.Create, new Dictionary<string, object>
@@ -109,7 +109,20 @@ namespace ServiceLibrary.Tests
 
             ERPData order = orders.GetChanges("").DataList.Single();
             Assert.Equal(created.ERPID, order.DataList["PrimaryKey"]);
-            System.IO.File.WriteAllText("/tmp/order.txt", string.Join("\n", order.DataList.Select(kv => kv.Key + "=" + kv.Value)));
+            // Priced at the request's 10.00 less the customer's 5% line discount, plus 20% tax.
+            Assert.Equal(28.50m, order.DataList["TotalNetValue"]);
+            Assert.Equal(34.20m, order.DataList["TotalGrossValue"]);
+
+            ERPTransactionResult updated = Execute(orders, Change("orders", ERPTransactionActionEnum.Update, new Dictionary<string, object>
+            {
+                { "ForeignID", "5001" }, { "LocalID", created.ERPID }
+            }));
+            Assert.Equal(ERPTransactionStatusEnum.Success, updated.Status);
+
+            // Orders are not deleted from the CRM: the change is refused and no result comes back.
+            var delete = new TransactionList();
+            delete.TransactionsList.Add(Change("orders", ERPTransactionActionEnum.Delete, new Dictionary<string, object> { { "ForeignID", "5001" }, { "LocalID", created.ERPID } }));
+            Assert.Empty(orders.ExecuteTransactions(delete));
         }
     }
 }

@@ -13,7 +13,6 @@ namespace ServiceLibrary.Tests
         public static void Load()
         {
             MemoryStore.Clear();
-            { var ap = new log4net.Appender.FileAppender { File = "/tmp/svc.log", Layout = new log4net.Layout.PatternLayout("%message%newline%exception"), AppendToFile = true }; ap.ActivateOptions(); log4net.Config.BasicConfigurator.Configure(ap); } // DEBUGLOG
             var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "seed.xml");
             foreach (var row in XDocument.Load(path).Root.Elements())
             {

@@ -39,7 +39,7 @@
             xhr.send();
         }
         function loadRecords(resourceId, name) {
-            var url = gridUrl + '?qid=AuthoriseExpenses&page=1&rows=100&sidx=ClaimDate&sord=asc&isSummaryView=false&statusField=StatusId&statusID=<%= (int)MideRio.Contracts.TimesheetsAndExpenses.ExpenseSheetStatusEnum.Submitted %>';
+            var url = gridUrl + '?qid=AuthoriseExpenses&page=1&rows=100&sidx=ClaimDate&sord=asc&isSummaryView=false&statusField=StatusId&statusID=<%= (int)MideRio.Contracts.TimesheetsAndExpenses.ExpenseSheetStatusEnum.Awaiting_Authorisation %>';
             if (resourceId) url += '&entityField=ResourceId&entityID=' + resourceId;
             document.getElementById('resourcename').textContent = name ? '(' + name + ')' : '';
             load(url, function (data) {

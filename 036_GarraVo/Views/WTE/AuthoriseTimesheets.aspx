@@ -39,7 +39,7 @@
             xhr.send();
         }
         function loadRecords(resourceId, name) {
-            var url = gridUrl + '?qid=AuthoriseTimesheets&page=1&rows=100&sidx=Date&sord=asc&isSummaryView=false&statusField=StatusId&statusID=<%= (int)MideRio.Contracts.TimesheetsAndExpenses.TimeRecordStatusEnum.Submitted %>';
+            var url = gridUrl + '?qid=AuthoriseTimesheets&page=1&rows=100&sidx=Date&sord=asc&isSummaryView=false&statusField=StatusId&statusID=<%= (int)MideRio.Contracts.TimesheetsAndExpenses.TimeRecordStatusEnum.Entered %>';
             if (resourceId) url += '&entityField=ResourceId&entityID=' + resourceId;
             document.getElementById('resourcename').textContent = name ? '(' + name + ')' : '';
             load(url, function (data) {

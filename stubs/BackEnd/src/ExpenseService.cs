@@ -172,8 +172,9 @@ namespace Stubs.BackEnd
                 {
                     return "The claim has no items.";
                 }
+                // Awaiting_Authorisation is the status the front end (055) offers claims for authorisation in.
                 SetStatus(sheet, session.Company.Seed.ExpenseSettings.RequireExpenseAuthorisation
-                    ? ExpenseSheetStatusEnum.Submitted
+                    ? ExpenseSheetStatusEnum.Awaiting_Authorisation
                     : ExpenseSheetStatusEnum.Approved);
                 sheet.Header.RejectReason = null;
                 return null;
@@ -595,7 +596,8 @@ namespace Stubs.BackEnd
 
         private static string SheetKey(ExpenseSheet sheet, long claimSheetId)
         {
-            return sheet != null ? sheet.Header.ClaimNumber : claimSheetId.ToString();
+            // The front end (055 AcknowledgementResultsExpensesViewModel) looks the errors up by claim sheet id.
+            return claimSheetId.ToString();
         }
 
         private ChangeExpenseStatusesResponse ChangeStatuses(ChangeExpenseStatusesRequest request, Func<Session, ExpenseSheet, string> change)
@@ -605,7 +607,7 @@ namespace Stubs.BackEnd
 
         /// <summary>
         /// Applies a status change to every claim of the batch, all or none: the errors of each claim
-        /// come back together as ContractValidationFaults keyed by claim number.
+        /// come back together as ContractValidationFaults keyed by claim sheet id.
         /// </summary>
         private ChangeExpenseStatusesResponse ChangeStatuses(ChangeExpenseStatusesRequest request, Func<Session, ExpenseSheet, string, string> change)
         {

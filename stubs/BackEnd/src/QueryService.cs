@@ -94,7 +94,7 @@ namespace Stubs.BackEnd
                 case "AuthoriseTimesheetsSummary":
                     return company.Seed.Resources.Where(r => company.IsAuthoriserOf(session.User.Name, r.Id))
                         .Select(r => SummaryFields(r, company.TimeRecords.Where(t => t.ResourceId == r.Id)
-                            .Select(t => new SummaryItem { Date = t.Data.Date, Amount = t.Data.Hours, ToAuthorise = t.Data.Status == TimeRecordStatusEnum.Submitted || t.Data.Status == TimeRecordStatusEnum.WaitingApproval,
+                            .Select(t => new SummaryItem { Date = t.Data.Date, Amount = t.Data.Hours, ToAuthorise = t.Data.Status == TimeRecordStatusEnum.Entered || t.Data.Status == TimeRecordStatusEnum.Submitted || t.Data.Status == TimeRecordStatusEnum.WaitingApproval,
                                 NotPosted = t.Data.Status == TimeRecordStatusEnum.Authorised && !t.Data.IsPosted, Rejected = t.Data.Status == TimeRecordStatusEnum.Rejected })));
                 case "AuthoriseExpensesSummary":
                     return company.Seed.Resources.Where(r => company.IsAuthoriserOf(session.User.Name, r.Id))

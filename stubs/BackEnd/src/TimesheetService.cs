@@ -13,14 +13,17 @@ namespace Stubs.BackEnd
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, IncludeExceptionDetailInFaults = true)]
     public class TimesheetService : ServiceBase, ITimesheetService
     {
+        // Saved and Submitted are what the front end asks for; a record is kept Unsubmitted once saved and
+        // Entered once submitted for authorisation (the states the front end's submit, authorise and
+        // reject pages offer records in).
         private static readonly TimeRecordStatusEnum[] Editable =
         {
-            TimeRecordStatusEnum.Unsubmitted, TimeRecordStatusEnum.Entered, TimeRecordStatusEnum.Saved, TimeRecordStatusEnum.Rejected
+            TimeRecordStatusEnum.Unsubmitted, TimeRecordStatusEnum.Saved, TimeRecordStatusEnum.Rejected
         };
 
         private static readonly TimeRecordStatusEnum[] AwaitingAuthorisation =
         {
-            TimeRecordStatusEnum.Submitted, TimeRecordStatusEnum.WaitingApproval
+            TimeRecordStatusEnum.Entered, TimeRecordStatusEnum.Submitted, TimeRecordStatusEnum.WaitingApproval
         };
 
         public TimesheetService(Store store) : base(store) { }
@@ -151,7 +154,7 @@ namespace Stubs.BackEnd
                     return "The time record has already been submitted.";
                 }
                 record.Data.Status = session.Company.Seed.TimesheetSettings.RequireTimesheetAuthorisation
-                    ? TimeRecordStatusEnum.Submitted
+                    ? TimeRecordStatusEnum.Entered
                     : TimeRecordStatusEnum.Authorised;
                 record.Data.RejectReason = null;
                 return null;
@@ -210,11 +213,11 @@ namespace Stubs.BackEnd
                         doomed.Add(record);
                     }
                 }
+                company.TimeRecords.RemoveAll(doomed.Contains);
                 if (errors.Count > 0)
                 {
                     throw Faults.Validation(errors);
                 }
-                company.TimeRecords.RemoveAll(doomed.Contains);
                 return new DeleteTimesheetsResponse();
             });
         }
@@ -278,8 +281,8 @@ namespace Stubs.BackEnd
                     continue;
                 }
                 bool submit = data.Status == TimeRecordStatusEnum.Submitted || data.Status == TimeRecordStatusEnum.Authorised;
-                data.Status = !submit ? TimeRecordStatusEnum.Saved
-                    : settings.RequireTimesheetAuthorisation ? TimeRecordStatusEnum.Submitted : TimeRecordStatusEnum.Authorised;
+                data.Status = !submit ? TimeRecordStatusEnum.Unsubmitted
+                    : settings.RequireTimesheetAuthorisation ? TimeRecordStatusEnum.Entered : TimeRecordStatusEnum.Authorised;
                 created.Add(new TimeRecord { Data = data, ResourceId = resource.Id });
             }
             if (errors.Count == 0)
@@ -300,11 +303,25 @@ namespace Stubs.BackEnd
             var settings = BuildSettings(session);
             var errors = new Dictionary<string, List<ApplicationError>>();
             var changes = new List<KeyValuePair<TimeRecord, Timesheet>>();
+            var created = new List<TimeRecord>();
             foreach (var timesheet in timesheets)
             {
                 var record = company.TimeRecords.FirstOrDefault(r => r.Data.TimeRecordId == timesheet.TimeRecordId);
                 var list = new List<ApplicationError>();
-                if (record == null || record.ResourceId != resource.Id)
+                if (!timesheet.TimeRecordId.HasValue)
+                {
+                    // A day of a week that had no record yet (the weekly edit sends the whole week): it is added.
+                    var data = new Timesheet(timesheet) { IsPosted = false, RejectReason = null };
+                    list = Validate(company, resource, settings, data, null, created.Concat(changes.Select(c => new TimeRecord { Data = c.Value, ResourceId = resource.Id })));
+                    if (list.Count == 0)
+                    {
+                        bool submit = data.Status == TimeRecordStatusEnum.Submitted || data.Status == TimeRecordStatusEnum.Authorised;
+                        data.Status = !submit ? TimeRecordStatusEnum.Unsubmitted
+                            : settings.RequireTimesheetAuthorisation ? TimeRecordStatusEnum.Entered : TimeRecordStatusEnum.Authorised;
+                        created.Add(new TimeRecord { Data = data, ResourceId = resource.Id });
+                    }
+                }
+                else if (record == null || record.ResourceId != resource.Id)
                 {
                     list.Add(new ApplicationError("TimeRecordId", string.Format("Time record {0} does not exist.", timesheet.TimeRecordId)));
                 }
@@ -319,12 +336,12 @@ namespace Stubs.BackEnd
                 else
                 {
                     var data = new Timesheet(timesheet) { TimeRecordId = record.Data.TimeRecordId, IsPosted = false, RejectReason = record.Data.RejectReason };
-                    list = Validate(company, resource, settings, data, record, changes.Select(c => new TimeRecord { Data = c.Value, ResourceId = resource.Id }));
+                    list = Validate(company, resource, settings, data, record, created.Concat(changes.Select(c => new TimeRecord { Data = c.Value, ResourceId = resource.Id })));
                     if (list.Count == 0)
                     {
                         bool submit = data.Status == TimeRecordStatusEnum.Submitted || data.Status == TimeRecordStatusEnum.Authorised;
-                        data.Status = !submit ? (record.Data.Status == TimeRecordStatusEnum.Rejected ? TimeRecordStatusEnum.Rejected : TimeRecordStatusEnum.Saved)
-                            : settings.RequireTimesheetAuthorisation ? TimeRecordStatusEnum.Submitted : TimeRecordStatusEnum.Authorised;
+                        data.Status = !submit ? (record.Data.Status == TimeRecordStatusEnum.Rejected ? TimeRecordStatusEnum.Rejected : TimeRecordStatusEnum.Unsubmitted)
+                            : settings.RequireTimesheetAuthorisation ? TimeRecordStatusEnum.Entered : TimeRecordStatusEnum.Authorised;
                         changes.Add(new KeyValuePair<TimeRecord, Timesheet>(record, data));
                     }
                 }
@@ -339,6 +356,11 @@ namespace Stubs.BackEnd
                 {
                     change.Key.Data = change.Value;
                     change.Key.Version++;
+                }
+                foreach (var record in created)
+                {
+                    record.Data.TimeRecordId = company.NextTimeRecordId++;
+                    company.TimeRecords.Add(record);
                 }
             }
             return errors;
@@ -458,7 +480,8 @@ namespace Stubs.BackEnd
                 : string.Format("{0:yyyy-MM-dd} project item {1}", timesheet.Date, timesheet.ProjectItemId);
         }
 
-        /// <summary>All or none: each record is checked on a copy, and the batch is applied only when all pass.</summary>
+        /// <summary>Each record is checked on a copy; those that pass are changed, and the others come back in
+        /// one fault keyed by record (the front end lists both on its results pages).</summary>
         private ChangeTimesheetStatusesResponse ChangeStatuses(ChangeTimesheetStatusesRequest request, Func<Session, TimeRecord, string, string> change)
         {
             return Run(request, session =>
@@ -478,15 +501,15 @@ namespace Stubs.BackEnd
                         errors[id.ToString()] = new List<ApplicationError> { new ApplicationError("Status", error) };
                     }
                 }
-                if (errors.Count > 0)
-                {
-                    throw Faults.Validation(errors);
-                }
-                foreach (var item in items)
+                foreach (var item in items.Where(i => !errors.ContainsKey((i.Timesheet == null ? 0 : i.Timesheet.TimeRecordId).ToString())))
                 {
                     var record = company.TimeRecords.First(r => r.Data.TimeRecordId == item.Timesheet.TimeRecordId);
                     change(session, record, item.Reason);
                     record.Version++;
+                }
+                if (errors.Count > 0)
+                {
+                    throw Faults.Validation(errors);
                 }
                 return new ChangeTimesheetStatusesResponse();
             });
