@@ -10,15 +10,16 @@ namespace MideRio.OrderProcessing
 {
     public enum LineTypeEnum
     {
-        Product,
+        Standard,
         FreeText,
         Charge,
         Comment,
-        Freight,
-        Standard,
-        Stock,
+        // The parts name the same line types under other names (007 and 012 map the CRM's "i" line to
+        // Standard/Product/Stock and its "f" line to Offer/Freight/FreeText): one value each.
+        Product = Standard,
+        Stock = Standard,
         EnumLineTypeStandard = Standard,
-        // 007's names: a free-text ("offer") line and a template line.
+        Freight = FreeText,
         Offer = FreeText,
         Template = 20
     }

@@ -371,8 +371,22 @@ namespace MideRio.SOP
             get { return GetReference<SOPOrderReturn>("SOPOrderReturnID"); }
             set { SetReference("SOPOrderReturnID", value); }
         }
-        public SOPStandardItemLine SOPStandardItemLink { get { return this as SOPStandardItemLine; } }
-        public SOPStandardItemLine StandardItemLink { get { return this as SOPStandardItemLine; } }
+        public SOPStandardItemLine SOPStandardItemLink { get { return StandardItemLink; } }
+        /// <summary>The line as a standard (stock item) line: itself, or, for a stored standard line read as a plain line, the same row read as one.</summary>
+        public SOPStandardItemLine StandardItemLink
+        {
+            get
+            {
+                var standard = this as SOPStandardItemLine;
+                if (standard == null && !IsNew && LineType == MideRio.OrderProcessing.LineTypeEnum.Standard)
+                {
+                    standard = new SOPStandardItemLine();
+                    if (!standard.Read(PrimaryKey))
+                        standard = null;
+                }
+                return standard;
+            }
+        }
         public MideRio.Stock.StockItemTypeEnum StockItemType
         {
             get { return GetValue<MideRio.Stock.StockItemTypeEnum>("StockItemTypeID"); }

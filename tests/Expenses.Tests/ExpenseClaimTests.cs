@@ -123,7 +123,7 @@ namespace Expenses.Tests
                 Assert.Contains("<td class=\"gross\">24.00</td>", page.Body);
                 Assert.Contains("<td class=\"tax\">4.00</td>", page.Body);
                 Assert.Contains("<td class=\"net\">20.00</td>", page.Body);
-                Assert.Contains("<td>Receipt attached</td>", page.Body);
+                Assert.Contains("<tr><th>Receipt</th><td>Attached</td></tr>", page.Body);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Expenses.Tests
                 var result = client.SubmitForm(confirm);
                 Assert.Equal("/Expenses/AcknowledgementResults", result.Location);
                 Assert.Equal("/Expenses", client.Get("/Expenses/AcknowledgementResults").Location);
-                Assert.Contains("There are no expense claims that can be deleted.", client.Get("/Expenses/Delete?id=" + claim).Body);
+                Assert.Contains("Expense claim " + claim + " does not exist.", client.Get("/Expenses/Delete?id=" + claim).Body);
             }
         }
 

@@ -44,5 +44,14 @@ namespace ServiceLibrary.Tests
             Assert.Equal(CardProcessingErrorProvider.GetErrorMessage(2), response.ErrorMessage);
             Assert.Empty(MemoryStore.Table("CardEntry").Rows);
         }
+    
+        [Fact]
+        public void CompanyWithoutOnlinePaymentsIsRefusedAsAConfigurationFault()
+        {
+            MemoryStore.Table("SAAOnlinePayment").Rows.Clear();
+
+            Assert.Throws<CardProcessingConfigurationException>(() => new CardProcessingCoordinator(Request("4929000000006")).ProcessRequest());
+            Assert.Empty(MemoryStore.Table("CardEntry").Rows);
+        }
     }
 }
