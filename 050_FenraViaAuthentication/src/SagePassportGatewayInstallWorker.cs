@@ -6,8 +6,6 @@ using Sage.Gateway.Client.Api;
 using Sage.Gateway.Client.Api.External;
 using Sage.Passport.Client;
 using Sage.Passport.Client.Xrpc;
-using Sage.Passport.Client.Request;
-using Sage.Passport.Client.Response;
 using FenraVia.Util;
 
 namespace FenraVia.Authentication
@@ -75,7 +73,9 @@ namespace FenraVia.Authentication
             bool processCompleted = false;
             InstallTicket installTicket = null;
 
-            if (SecurityHelper.ImpersonateValidUser(_logonCredentials.Username, _logonCredentials.Domain, _logonCredentials.Password))
+            // Uninstall starts monitoring without credentials, and is then monitored without
+            // impersonation.
+            if (_logonCredentials == null || SecurityHelper.ImpersonateValidUser(_logonCredentials.Username, _logonCredentials.Domain, _logonCredentials.Password))
             {
                 _logger.Debug(string.Format("Impersonating method as user '{0}'", WindowsIdentity.GetCurrent().Name));
                 try
@@ -128,7 +128,8 @@ namespace FenraVia.Authentication
                 {
                     // Undoes impersonation before Finished is raised, so event handlers run under
                     // the thread's own identity.
-                    SecurityHelper.UndoImpersonation();
+                    if (_logonCredentials != null)
+                        SecurityHelper.UndoImpersonation();
                 }
             }
             _logger.Debug("Leaving method");

@@ -1391,11 +1391,15 @@ namespace Sage.ObjectStore
             return Fetch(new DbKey(key));
         }
 
+        /// <summary>By reference; a whole number that is no reference is taken as the key (as 012 OrderHeaderUtilities passes a customer's id).</summary>
         public virtual T Fetch(string reference)
         {
             var c = new PersistentObjectCollection<T>();
             c.Query.Filters.Add(new Filter(ReferenceColumn, reference));
             c.Find();
+            long key;
+            if (c.First == null && long.TryParse(reference, out key))
+                return Fetch(key);
             return c.First;
         }
     }

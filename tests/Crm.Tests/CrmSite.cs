@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using FensaTec.Server;
 
+// The CRM host runs one page at a time (its request context is static), as the CRM does per request.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Crm.Tests
 {
     /// <summary>

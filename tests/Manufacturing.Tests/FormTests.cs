@@ -55,7 +55,7 @@ namespace Manufacturing.Tests
                 form.Show();
                 Pump();
                 Assert.Equal("Manufacturing", All(form).OfType<TabPage>().Last().Text);
-                Assert.Equal("Contact Details...", All(form).OfType<Button>().Single(b => b.Name == "buttonContactDetails").Text);
+                Assert.Equal("Co&ntact Details...", All(form).OfType<Button>().Single(b => b.Name == "buttonContactDetails").Text);
                 Assert.Contains(All(form).OfType<RadioButton>(), r => r.Text == "Built/Bought");
 
                 Named<TextBox>(form, "numberTextBoxScrapPercentage").Text = "2.5";

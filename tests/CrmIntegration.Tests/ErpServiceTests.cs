@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Xml.Linq;
+using Xunit;
+
+namespace CrmIntegration.Tests
+{
+    [Collection("Site")]
+    public class ErpServiceTests
+    {
+        private readonly SiteFixture _site;
+
+        public ErpServiceTests(SiteFixture site)
+        {
+            _site = site;
+        }
+
+        [Fact]
+        public void RealTimeDataViewFiltersAndSortsCustomers()
+        {
+            XElement result = Crm.Result(Crm.Call(_site, "ViewRealTimeData", "<EntityName>CustomerDataView</EntityName>"
+                + "<SelectFields><string>CustomerAccountNumber</string></SelectFields>"
+                + "<SearchFields><SearchField><Name>AccountIsOnHold</Name><Operator>Equals</Operator><Value>false</Value></SearchField></SearchFields>"
+                + "<OrderByFields><OrderFields><Name>CustomerAccountName</Name><Descending>false</Descending></OrderFields></OrderByFields>"
+                + "<RowsPerPage>10</RowsPerPage><PageNumber>1</PageNumber>"), "ViewRealTimeData");
+            var numbers = result.Descendants("row").Select(r => (string)r.Elements("field")
+                .Single(f => (string)f.Element("name") == "CustomerAccountNumber").Element("value")).ToList();
+            // Brook Engineering is on hold.
+            Assert.Equal(new[] { "ABB001", "CAS001" }, numbers);
+        }
+
+        [Fact]
+        public void CheckPriceUsesTheCustomersBandDiscountAndTax()
+        {
+            XElement result = Crm.Result(Crm.Call(_site, "CheckPrice", "<PricingInformation><ErpLocation>1</ErpLocation><UomId>1</UomId>"
+                + "<DateOpened>2026-12-13T00:00:00</DateOpened><ProductId>1</ProductId><IsQuote>false</IsQuote><DiscountRate>0</DiscountRate>"
+                + "<Discount>0</Discount><DiscountSum>0</DiscountSum><Quantity>4</Quantity><QuotedPrice>0</QuotedPrice>"
+                + "<QuotedPriceTotal>0</QuotedPriceTotal><Tax>0</Tax><TaxRate>0</TaxRate><DoNotReprice>false</DoNotReprice>"
+                + "<ListPrice>0</ListPrice><LineType>i</LineType><AccountId>1</AccountId><Currency>GBP</Currency></PricingInformation>"), "CheckPrice");
+            // Trade band 10.00, 5% line discount, 4 off = 38.00 net plus 7.60 tax.
+            Assert.Equal("10.00", Crm.Value(result, "ListPrice"));
+            Assert.Equal("9.50", Crm.Value(result, "QuotedPrice"));
+            Assert.Equal("7.60", Crm.Value(result, "Tax"));
+            Assert.Equal("45.60", Crm.Value(result, "QuotedPriceTotal"));
+        }
+
+        [Fact]
+        public void PricingDetailsPriceEachLineOfAnOrder()
+        {
+            XElement result = Crm.Result(Crm.Call(_site, "GetPricingDetails", "<OrderDetails><AccountId>1</AccountId><IsQuote>false</IsQuote>"
+                + "<DiscountAmt>0</DiscountAmt><DiscountPC>0</DiscountPC><Opened>2026-12-13T00:00:00</Opened><Currency>GBP</Currency>"
+                + "<DoNotReprice>false</DoNotReprice><LineItemDetails><LineItemDetail><LineItemId>1</LineItemId><ProductId>1</ProductId>"
+                + "<Quantity>4</Quantity><QuotedPrice>0</QuotedPrice><ListPrice>0</ListPrice><DiscountValue>0</DiscountValue>"
+                + "<DiscountPercent>0</DiscountPercent><UomId>1</UomId><LineType>i</LineType><DoNotReprice>false</DoNotReprice>"
+                + "<Location>1</Location><QuotedPriceTotal>0</QuotedPriceTotal></LineItemDetail></LineItemDetails></OrderDetails>"), "GetPricingDetails");
+            Assert.Equal("true", Crm.Value(result, "Result"));
+            Assert.True(string.IsNullOrEmpty(Crm.Value(result, "ErrorMessage")));
+            XElement line = result.Element(SiteFixture.Sage + "PricingDetailLineItems").Elements().Single();
+            Assert.Equal("1", Crm.Value(line, "LineItemId"));
+            Assert.Equal("9.50", Crm.Value(line, "QuotedPrice"));
+            Assert.Equal("2.00", Crm.Value(line, "DiscountSum"));
+        }
+
+        [Fact]
+        public void NotificationsAreMailedForEachCompany()
+        {
+            XElement envelope = _site.Call("SageNotificationsService.asmx", SiteFixture.Vendor, "SendNotifications", "",
+                "<SendNotifications xmlns=\"http://www.vendor.example\" />");
+            Assert.Empty(envelope.Descendants("faultstring"));
+
+            string mail = Assert.Single(_site.Smtp.Messages);
+            Assert.Contains("To: \"Dana Approver\" <dana@example.test>", mail);
+            Assert.Contains("Subject: Purchase order 0000000042 needs authorising", mail);
+            string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n") + 2)));
+            Assert.Contains("UnauthorisedPurchaseOrder/Detail/0000000042?CompanyName=demodata_2", body);
+        }
+
+        [Fact]
+        public void TransactionIdsAreNewGuids()
+        {
+            XElement first = _site.Call("SageCardProcessing.asmx", SiteFixture.Sage, "GetTransactionID", "", "<GetTransactionID xmlns=\"http://www.sage.com\" />");
+            XElement second = _site.Call("SageCardProcessing.asmx", SiteFixture.Sage, "GetTransactionID", "", "<GetTransactionID xmlns=\"http://www.sage.com\" />");
+            Guid a = Guid.Parse(Crm.Result(first, "GetTransactionID").Value), b = Guid.Parse(Crm.Result(second, "GetTransactionID").Value);
+            Assert.NotEqual(a, b);
+        }
+
+        [Fact]
+        public void CardPaymentIsSentAndDeclinedByTheGateway()
+        {
+            XElement envelope = _site.Call("SageCardProcessing.asmx", SiteFixture.Sage, "ProcessTransaction", "",
+                "<ProcessTransaction xmlns=\"http://www.sage.com\"><oRequest><TransactionID>TX-1001</TransactionID>"
+                + "<TransactionType>Payment</TransactionType><CompanyName>demodata_2</CompanyName><CompanyNumber>1</CompanyNumber>"
+                + "<Username>crm</Username><Description>Order 0000000001</Description><Amount>59.99</Amount><Currency>GBP</Currency>"
+                + "<CardHolder>A N Other</CardHolder><CardNumber>4929000000006</CardNumber><ExpiryDate>1230</ExpiryDate><CV2>123</CV2>"
+                + "<CardType>VISA</CardType></oRequest></ProcessTransaction>");
+            XElement result = Crm.Result(envelope, "ProcessTransaction");
+            Assert.Equal("Declined", Crm.Value(result, "Status"));
+            Assert.Equal("1", Crm.Value(result, "ErrorCode"));
+            Assert.Equal("{TX-1001}", Crm.Value(result, "ProcessorTransactionId"));
+        }
+
+        [Fact]
+        public void OrderPagesRenderForASeededCustomer()
+        {
+            var cookies = new CookieContainer();
+            string summary = _site.Get("/FensaTec/Orders/Summary.aspx?account_id=1", cookies);
+            Assert.Contains(">1 Abbey Road</span>", summary);
+            Assert.Contains(">LS1 1AA</span>", summary);
+            Assert.Contains(">GBP</span>", summary);
+            Assert.Contains("<td>Meat slicer</td>", summary);
+
+            // The items page shows what the summary put in the session.
+            string items = _site.Get("/FensaTec/Orders/Items.aspx", cookies);
+            Assert.Contains("lb_billingAddress1\">1 Abbey Road</span>", items);
+            Assert.Contains("lb_currency\">GBP</span>", items);
+
+            string addLine = _site.Get("/FensaTec/Orders/AddLineItemStandard.aspx", cookies);
+            Assert.Contains("<option value=\"1\">Hand tools</option>", addLine);
+            Assert.Contains("<option value=\"2\">Panel saw</option>", addLine);
+        }
+    }
+}
