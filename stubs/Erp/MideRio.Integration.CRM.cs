@@ -28,7 +28,10 @@ namespace MideRio.Integration.CRM
         }
 
         public const string DELMSG_CUSTOMERACCOUNT = "SLCustomerAccount";
+        public const string DELMSG_COUNTRYCODE = "SYSCountryCode";
+        public const string DELMSG_CURRENCY = "SYSCurrency";
         public const string DELMSG_CUSTOMERCONTACT = "SLCustomerContact";
+        public const string DELMSG_CUSTOMERDISCOUNTGROUP = "CustomerDiscountGroup";
         public const string DELMSG_CUSTOMERDELIVERYADDRESS = "SLCustomerLocation";
         public const string DELMSG_LOCATION = "Warehouse";
         public const string DELMSG_ORDERVALUEDISCOUNT = "OrderValueDiscount";

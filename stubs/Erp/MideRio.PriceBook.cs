@@ -71,6 +71,33 @@ namespace MideRio.PriceBook
     {
     }
 
+    /// <summary>Gives CustomerDiscountGroup its key under the type's own name.</summary>
+    [Sage.ObjectStore.Builder.PersistentObject(TableName = "CustomerDiscountGroup")]
+    public partial class CustomerDiscountGroupRecord : Sage.Common.DataAccess.BusinessObject
+    {
+        public DbKey CustomerDiscountGroup { get { return PrimaryKey; } }
+    }
+
+    /// <summary>A customer discount group (the group a customer account names by CustomerDiscountGroupDbKey).</summary>
+    [Sage.ObjectStore.Builder.PersistentObject(TableName = "CustomerDiscountGroup")]
+    public partial class CustomerDiscountGroup : CustomerDiscountGroupRecord
+    {
+        public string Description
+        {
+            get { return GetValue<string>("Description"); }
+            set { SetValue("Description", value); }
+        }
+        public string Name
+        {
+            get { return GetValue<string>("Name"); }
+            set { SetValue("Name", value); }
+        }
+    }
+
+    public partial class CustomerDiscountGroups : Sage.ObjectStore.PersistentObjectCollection<CustomerDiscountGroup>
+    {
+    }
+
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "OrderValueDiscountBreak")]
     public partial class ValueDiscountBreak : Sage.Common.DataAccess.BusinessObject
     {

@@ -259,7 +259,7 @@ namespace MideRio.SOP
             get { return GetValue<bool>("UseInvoiceAddress"); }
             set { SetValue("UseInvoiceAddress", value); }
         }
-        public SOPQuote() { SetValue("DocumentTypeID", 4); SetValue("DocumentDate", DateTime.Today); }
+        public SOPQuote() { SetValue("DocumentTypeID", 3); SetValue("DocumentDate", DateTime.Today); }
         
     }
 
@@ -580,6 +580,11 @@ namespace MideRio.SOP
             get { return GetValue<bool>("ArePricesTaxInclusive"); }
             set { SetValue("ArePricesTaxInclusive", value); }
         }
+        public bool AutoGenerateOrderNumbers
+        {
+            get { return GetValue<bool>("AutoGenerateOrderNumbers"); }
+            set { SetValue("AutoGenerateOrderNumbers", value); }
+        }
         public bool AutoPrintPickingLists
         {
             get { return GetValue<bool>("AutoPrintPickingLists"); }
@@ -815,7 +820,7 @@ namespace MideRio.SOP
 
     public partial class SOPQuotes : Sage.ObjectStore.PersistentObjectCollection<SOPQuote>
     {
-        public SOPQuotes() { Query.Filters.Add(new Filter("DocumentTypeID", 4)); }
+        public SOPQuotes() { Query.Filters.Add(new Filter("DocumentTypeID", 3)); }
     }
 
     public partial class PersistentSOPQuoteNumbers : Sage.ObjectStore.PersistentObjectCollection<SOPQuote>

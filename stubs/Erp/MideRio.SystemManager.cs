@@ -26,6 +26,11 @@ namespace MideRio.SystemManager
             get { return GetValue<decimal>("CoreCurrencyRate"); }
             set { SetValue("CoreCurrencyRate", value); }
         }
+        public bool IsEUCurrency
+        {
+            get { return GetValue<bool>("IsEUCurrency"); }
+            set { SetValue("IsEUCurrency", value); }
+        }
     }
 
     [Sage.ObjectStore.Builder.PersistentObject(TableName = "SYSCountryCode")]
@@ -36,11 +41,13 @@ namespace MideRio.SystemManager
             get { return GetValue<string>("Code"); }
             set { SetValue("Code", value); }
         }
-        public string SYSCountryCode
+        public string Name
         {
-            get { return GetValue<string>("SYSCountryCode"); }
-            set { SetValue("SYSCountryCode", value); }
+            get { return GetValue<string>("Name"); }
+            set { SetValue("Name", value); }
         }
+        /// <summary>The country code's key (SYSCountryCodeID), as traders refer to it.</summary>
+        public DbKey SYSCountryCode { get { return PrimaryKey; } }
     }
 
     public partial class FinancialCurrencyFactory : Sage.ObjectStore.BusinessObjectFactory<FinancialCurrency>

@@ -45,7 +45,7 @@ namespace CrmIntegration.Tests
             Assert.Equal("true", Crm.Value(result, "AuthenticationOnEveryCall"));
         }
 
-        [Fact(Skip = "012 holds no data accessor for the countrycode, discountgroup and erpsettings entities that GetConfiguration walks")]
+        [Fact]
         public void ConfigurationNamesTheProductVersionsAndSchemas()
         {
             XElement result = Crm.Result(Crm.Call(_site, "GetConfiguration"), "GetConfiguration");

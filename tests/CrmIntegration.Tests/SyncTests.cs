@@ -101,6 +101,44 @@ namespace CrmIntegration.Tests
         }
 
         [Fact]
+        public void CountriesCurrenciesDiscountGroupsAndSettingsComeThroughTheChangeLog()
+        {
+            XElement country = Crm.AllChanges(_site, "countrycode").Single();
+            Assert.Equal("GB", (string)country.Element("code"));
+            XElement currency = Crm.AllChanges(_site, "currency").Single();
+            Assert.Equal("1", (string)currency.Element("rate"));
+            // Accounts name their country and currency by the same ids.
+            XElement abbey = Crm.AllChanges(_site, "account").First(a => (string)a.Element("name") == "Abbey Supplies");
+            Assert.Equal((string)country.Attribute("id"), (string)abbey.Element("countrycodeid"));
+            Assert.Equal((string)currency.Attribute("id"), (string)abbey.Element("currencyid"));
+
+            XElement group = Crm.AllChanges(_site, "customerdiscountgroup").Single();
+            Assert.Equal("TRADE", (string)group.Element("code"));
+            Assert.Equal("Trade customers", (string)group.Element("description"));
+
+            XElement settings = Crm.AllChanges(_site, "erpsettings").Single();
+            Assert.Equal("1", (string)settings.Attribute("id"));
+            Assert.Equal("true", (string)settings.Element("AutoGenerateOrderNumbers"));
+            Assert.Equal("false", (string)settings.Element("AllowProspectQuotes"));
+        }
+
+        [Fact]
+        public void SyncRemainingCountsQuotesApartFromOrders()
+        {
+            var client = new FensaTecSyncProgress { Url = _site.BaseUrl + "/FensaTecSyncProgress.asmx" };
+            System.Func<int[]> count = () => client.CheckSyncRemaining(new EntityRequestList
+            {
+                Company = "demodata_2",
+                EntityRequestEntry = new[] { new EntityRequestEntry { Entity = "orders", OpLock = "" }, new EntityRequestEntry { Entity = "quotes", OpLock = "" } }
+            }).EntityResponseEntry.Select(e => e.RecordCount).ToArray();
+            int[] before = count();
+
+            XElement created = Crm.Execute(_site, "quotes", Crm.NewOrder("5301").Replace("orders", "quotes").Replace("orderitems", "quoteitems")).Elements().Last();
+            Assert.Equal("Success", Crm.Value(created, "Status"));
+            Assert.Equal(new[] { before[0], before[1] + 1 }, count());
+        }
+
+        [Fact]
         public void SyncRemainingCountsWhatTheCrmPlugInAsksFor()
         {
             // The CRM plug-in's (034) own client of FensaTecSyncProgress.asmx.
