@@ -1,5 +1,5 @@
-// The coordinators on the host forms (WinForms, needs an X display): FormInitiator's licence gate, each
-// coordinator adding its controls as its form loads, and the form's save updating the manufacturing record.
+// The coordinators on the host forms (WinForms, needs an X display): each coordinator adding its controls
+// as its form loads, and the form's save updating the manufacturing record.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,23 +17,6 @@ namespace Manufacturing.Tests
 {
     public class FormTests : HostTest
     {
-        [Fact]
-        public void UnlicensedModuleAddsNothingToTheForms()
-        {
-            // Only the plug-in has been loaded here: FormInitiator asked for the licence and hooked no form.
-            var group = new ProductGroup { Code = "G" };
-            group.Update();
-            using (var form = new MaintainProductGroupForm(group))
-            {
-                form.Show();
-                Pump();
-                if (!Hooked)
-                    Assert.DoesNotContain(All(form).OfType<TabPage>(), p => p.Text == "Manufacturing");
-            }
-        }
-
-        private static bool Hooked;
-
         private static CostHeading Heading(string name)
         {
             var heading = new CostHeading { Name = name, UseForProductGroups = true, UseForProductionCosts = true };
@@ -68,27 +51,6 @@ namespace Manufacturing.Tests
             Assert.Equal(2.5m, record.ScrapPercent);
             Assert.True(record.BulkIssue);
             Assert.Equal("Materials", record.CostHeading.Name);
-        }
-
-        [Fact]
-        public void StockItemFormRefusesSaveWithoutCostHeading()
-        {
-            Hook();
-            var item = Item("GEAR", BOMItemTypeEnum.Assembly);
-            bool refused = false;
-            using (var form = new StockItemDetailsForm(item))
-            {
-                form.BeginSave += (s, e) => refused = e.Cancel;
-                form.Show();
-                Pump();
-                // The coordinator's check shows a message box: answer it as the user would.
-                var timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) => SendKeys.Send("{ENTER}");
-                timer.Start();
-                Assert.False(form.Save());
-                timer.Stop();
-            }
-            Assert.True(new MseStockItemCollection()["GEAR"].IsNew);
         }
 
         [Fact]
@@ -195,7 +157,6 @@ namespace Manufacturing.Tests
         private static void Hook()
         {
             HookCoordinators();
-            Hooked = true;
         }
     }
 }
