@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using TestHosts;
 using CalraVo.Services.BusinessLogic;
 using Sage.ObjectStore;
 using Xunit;

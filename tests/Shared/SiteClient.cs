@@ -1,19 +1,43 @@
+// Test helpers shared by the Self Service site test projects (each compiles them in with
+// <Compile Include="../Shared/SiteClient.cs" Link="SiteClient.cs" />, beside ../Shared/SiteHost.cs).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 
-namespace Timesheets.Tests
+namespace TestHosts
 {
+    /// <summary>
+    /// The back-end stand-in (on data/seed.xml) and the Self Service site (036_GarraVo, with the plug-ins its
+    /// bin/Extensions holds) started once for all tests of a project, and stopped afterwards.
+    /// </summary>
+    public class SelfServiceSite : IDisposable
+    {
+        protected readonly SiteHost Host = new SiteHost("036_GarraVo",
+            new[] { "bin", "Views", "Messages", "Content", "Global.asax" }, "/Account/LogOn", "data/seed.xml");
+
+        public SiteClient NewClient()
+        {
+            return new SiteClient(Host.BaseUrl);
+        }
+
+        public void Dispose()
+        {
+            Host.Dispose();
+        }
+    }
+
     /// <summary>A page as the browser got it.</summary>
     public class Page
     {
         public HttpStatusCode Status;
         public string Location;
         public string Body;
+        public string ContentType;
+        public byte[] Bytes;
     }
 
     /// <summary>
@@ -33,6 +57,17 @@ namespace Timesheets.Tests
         public Page Get(string path)
         {
             return Read(_http.GetAsync(path).Result);
+        }
+
+        /// <summary>Posts the fields given (name, value, name, value, ...) and nothing else.</summary>
+        public Page Post(string path, params string[] nameValues)
+        {
+            var fields = new List<KeyValuePair<string, string>>();
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                fields.Add(new KeyValuePair<string, string>(nameValues[i], nameValues[i + 1]));
+            }
+            return Read(_http.PostAsync(path, new FormUrlEncodedContent(fields)).Result);
         }
 
         /// <summary>Posts a form of the given page; nameValues are name, value, name, value, ...</summary>
@@ -67,6 +102,44 @@ namespace Timesheets.Tests
                 fields[nameValues[i]] = nameValues[i + 1];
             }
             return Read(_http.PostAsync(action, new FormUrlEncodedContent(fields)).Result);
+        }
+
+        /// <summary>
+        /// Posts the form of a page to its action with the values the page holds (hidden fields and the
+        /// anti-forgery token included); nameValues (name, value, ...) replace or add fields.
+        /// </summary>
+        public Page SubmitForm(Page formPage, params string[] nameValues)
+        {
+            var form = Regex.Match(formPage.Body, "<form action=\"([^\"]*)\"[^>]*>(.*?)</form>", RegexOptions.Singleline);
+            if (!form.Success)
+            {
+                throw new InvalidOperationException("No form in:\n" + formPage.Body);
+            }
+            var fields = new List<KeyValuePair<string, string>>();
+            string html = form.Groups[2].Value;
+            foreach (Match input in Regex.Matches(html, "<input [^>]*>"))
+            {
+                string name = Attribute(input.Value, "name"), type = Attribute(input.Value, "type");
+                if (name != null && type != "submit" && type != "checkbox")
+                {
+                    fields.Add(new KeyValuePair<string, string>(name, WebUtility.HtmlDecode(Attribute(input.Value, "value") ?? "")));
+                }
+            }
+            foreach (Match select in Regex.Matches(html, "<select [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                var selected = Regex.Match(select.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                fields.Add(new KeyValuePair<string, string>(select.Groups[1].Value, selected.Success ? WebUtility.HtmlDecode(selected.Groups[1].Value) : ""));
+            }
+            foreach (Match area in Regex.Matches(html, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+            {
+                fields.Add(new KeyValuePair<string, string>(area.Groups[1].Value, WebUtility.HtmlDecode(area.Groups[2].Value.Trim())));
+            }
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                fields.RemoveAll(f => f.Key == nameValues[i]);
+                fields.Add(new KeyValuePair<string, string>(nameValues[i], nameValues[i + 1]));
+            }
+            return Read(_http.PostAsync(WebUtility.HtmlDecode(form.Groups[1].Value), new FormUrlEncodedContent(fields)).Result);
         }
 
         /// <summary>The rows (cells) of a grid's JSON.</summary>
@@ -112,6 +185,12 @@ namespace Timesheets.Tests
             _http.Dispose();
         }
 
+        private static string Attribute(string tag, string name)
+        {
+            var match = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+            return match.Success ? match.Groups[1].Value : null;
+        }
+
         private static Page Read(HttpResponseMessage response)
         {
             using (response)
@@ -120,6 +199,8 @@ namespace Timesheets.Tests
                 {
                     Status = response.StatusCode,
                     Location = response.Headers.Location == null ? null : response.Headers.Location.OriginalString,
+                    ContentType = response.Content.Headers.ContentType == null ? null : response.Content.Headers.ContentType.MediaType,
+                    Bytes = response.Content.ReadAsByteArrayAsync().Result,
                     Body = response.Content.ReadAsStringAsync().Result
                 };
             }

@@ -1,3 +1,5 @@
+// Test helper shared by the test projects that send mail (each compiles it in with
+// <Compile Include="../Shared/SmtpSink.cs" Link="SmtpSink.cs" />).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,7 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace CrmIntegration.Tests
+namespace TestHosts
 {
     /// <summary>A local SMTP stand-in: accepts mail on a free loopback port and keeps each message's text.</summary>
     public sealed class SmtpSink : IDisposable
