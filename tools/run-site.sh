@@ -24,5 +24,5 @@ fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:"$fcgi" &
 fpid=$!
 nginx -c "$tmp/nginx.conf" &
 npid=$!
-trap 'kill $fpid $npid 2>/dev/null || true' EXIT INT TERM
+trap 'kill $fpid $npid 2>/dev/null || true; wait; rm -rf "$tmp"' EXIT INT TERM
 wait

@@ -89,12 +89,6 @@ namespace BackEnd.Tests
                 return sessionId;
             });
         }
-
-        /// <summary>Last Monday a week ago or more, so the dates are past weekdays.</summary>
-        public static DateTime LastWeekMonday
-        {
-            get { return DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7) - 7); }
-        }
     }
 
     [CollectionDefinition("BackEnd")]

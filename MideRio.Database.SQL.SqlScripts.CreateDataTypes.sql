@@ -1,2 +1,0 @@
--- User data types of the company database. The setup code reads and writes no column of a user
--- type, so none is created here.

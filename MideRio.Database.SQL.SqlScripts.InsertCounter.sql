@@ -1,2 +1,0 @@
-INSERT INTO SYSCounter (Name, NextValue) VALUES ('Transaction', 1)
-GO

@@ -1,2 +1,0 @@
-INSERT INTO NLBudget (SYSFinancialYearID, PeriodNumber, Budget) SELECT SYSFinancialYearID, PeriodNumber, 0 FROM SYSAccountingPeriod
-GO

@@ -1,2 +1,0 @@
-INSERT INTO SYSCurrency (SYSCurrencyID, Symbol, Name) VALUES (1, 'GBP', 'Pound Sterling')
-GO

@@ -1,1 +1,0 @@
--- Run at the end of every update; holds changes not yet given a numbered script. None are pending.
