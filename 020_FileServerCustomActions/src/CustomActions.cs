@@ -27,13 +27,13 @@ namespace FileServerCustomActions
             if (logonPath.Substring(0, 2) != @"\\")
             {
                 // Non-unc path
-                unc = Path.Combine(@"\\",Environment.MachineName);
-                unc = Path.Combine(unc, @"Sage");
+                unc = @"\\" + Environment.MachineName;
+                unc = unc + @"\Sage";
                 // Assumes LOGONPATH starts with SERVERPATH: the prefix is cut off and the rest is
                 // appended to the share root. Example: SERVERPATH "D:\Sage\" and LOGONPATH
                 // "D:\Sage\Logon" give "\\<machine>\Sage\Logon".
                 string relativePath = logonPath.Substring(session["SERVERPATH"].Length);
-                session["LOGONPATH_UNC"] = Path.Combine(unc, relativePath);
+                session["LOGONPATH_UNC"] = unc + @"\" + relativePath;
                 session["MACHINENAME"] = Environment.MachineName;
             }
             else
@@ -47,10 +47,10 @@ namespace FileServerCustomActions
             if (spoolPath.Substring(0, 2) != @"\\")
             {
                 // Non-unc path
-                string unc2 = Path.Combine(@"\\", Environment.MachineName);
-                unc2 = Path.Combine(unc2, @"Sage");
+                string unc2 = @"\\" + Environment.MachineName;
+                unc2 = unc2 + @"\Sage";
                 string relativePath2 = spoolPath.Substring(session["SERVERPATH"].Length);
-                session["SPOOLPATH_UNC"] = Path.Combine(unc2, relativePath2);
+                session["SPOOLPATH_UNC"] = unc2 + @"\" + relativePath2;
                 // MACHINENAME is only set when at least one path was local. If both paths are
                 // already UNC, it keeps whatever value it had before.
                 session["MACHINENAME"] = Environment.MachineName;
@@ -155,7 +155,7 @@ namespace FileServerCustomActions
                     Searcher.SearchRoot = entry;
                     // The user name is escaped so that characters like '*' or ')' match literally
                     // instead of changing the filter.
-                    Searcher.Filter = "(&(objectClass=user) (cn=" + EscapeLdapFilterValue(session["SERVERIDENTITYUSERNAME"]) + "))";
+                    Searcher.Filter = "(&(objectClass=user)(cn=" + EscapeLdapFilterValue(session["SERVERIDENTITYUSERNAME"]) + "))";
                     SearchResultCollection results = Searcher.FindAll();
 
                     // Only checks that an account with this cn exists. No password is checked.

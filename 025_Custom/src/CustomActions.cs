@@ -14,15 +14,14 @@ namespace Custom
         {
             InstallationLog.Write(session, "Begin SetBIAddinInstallPath", session["BREAK"] == "1");
             string installPath = session["INSTALLPATH"];
-            // Trailing separator is stripped first because GetDirectoryName on "C:\A\B\" returns
-            // "C:\A\B", not the parent; with it removed, "C:\A\B" gives "C:\A".
+            // Trailing separator is stripped first so that the last \ or / ends the parent;
+            // with it removed, "C:\A\B" gives "C:\A\" (and "/opt/A/B" gives "/opt/A/").
             if (installPath.EndsWith("\\")) installPath = installPath.Remove(installPath.Length - 1);
-            string rootInstallPath = Path.GetDirectoryName(installPath);
+            string rootInstallPath = installPath.Substring(0, installPath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
             
             // The add-in folder is a sibling of INSTALLPATH, e.g. "C:\A\B" gives "C:\A\BI Excel
-            // Edition\"; a drive root such as "C:\" yields a null parent and Path.Combine then
-            // returns the folder name alone.
-            session["BIEXLADDINPATH"] = Path.Combine(rootInstallPath, "BI Excel Edition\\");
+            // Edition\"; a drive root such as "C:\" has no parent and gives the folder name alone.
+            session["BIEXLADDINPATH"] = rootInstallPath + "BI Excel Edition\\";
 
             session.Log("End SetBIAddinInstallPath");
             return ActionResult.Success;

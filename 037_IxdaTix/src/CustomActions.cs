@@ -177,13 +177,13 @@ namespace IxdaTix
 
                 // Find the Logon UNC Path (This is always known from \\server\Sage unless the
                 // value has been edited to be on the server
-                string logonUNCPath = Path.Combine(@"\\", Environment.MachineName);
-                logonUNCPath = Path.Combine(logonUNCPath, "Sage");
+                string logonUNCPath = @"\\" + Environment.MachineName;
+                logonUNCPath = logonUNCPath + @"\Sage";
 
                 // This is the CyraliaServer folder unc path
                 string serverUNCPath = defaultCertificatePath.Substring(GetParentFolder(validateLogonPath).Length);
 
-                session["CERTIFICATEPATH_UNC"] = Path.Combine(logonUNCPath, serverUNCPath);
+                session["CERTIFICATEPATH_UNC"] = logonUNCPath + @"\" + serverUNCPath;
             }
             else
             {
@@ -529,26 +529,26 @@ namespace IxdaTix
             // CONFIGURATIONFILE is built from LOGONPATH whether or not it ends in a backslash.
             session["SERVERPATH"] = GetParentFolder(session["LOGONPATH"]);
             session["CONFIGURATIONFILE"] = Path.Combine(session["LOGONPATH"], CommonTerms.CONFIGURATIONXMLFILENAME);
-            session["INSTALLERPATH"] = Path.Combine(session["SERVERPATH"], "Installers");
+            session["INSTALLERPATH"] = session["SERVERPATH"] + "Installers";
 
             session.Log("End SetServerPaths");
             return ActionResult.Success;
         }
 
         /// <summary>
-        /// Gets the parent folder including its ending backslash; an ending backslash on the given path is ignored.
+        /// Gets the parent folder including its ending separator (\ or /); an ending separator on the given path is ignored.
         /// Used by configuration section here as well.
         /// </summary>
         /// <param name="rootPath"></param>
         /// <returns></returns>
         public static string GetParentFolder(string rootPath)
         {
-            if (rootPath.EndsWith("\\"))
+            if (rootPath.EndsWith("\\") || rootPath.EndsWith("/"))
             {
                 rootPath = rootPath.Substring(0, rootPath.Length - 1);
             }
-            int pos = rootPath.LastIndexOf("\\");
-            // pos > 0 skips a backslash at index 0, so "\Logon" is returned unchanged.
+            int pos = rootPath.LastIndexOfAny(new[] { '\\', '/' });
+            // pos > 0 skips a separator at index 0, so "\Logon" is returned unchanged.
             if (pos > 0)
             {
                 rootPath = rootPath.Substring(0, pos + 1);

@@ -47,17 +47,17 @@ namespace FileServerCustomActions
         /// <returns></returns>
         static private string GetRootPathFromLogon(string rootPath)
         {
-            // A trailing backslash is trimmed first so that LastIndexOf finds the parent folder.
+            // A trailing \ or / is trimmed first so that LastIndexOfAny finds the parent folder.
             // For example, "C:\Apps\Logon\" becomes "C:\Apps\Logon", and the result is "C:\Apps\"
             // with its backslash kept.
-            if (rootPath.EndsWith(@"\"))
+            if (rootPath.EndsWith(@"\") || rootPath.EndsWith("/"))
             {
                 rootPath = rootPath.Substring(0, rootPath.Length - 1);
             }
 
-            int lastBackSlash = rootPath.LastIndexOf(@"\");
+            int lastBackSlash = rootPath.LastIndexOfAny(new[] { '\\', '/' });
 
-            // If there is no backslash, or only one at the very start, the trimmed path is
+            // If there is no separator, or only one at the very start, the trimmed path is
             // returned without further change.
             if (lastBackSlash > 0)
             {
@@ -82,15 +82,14 @@ namespace FileServerCustomActions
             // already starts with a double backslash is treated as UNC and copied as it is.
             if (logonPath.Substring(0, 2) != @"\\")
             {
-                // Combining "\\" with the machine name gives "\\NAME" because the first part
-                // already ends in a separator.
-                string UNCHeader = Path.Combine(@"\\", Environment.MachineName);
-                UNCHeader = Path.Combine(UNCHeader, @"Sage");
+                // "\\" followed by the machine name gives "\\NAME".
+                string UNCHeader = @"\\" + Environment.MachineName;
+                UNCHeader = UNCHeader + @"\Sage";
                 // The logon path must start with SERVERPATH, so SetMFGFileInstallPath has to run
                 // first. For example, "C:\Apps\Logon" with SERVERPATH "C:\Apps\" leaves "Logon",
                 // which gives "\\<machine>\<share>\Logon".
                 string subLocationPath = logonPath.Substring(session["SERVERPATH"].ToString().Length);
-                session["LOGONPATH_UNC"] = Path.Combine(UNCHeader, subLocationPath);
+                session["LOGONPATH_UNC"] = UNCHeader + @"\" + subLocationPath;
                 session["MACHINENAME"] = Environment.MachineName;
             }
             else
@@ -102,10 +101,10 @@ namespace FileServerCustomActions
 
             if (spoolPath.Substring(0, 2) != @"\\")
             {
-                string UNCHeader = Path.Combine(@"\\", Environment.MachineName);
-                UNCHeader = Path.Combine(UNCHeader, @"Sage");
+                string UNCHeader = @"\\" + Environment.MachineName;
+                UNCHeader = UNCHeader + @"\Sage";
                 string subLocationPath = spoolPath.Substring(session["SERVERPATH"].ToString().Length);
-                session["SPOOLPATH_UNC"] = Path.Combine(UNCHeader, subLocationPath);
+                session["SPOOLPATH_UNC"] = UNCHeader + @"\" + subLocationPath;
                 session["MACHINENAME"] = Environment.MachineName;
             }
             else
@@ -167,7 +166,7 @@ namespace FileServerCustomActions
                     // The user name is escaped, so characters such as *, ( and ) cannot change the
                     // filter. Only an object with this cn is looked for; the password is not
                     // checked.
-                    searcher.Filter = "(&(objectClass=user) (cn=" + EscapeLdapFilterValue(session["SERVERIDENTITYUSERNAME"]) + "))";
+                    searcher.Filter = "(&(objectClass=user)(cn=" + EscapeLdapFilterValue(session["SERVERIDENTITYUSERNAME"]) + "))";
 
                     SearchResultCollection searchResults = searcher.FindAll();
                     if (searchResults.Count > 0)

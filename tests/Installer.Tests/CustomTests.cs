@@ -26,9 +26,9 @@ namespace Installer.Tests
         [Fact]
         public void SetBIAddinInstallPath_PutsTheAddinBesideTheInstallFolder()
         {
-            Run run = Installer.Action(Dll, "SetBIAddinInstallPath", "INSTALLPATH=/opt/Sage/Client");
+            Run run = Installer.Action(Dll, "SetBIAddinInstallPath", @"INSTALLPATH=C:\Sage\Client\");
 
-            Assert.Equal("/opt/Sage/BI Excel Edition\\", run.Properties["BIEXLADDINPATH"]);
+            Assert.Equal(@"C:\Sage\BI Excel Edition\", run.Properties["BIEXLADDINPATH"]);
             Assert.Empty(run.Boxes);
         }
 

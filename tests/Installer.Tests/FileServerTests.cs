@@ -16,8 +16,7 @@ namespace Installer.Tests
         {
             Run run = Installer.Action(Dll, "SetUNCLogonPath", @"LOGONPATH=D:\Sage\Logon", @"SPOOLPATH=\\fs\Spool", @"SERVERPATH=D:\Sage\");
 
-            string share = Path.Combine(Path.Combine(@"\\", Environment.MachineName), "Sage");
-            Assert.Equal(Path.Combine(share, "Logon"), run.Properties["LOGONPATH_UNC"]);
+            Assert.Equal(@"\\" + Environment.MachineName + @"\Sage\Logon", run.Properties["LOGONPATH_UNC"]);
             Assert.Equal(@"\\fs\Spool", run.Properties["SPOOLPATH_UNC"]);
             Assert.Equal(Environment.MachineName, run.Properties["MACHINENAME"]);
         }
@@ -48,6 +47,16 @@ namespace Installer.Tests
             Run run = Installer.Action(Dll, "CheckUserCredentials", "SERVERIDENTITYTYPE=1");
 
             Assert.Equal("1", run.Properties["SERVERCREDENTIALSVALID"]);
+        }
+
+        [Fact]
+        public void CheckUserCredentials_LooksTheUserUpInTheDirectory()
+        {
+            Run known = Installer.Action(Dll, "CheckUserCredentials", "SERVERIDENTITYTYPE=2", "SERVERIDENTITYDOMAIN=" + Installer.Domain, "SERVERIDENTITYUSERNAME=svc");
+            Run unknown = Installer.Action(Dll, "CheckUserCredentials", "SERVERIDENTITYTYPE=2", "SERVERIDENTITYDOMAIN=" + Installer.Domain, "SERVERIDENTITYUSERNAME=nobody");
+
+            Assert.Equal("1", known.Properties["SERVERCREDENTIALSVALID"]);
+            Assert.Equal("0", unknown.Properties["SERVERCREDENTIALSVALID"]);
         }
 
         [Fact]
@@ -109,7 +118,7 @@ namespace Installer.Tests
             Run run = Installer.Action(Dll, "SetUNCLogonPath", @"LOGONPATH=\\fs\Sage\Logon", @"SPOOLPATH=C:\Sage\Spool", @"SERVERPATH=C:\Sage\");
 
             Assert.Equal(@"\\fs\Sage\Logon", run.Properties["LOGONPATH_UNC"]);
-            Assert.Equal(Path.Combine(Path.Combine(@"\\", Environment.MachineName), "Sage", "Spool"), run.Properties["SPOOLPATH_UNC"]);
+            Assert.Equal(@"\\" + Environment.MachineName + @"\Sage\Spool", run.Properties["SPOOLPATH_UNC"]);
         }
 
         [Fact]
@@ -118,6 +127,16 @@ namespace Installer.Tests
             Run run = Installer.Action(Dll, "CheckUserCredentials", "SERVERIDENTITYTYPE=1", "SERVERCREDENTIALSVALID=0");
 
             Assert.Equal("1", run.Properties["SERVERCREDENTIALSVALID"]);
+        }
+
+        [Fact]
+        public void CheckUserCredentials_LooksTheUserUpInTheDirectory()
+        {
+            Run known = Installer.Action(Dll, "CheckUserCredentials", "SERVERIDENTITYTYPE=2", "SERVERIDENTITYDOMAIN=" + Installer.Domain, "SERVERIDENTITYUSERNAME=svc");
+            Run unknown = Installer.Action(Dll, "CheckUserCredentials", "SERVERIDENTITYTYPE=2", "SERVERIDENTITYDOMAIN=" + Installer.Domain, "SERVERIDENTITYUSERNAME=nobody");
+
+            Assert.Equal("1", known.Properties["SERVERCREDENTIALSVALID"]);
+            Assert.Equal("0", unknown.Properties["SERVERCREDENTIALSVALID"]);
         }
 
         [Fact]

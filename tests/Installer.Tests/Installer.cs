@@ -29,7 +29,11 @@ namespace Installer.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly Lazy<string> Display = new Lazy<string>(StartDisplay);
-        static Process xvfb;
+        static readonly Lazy<string> Ldap = new Lazy<string>(StartSlapd);
+        static Process xvfb, slapd;
+
+        /// <summary>SERVERIDENTITYDOMAIN of a slapd on a free loopback port holding one `user` entry, cn=svc.</summary>
+        public static string Domain { get { return Ldap.Value; } }
 
         public static string NewFolder()
         {
@@ -90,6 +94,31 @@ namespace Installer.Tests
         static string Quote(string arg)
         {
             return "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+        }
+
+        static string StartSlapd()
+        {
+            string dir = NewFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "db"));
+            File.WriteAllText(Path.Combine(dir, "slapd.conf"), "include /etc/ldap/schema/core.schema\n" +
+                "objectclass ( 1.2.840.113556.1.5.9 NAME 'user' SUP person STRUCTURAL )\n" +
+                "pidfile " + dir + "/slapd.pid\ndatabase ldif\ndirectory " + dir + "/db\nsuffix \"dc=corp\"\n");
+            File.WriteAllText(Path.Combine(dir, "corp.ldif"), "dn: dc=corp\nobjectClass: dcObject\nobjectClass: organization\n" +
+                "dc: corp\no: corp\n\ndn: cn=svc,dc=corp\nobjectClass: user\ncn: svc\nsn: svc\n");
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            // slapd returns once it listens; the shell stops it when this process ends and so closes the shell's stdin.
+            slapd = Process.Start(new ProcessStartInfo("sh", "-c \"cd " + dir + " && slapadd -f slapd.conf -l corp.ldif && " +
+                "slapd -f slapd.conf -h ldap://127.0.0.1:" + port + "/ && echo up; read _; kill $(cat slapd.pid)\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            });
+            slapd.StandardOutput.ReadLine();
+            return "127.0.0.1:" + port + "/dc=corp";
         }
 
         static string StartDisplay()

@@ -114,7 +114,7 @@ namespace Installer.Tests
 
             Assert.Equal(@"D:\Sage\", run.Properties["SERVERPATH"]);
             Assert.Equal(Path.Combine(@"D:\Sage\Logon\", "Configuration.xml"), run.Properties["CONFIGURATIONFILE"]);
-            Assert.Equal(Path.Combine(@"D:\Sage\", "Installers"), run.Properties["INSTALLERPATH"]);
+            Assert.Equal(@"D:\Sage\Installers", run.Properties["INSTALLERPATH"]);
         }
 
         [Fact]
