@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -8,6 +9,8 @@ namespace Expenses.Tests
     [Collection("Expenses site")]
     public class ExpenseClaimTests
     {
+        private const string ItemGrid = "/WTE/GridData?qid=ExpenseItems&page=1&rows=100&sidx=DateIncurred&sord=desc&filterField=ClaimSheetId&filterID=";
+
         private readonly SiteFixture _site;
 
         public ExpenseClaimTests(SiteFixture site)
@@ -56,9 +59,7 @@ namespace Expenses.Tests
         {
             using (var client = LogOn("ALICE", "alice123"))
             {
-                string number;
-                NewClaim(client, "24.00", out number);
-                long record = RecordIdOf(client, number);
+                long record = ItemIds(client, NewClaim(client, "24.00"))[0];
                 var result = client.SubmitForm(client.Get("/Expenses/EditItem/" + record),
                     "expenseitemaction", "Save", "ExpenseRecord.GrossAmount", "36.00", "ExpenseRecord.TaxAmount", "", "ExpenseRecord.NetAmount", "");
                 Assert.Equal("/Expenses/Acknowledgement", result.Location);
@@ -74,13 +75,9 @@ namespace Expenses.Tests
         {
             using (var client = LogOn("ALICE", "alice123"))
             {
-                string number;
-                long claim = NewClaim(client, "24.00", out number);
-                client.SubmitForm(client.Get("/Expenses/AddItem/" + claim),
-                    "ExpenseRecord.DateIncurred", "2026-11-29", "ExpenseRecord.CategoryGroups.ClaimCategoryGroup", "1",
-                    "ExpenseRecord.CategoryItems.ClaimCategoryItem", "12", "ExpenseRecord.GrossAmount", "10.00");
-                client.Get("/Expenses/Acknowledgement");
-                long record = RecordIdOf(client, number);
+                long claim = NewClaim(client, "24.00");
+                AddRailFare(client, claim, "10.00");
+                long record = ItemIds(client, claim)[0];
 
                 var result = client.SubmitForm(client.Get("/Expenses/EditItem/" + record), "expenseitemaction", "Delete");
                 Assert.Equal("/Expenses/Acknowledgement", result.Location);
@@ -95,14 +92,13 @@ namespace Expenses.Tests
         {
             using (var client = LogOn("ALICE", "alice123"))
             {
-                string number;
-                long claim = NewClaim(client, "24.00", out number);
+                long claim = NewClaim(client, "24.00");
                 var result = client.SubmitForm(client.Get("/Expenses/EditHeader/" + claim),
                     "ExpenseSheet.Reference", "Conference", "ExpenseSheet.ClaimDate", "2026-12-03", "ExpenseSheet.Currencies.CurrencyId", "2");
                 Assert.Equal("/Expenses/Acknowledgement", result.Location);
                 Assert.Contains("<span class=\"total\">€24.00</span>", client.Get("/Expenses/Acknowledgement").Body);
 
-                var detail = client.Get("/Expenses/Detail/" + RecordIdOf(client, number)).Body;
+                var detail = client.Get("/Expenses/Detail/" + ItemIds(client, claim)[0]).Body;
                 Assert.Contains("<tr><th>Reference</th><td>Conference</td></tr>", detail);
                 Assert.Contains("<tr><th>Currency</th><td>Euro</td></tr>", detail);
             }
@@ -113,10 +109,7 @@ namespace Expenses.Tests
         {
             using (var client = LogOn("ALICE", "alice123"))
             {
-                string number;
-                NewClaim(client, "24.00", out number);
-                long record = RecordIdOf(client, number);
-                var page = client.Get("/Expenses/Detail/" + record);
+                var page = client.Get("/Expenses/Detail/" + ItemIds(client, NewClaim(client, "24.00"))[0]);
                 Assert.Equal(HttpStatusCode.OK, page.Status);
                 Assert.Contains("<td class=\"projectItem\">WEB/DES - Design</td>", page.Body);
                 Assert.Contains("<td class=\"projectItemPath\">WEB - Website rebuild</td>", page.Body);
@@ -124,6 +117,47 @@ namespace Expenses.Tests
                 Assert.Contains("<td class=\"tax\">4.00</td>", page.Body);
                 Assert.Contains("<td class=\"net\">20.00</td>", page.Body);
                 Assert.Contains("<tr><th>Receipt</th><td>Attached</td></tr>", page.Body);
+            }
+        }
+
+        [Fact]
+        public void EachItemOpensFromItsClaimsItemList()
+        {
+            var numbers = new string[2];
+            long[] claims;
+            using (var client = LogOn("ALICE", "alice123"))
+            {
+                claims = new[] { NewClaim(client, "20.40", out numbers[0]), NewClaim(client, "21.40", out numbers[1]) };
+                AddRailFare(client, claims[0], "10.50");
+                AddRailFare(client, claims[1], "11.50");
+                // The second claim's second item, its rail fare, listed after the meal it is dated before.
+                var rows = client.GridRows(ItemGrid + claims[1]);
+                Assert.Equal(new[] { claims[1].ToString(), "2026-11-29", "Rail fare", null, "11.50" }, rows[1].Skip(1).Take(5));
+                for (int i = 0; i < 2; i++)
+                {
+                    foreach (var item in client.GridRows(ItemGrid + claims[i]))
+                    {
+                        var detail = client.Get("/Expenses/Detail/" + item[0]).Body;
+                        Assert.Contains("<td class=\"claimNumber\">" + numbers[i] + "</td>", detail);
+                        Assert.Contains("<td class=\"gross\">" + item[5] + "</td>", detail);
+                        Assert.Contains("value=\"" + item[5] + "\"", client.Get("/Expenses/EditItem/" + item[0]).Body);
+                    }
+                    client.SubmitForm(client.Get("/Expenses/Submit?id=" + claims[i]));
+                }
+            }
+            using (var bob = LogOn("BOB", "bob12345"))
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    var rows = bob.GridRows("/WTE/ExpenseAuthorisersViewGridData?qid=AuthoriseExpenseItems&page=1&rows=100&sidx=DateIncurred&sord=desc&isSummaryView=false&entityField=ClaimSheetId&entityID=" + claims[i]);
+                    Assert.Equal(2, rows.Count);
+                    foreach (var item in rows)
+                    {
+                        var detail = bob.Get("/Expenses/Detail/" + item[0]).Body;
+                        Assert.Contains("<td class=\"claimNumber\">" + numbers[i] + "</td>", detail);
+                        Assert.Contains("<td class=\"gross\">" + item[5] + "</td>", detail);
+                    }
+                }
             }
         }
 
@@ -178,8 +212,7 @@ namespace Expenses.Tests
         [Fact]
         public void AuthoriserRejectsTheClaimWithAReason()
         {
-            string number;
-            long claim = SubmittedClaim(out number);
+            long claim = SubmittedClaim();
             using (var bob = LogOn("BOB", "bob12345"))
             {
                 var confirm = bob.Get("/Expenses/Reject?id=" + claim);
@@ -193,7 +226,7 @@ namespace Expenses.Tests
             }
             using (var client = LogOn("ALICE", "alice123"))
             {
-                Assert.Contains("<td class=\"rejectReason\">No receipt for the meal</td>", client.Get("/Expenses/Detail/" + RecordIdOf(client, number)).Body);
+                Assert.Contains("<td class=\"rejectReason\">No receipt for the meal</td>", client.Get("/Expenses/Detail/" + ItemIds(client, claim)[0]).Body);
             }
         }
 
@@ -268,32 +301,27 @@ namespace Expenses.Tests
 
         private long SubmittedClaim()
         {
-            string number;
-            return SubmittedClaim(out number);
-        }
-
-        private long SubmittedClaim(out string number)
-        {
             using (var client = LogOn("ALICE", "alice123"))
             {
-                long claim = NewClaim(client, "24.00", out number);
+                long claim = NewClaim(client, "24.00");
                 client.SubmitForm(client.Get("/Expenses/Submit?id=" + claim));
                 return claim;
             }
         }
 
-        /// <summary>The id of the first item of a claim, found on the item pages (ids are numbered across claims).</summary>
-        private static long RecordIdOf(SiteClient client, string number)
+        /// <summary>Adds a rail fare of 29 November (no tax) to a claim.</summary>
+        private static void AddRailFare(SiteClient client, long claim, string gross)
         {
-            for (long id = 1; id < 200; id++)
-            {
-                var page = client.Get("/Expenses/Detail/" + id);
-                if (page.Body.Contains("<td class=\"claimNumber\">" + number + "</td>"))
-                {
-                    return id;
-                }
-            }
-            throw new Xunit.Sdk.XunitException("No item of claim " + number);
+            client.SubmitForm(client.Get("/Expenses/AddItem/" + claim),
+                "ExpenseRecord.DateIncurred", "2026-11-29", "ExpenseRecord.CategoryGroups.ClaimCategoryGroup", "1",
+                "ExpenseRecord.CategoryItems.ClaimCategoryItem", "12", "ExpenseRecord.GrossAmount", gross);
+            client.Get("/Expenses/Acknowledgement");
+        }
+
+        /// <summary>The item ids of a claim, as the Expenses page lists its items (latest incurred first).</summary>
+        private static long[] ItemIds(SiteClient client, long claim)
+        {
+            return client.GridRows(ItemGrid + claim).Select(r => long.Parse(r[0])).ToArray();
         }
     }
 }

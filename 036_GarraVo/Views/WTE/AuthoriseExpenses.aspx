@@ -21,10 +21,16 @@
         </p>
     </form>
 
+    <h3>Items <span id="claimnumber"></span></h3>
+    <table id="itemgrid" class="grid">
+        <thead><tr><th>Date</th><th>Category</th><th>Project item</th><th>Gross (<%: ViewData["CurrencySymbol"] %>)</th><th>Status</th></tr></thead>
+        <tbody></tbody>
+    </table>
+
     <script type="text/javascript">
     (function () {
         var hoursMins = false;
-        var gridUrl = '<%: Url.Action("ExpenseAuthorisersViewGridData", "WTE") %>';
+        var gridUrl = '<%: Url.Action("ExpenseAuthorisersViewGridData", "WTE") %>', detailUrl = '<%: Url.Action("Detail", "Expenses") %>';
         function esc(s) { return s == null ? '' : String(s).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/>/g, '&gt;').replace(/"/g, '&quot;'); }
         function hours(s) {
             if (!hoursMins || s == null || s === '') return s || '';
@@ -38,6 +44,18 @@
             xhr.onload = function () { if (xhr.status == 200) done(JSON.parse(xhr.responseText)); };
             xhr.send();
         }
+        function loadItems(claimId, number) {
+            document.getElementById('claimnumber').textContent = '(' + number + ')';
+            load(gridUrl + '?qid=AuthoriseExpenseItems&page=1&rows=100&sidx=DateIncurred&sord=desc&isSummaryView=false&entityField=ClaimSheetId&entityID=' + claimId, function (data) {
+                var html = '';
+                data.rows.forEach(function (r) {
+                    var c = r.cell;
+                    html += '<tr><td><a href="' + detailUrl + '/' + esc(c[0]) + '">' + esc(c[2]) + '</a></td><td>' + esc(c[3]) + '</td><td>' + esc(c[4]) + '</td>' +
+                        '<td>' + esc(c[5]) + '</td><td>' + esc(c[6]) + '</td></tr>';
+                });
+                document.querySelector('#itemgrid tbody').innerHTML = html;
+            });
+        }
         function loadRecords(resourceId, name) {
             var url = gridUrl + '?qid=AuthoriseExpenses&page=1&rows=100&sidx=ClaimDate&sord=asc&isSummaryView=false&statusField=StatusId&statusID=<%= (int)MideRio.Contracts.TimesheetsAndExpenses.ExpenseSheetStatusEnum.Awaiting_Authorisation %>';
             if (resourceId) url += '&entityField=ResourceId&entityID=' + resourceId;
@@ -46,10 +64,15 @@
                 var html = '';
                 data.rows.forEach(function (r) {
                     var c = r.cell;
-                    html += '<tr><td><input type="checkbox" name="id" value="' + esc(c[0]) + '" /></td><td>' + esc(c[1]) + '</td><td>' + esc(c[2]) + '</td>' +
+                    html += '<tr><td><input type="checkbox" name="id" value="' + esc(c[0]) + '" /></td>' +
+                        '<td><a href="#" data-id="' + esc(c[0]) + '" data-name="' + esc(c[1]) + '">' + esc(c[1]) + '</a></td><td>' + esc(c[2]) + '</td>' +
                         '<td>' + esc(c[3]) + '</td><td>' + esc(hours(c[4])) + '</td><td>' + esc(c[5]) + '</td></tr>';
                 });
-                document.querySelector('#authorisegrid tbody').innerHTML = html;
+                var body = document.querySelector('#authorisegrid tbody');
+                body.innerHTML = html;
+                Array.prototype.forEach.call(body.querySelectorAll('a[data-id]'), function (a) {
+                    a.onclick = function () { loadItems(a.getAttribute('data-id'), a.getAttribute('data-name')); return false; };
+                });
             });
         }
         load(gridUrl + '?qid=AuthoriseExpensesSummary&page=1&rows=100&sidx=ResourceName&sord=asc&isSummaryView=true', function (data) {

@@ -17,13 +17,35 @@
         </p>
     </form>
 
+    <h3>Items <span id="claimnumber"></span></h3>
+    <table id="itemgrid" class="grid">
+        <thead><tr><th>Date</th><th>Category</th><th>Project item</th><th>Gross (<%: ViewData["CurrencySymbol"] %>)</th><th>Status</th><th></th></tr></thead>
+        <tbody></tbody>
+    </table>
+
     <script type="text/javascript">
     (function () {
         var urls = {
-            grid: '<%: Url.Action("GridData", "WTE") %>', detail: '<%: Url.Action("Detail", "Expenses") %>',
+            grid: '<%: Url.Action("GridData", "WTE") %>', detail: '<%: Url.Action("Detail", "Expenses") %>', edit: '<%: Url.Action("EditItem", "Expenses") %>',
             header: '<%: Url.Action("EditHeader", "Expenses") %>', item: '<%: Url.Action("AddItem", "Expenses") %>'
         };
         function esc(s) { return s == null ? '' : String(s).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/>/g, '&gt;').replace(/"/g, '&quot;'); }
+        function loadItems(claimId, number) {
+            var items = new XMLHttpRequest();
+            items.open('GET', urls.grid + '?qid=ExpenseItems&page=1&rows=100&sidx=DateIncurred&sord=desc&filterField=ClaimSheetId&filterID=' + claimId);
+            items.onload = function () {
+                if (items.status != 200) return;
+                var html = '';
+                JSON.parse(items.responseText).rows.forEach(function (r) {
+                    var c = r.cell;
+                    html += '<tr><td><a href="' + urls.detail + '/' + esc(c[0]) + '">' + esc(c[2]) + '</a></td><td>' + esc(c[3]) + '</td><td>' + esc(c[4]) + '</td>' +
+                        '<td>' + esc(c[5]) + '</td><td>' + esc(c[6]) + '</td><td><a href="' + urls.edit + '/' + esc(c[0]) + '">Edit</a></td></tr>';
+                });
+                document.getElementById('claimnumber').textContent = '(' + number + ')';
+                document.querySelector('#itemgrid tbody').innerHTML = html;
+            };
+            items.send();
+        }
         var xhr = new XMLHttpRequest();
         xhr.open('GET', urls.grid + '?qid=Expenses&page=1&rows=100&sidx=ClaimDate&sord=desc');
         xhr.onload = function () {
@@ -32,11 +54,15 @@
             JSON.parse(xhr.responseText).rows.forEach(function (r) {
                 var c = r.cell;
                 html += '<tr><td><input type="checkbox" name="id" value="' + esc(c[0]) + '" /></td>' +
-                    '<td><a href="' + urls.detail + '/' + esc(c[0]) + '">' + esc(c[1]) + '</a></td><td>' + esc(c[2]) + '</td><td>' + esc(c[3]) + '</td>' +
+                    '<td><a href="#" data-id="' + esc(c[0]) + '" data-name="' + esc(c[1]) + '">' + esc(c[1]) + '</a></td><td>' + esc(c[2]) + '</td><td>' + esc(c[3]) + '</td>' +
                     '<td>' + esc(c[4]) + '</td><td>' + esc(c[5]) + '</td><td>' + esc(c[6]) + '</td>' +
                     '<td><a href="' + urls.header + '/' + esc(c[0]) + '">Edit</a> <a href="' + urls.item + '/' + esc(c[0]) + '">Add item</a></td></tr>';
             });
-            document.querySelector('#expensegrid tbody').innerHTML = html;
+            var body = document.querySelector('#expensegrid tbody');
+            body.innerHTML = html;
+            Array.prototype.forEach.call(body.querySelectorAll('a[data-id]'), function (a) {
+                a.onclick = function () { loadItems(a.getAttribute('data-id'), a.getAttribute('data-name')); return false; };
+            });
         };
         xhr.send();
     })();

@@ -1,11 +1,12 @@
 // Stand-in implementation of CalraVo.Queries.Contracts.IQueryService: the seed's named queries run
-// over the live time records, expense claims and purchase orders (and the authorisers' per-resource
-// summaries of them), with filters, sorts and paging.
+// over the live time records, expense claims and their items, and purchase orders (and the
+// authorisers' per-resource summaries of them), with filters, sorts and paging.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.ServiceModel;
+using CalraVo.Expenses.Contracts;
 using CalraVo.Queries.Contracts;
 using MideRio.Contracts.TimesheetsAndExpenses;
 using Sage.Common.Contracts;
@@ -91,6 +92,10 @@ namespace Stubs.BackEnd
                     return company.Sheets.Where(s => s.ResourceId == own).Select(s => ExpenseFields(company, s));
                 case "AuthoriseExpenses":
                     return company.Sheets.Where(s => company.IsAuthoriserOf(session.User.Name, s.ResourceId)).Select(s => ExpenseFields(company, s));
+                case "ExpenseItems":
+                    return company.Sheets.Where(s => s.ResourceId == own).SelectMany(s => s.Records.Select(r => ItemFields(company, s, r)));
+                case "AuthoriseExpenseItems":
+                    return company.Sheets.Where(s => company.IsAuthoriserOf(session.User.Name, s.ResourceId)).SelectMany(s => s.Records.Select(r => ItemFields(company, s, r)));
                 case "AuthoriseTimesheetsSummary":
                     return company.Seed.Resources.Where(r => company.IsAuthoriserOf(session.User.Name, r.Id))
                         .Select(r => SummaryFields(r, company.TimeRecords.Where(t => t.ResourceId == r.Id)
@@ -211,6 +216,22 @@ namespace Stubs.BackEnd
                 { "NetAmountTotal", sheet.Records.Sum(r => r.NetAmount ?? 0) },
                 { "TaxAmountTotal", sheet.Records.Sum(r => r.TaxAmount ?? 0) },
                 { "RejectReason", h.RejectReason },
+            };
+        }
+
+        private Dictionary<string, object> ItemFields(CompanyData company, ExpenseSheet sheet, ExpenseRecord record)
+        {
+            var item = company.Seed.ProjectItems.FirstOrDefault(p => p.Id == record.ProjectItemId);
+            var category = company.Seed.CategoryItems.FirstOrDefault(c => c.Id == record.CategoryItemId);
+            return new Dictionary<string, object>
+            {
+                { "ClaimRecordId", record.ClaimRecordId },
+                { "ClaimSheetId", sheet.Header.ClaimSheetId },
+                { "DateIncurred", record.DateIncurred.Date },
+                { "CategoryItem", category == null ? null : category.Name },
+                { "ProjectItemCode", item == null ? null : item.Code },
+                { "GrossAmount", record.GrossAmount },
+                { "Status", Store.EnumText(typeof(ExpenseSheetStatusEnum), record.ExpenseRecordStatus) },
             };
         }
 
