@@ -146,7 +146,7 @@ namespace RemoteAuthorisation.Controllers
             else
             {
                 var order = Model.GetPurchaseOrder(id);
-                if(order != null)
+                if(order != null && !string.IsNullOrEmpty(order.DocumentNo))
                 {
                     Logger.Debug(string.Format("Found purchase order: {0}", order.DocumentNo));
                     viewModel.Orders.Add(order);

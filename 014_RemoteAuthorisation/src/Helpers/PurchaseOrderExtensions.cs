@@ -114,18 +114,15 @@ namespace RemoteAuthorisation.Helpers
                 builder.AppendLine(HtmlExtensions.StartUnorderedList(helper));
                 if (!String.IsNullOrEmpty(order.SupplierAddressLine1))
                 {
-                    // AppendFormat treats the encoded address as a format string, so a brace in
-                    // the address can throw a FormatException; AppendLine or Append would not
-                    // parse it.
-                    builder.AppendFormat(HtmlExtensions.ListItem(helper, helper.Encode(order.SupplierAddressLine1)));
+                    builder.Append(HtmlExtensions.ListItem(helper, helper.Encode(order.SupplierAddressLine1)));
                 }
                 if (!String.IsNullOrEmpty(order.SupplierCity))
                 {
-                    builder.AppendFormat(HtmlExtensions.ListItem(helper, helper.Encode(order.SupplierCity)));
+                    builder.Append(HtmlExtensions.ListItem(helper, helper.Encode(order.SupplierCity)));
                 }
                 if (!String.IsNullOrEmpty(order.SupplierPostCode))
                 {
-                    builder.AppendFormat(HtmlExtensions.ListItem(helper, helper.Encode(order.SupplierPostCode)));
+                    builder.Append(HtmlExtensions.ListItem(helper, helper.Encode(order.SupplierPostCode)));
                 }
                 builder.AppendLine(HtmlExtensions.EndUnorderedList(helper));
                 builder.AppendLine("</div>");

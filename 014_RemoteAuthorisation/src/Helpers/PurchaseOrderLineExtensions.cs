@@ -37,19 +37,17 @@ namespace RemoteAuthorisation.Helpers
             StringBuilder builder = new StringBuilder();
             if (oLine != null)
             {
-                // AppendFormat parses the cell markup as a format string, so a brace in an encoded
-                // item code or description can throw a FormatException.
-                builder.AppendFormat(HtmlExtensions.TableCell(helper, helper.Encode(oLine.ItemCode)));
-                builder.AppendFormat(HtmlExtensions.TableCell(helper, helper.Encode(oLine.ItemDescription)));
+                builder.Append(HtmlExtensions.TableCell(helper, helper.Encode(oLine.ItemCode)));
+                builder.Append(HtmlExtensions.TableCell(helper, helper.Encode(oLine.ItemDescription)));
                 // Quantity and unit price use five decimal places to keep fractional quantities
                 // and prices; tax and net values use the standard value cell.
-                builder.AppendFormat(HtmlExtensions.TableValue5dpCell(helper, oLine.LineQuantity));
-                builder.AppendFormat(HtmlExtensions.TableCell(helper, helper.Encode(oLine.BuyingUnitDescription)));
-                builder.AppendFormat(HtmlExtensions.TableValue5dpCell(helper, oLine.UnitBuyingPrice));
-                builder.AppendFormat(HtmlExtensions.TableCell(helper, helper.Encode(oLine.PricingUnitDescription)));
-                builder.AppendFormat(HtmlExtensions.TableValueCell(helper, oLine.LineTaxValue));
-                builder.AppendFormat(HtmlExtensions.TableValueCell(helper, oLine.LineTotalValue));
-                builder.AppendFormat(HtmlExtensions.TableCell(helper, helper.Encode(oLine.WarehouseName)));
+                builder.Append(HtmlExtensions.TableValue5dpCell(helper, oLine.LineQuantity));
+                builder.Append(HtmlExtensions.TableCell(helper, helper.Encode(oLine.BuyingUnitDescription)));
+                builder.Append(HtmlExtensions.TableValue5dpCell(helper, oLine.UnitBuyingPrice));
+                builder.Append(HtmlExtensions.TableCell(helper, helper.Encode(oLine.PricingUnitDescription)));
+                builder.Append(HtmlExtensions.TableValueCell(helper, oLine.LineTaxValue));
+                builder.Append(HtmlExtensions.TableValueCell(helper, oLine.LineTotalValue));
+                builder.Append(HtmlExtensions.TableCell(helper, helper.Encode(oLine.WarehouseName)));
             }
             return builder.ToString();
         }
@@ -73,10 +71,10 @@ namespace RemoteAuthorisation.Helpers
             StringBuilder builder = new StringBuilder();
             if (oLine != null)
             {
-                builder.AppendFormat(HtmlExtensions.TableCell(helper, helper.Encode(oLine.ItemDescription)));
-                builder.AppendFormat(HtmlExtensions.TableValue5dpCell(helper, oLine.LineQuantity));
-                builder.AppendFormat(HtmlExtensions.TableValue5dpCell(helper, oLine.UnitBuyingPrice));
-                builder.AppendFormat(HtmlExtensions.TableValueCell(helper, oLine.LineTotalValue));
+                builder.Append(HtmlExtensions.TableCell(helper, helper.Encode(oLine.ItemDescription)));
+                builder.Append(HtmlExtensions.TableValue5dpCell(helper, oLine.LineQuantity));
+                builder.Append(HtmlExtensions.TableValue5dpCell(helper, oLine.UnitBuyingPrice));
+                builder.Append(HtmlExtensions.TableValueCell(helper, oLine.LineTotalValue));
             }
             return builder.ToString();
         }
