@@ -70,9 +70,9 @@ namespace Sage.BI.Client.UI
             // 
             this.lblExtend.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblExtend.ForeColor = System.Drawing.Color.Red;
-            this.lblExtend.Location = new System.Drawing.Point(157, 163);
+            this.lblExtend.Location = new System.Drawing.Point(157, 169);
             this.lblExtend.Name = "lblExtend";
-            this.lblExtend.Size = new System.Drawing.Size(304, 24);
+            this.lblExtend.Size = new System.Drawing.Size(304, 30);
             this.lblExtend.TabIndex = 19;
             this.lblExtend.Text = "In Extended Period";
             this.lblExtend.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -83,7 +83,7 @@ namespace Sage.BI.Client.UI
             this.lblEval.ForeColor = System.Drawing.Color.Red;
             this.lblEval.Location = new System.Drawing.Point(157, 139);
             this.lblEval.Name = "lblEval";
-            this.lblEval.Size = new System.Drawing.Size(304, 24);
+            this.lblEval.Size = new System.Drawing.Size(304, 30);
             this.lblEval.TabIndex = 18;
             this.lblEval.Text = "Evaluation Version";
             this.lblEval.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
