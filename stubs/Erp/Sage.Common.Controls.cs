@@ -61,6 +61,15 @@ namespace Sage.Common.Controls
                 _tip.SetToolTip(this, _toolTip);
             }
         }
+
+        /// <summary>
+        /// Takes at least the size its text needs in its font: Mono draws no line that does not fit the label's
+        /// height and wraps a text wider than the label, and the fonts here are wider than the host's.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, System.Math.Max(width, PreferredWidth), System.Math.Max(height, PreferredHeight), specified);
+        }
     }
 
     public class ProgressBar : System.Windows.Forms.ProgressBar
