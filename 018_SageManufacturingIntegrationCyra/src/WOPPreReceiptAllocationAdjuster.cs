@@ -74,7 +74,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
         /// </summary>
         /// <param name="dfQuantityToAdjust">Quantity to Adjust.</param>
         /// <param name="oAllocationBalance">Allocation Balance to Adjust.</param>
-        /// <returns>Quantity yet to be adjusted.</returns>
+        /// <returns>Quantity adjusted.</returns>
         private decimal AdjustWOPPreReceiptAllocations(decimal dfQuantityToAdjust, AllocationBalance oAllocationBalance)
         {
 			decimal dfQuantityOutstanding = 0.0M;
@@ -89,11 +89,11 @@ namespace Sage.Manufacturing.Integration.Cyralia
 				oWopAllocationLine.Reference = oWopAllocationBalance.AllocationBalanceObject.Reference;
                 oWopAllocationLine.SecondReference = oWopAllocationBalance.AllocationBalanceObject.SecondRef;
                 
-                // Returns the quantity left over after the pre-receipt allocations are reduced.
+                // Returns the quantity by which the pre-receipt allocations are reduced.
                 dfQuantityOutstanding = oWopAllocationLine.ReducePreReceiptAllocations(oWopAllocationBalance, dfUnAllocatedQuantity);
 
                 dfUnAllocatedQuantity = dfQuantityOutstanding;
-                // Any leftover is posted as a traceable allocation adjustment against the same bin
+                // That quantity is posted as a traceable allocation adjustment against the same bin
                 // item.
                 if (dfUnAllocatedQuantity != 0.0M)
                 {

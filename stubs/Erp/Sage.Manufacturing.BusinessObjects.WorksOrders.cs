@@ -151,7 +151,7 @@ namespace Sage.Manufacturing.BusinessObjects.Cyralia.WorksOrders
 
         /// <summary>
         /// Sets received stock against the pre-receipt allocation held through the balance: its allocated quantity
-        /// (and the line's pre-receipt quantity) go down by at most the quantity. Returns the quantity not covered.
+        /// (and the line's pre-receipt quantity) go down by at most the quantity. Returns the quantity reduced.
         /// </summary>
         public decimal ReducePreReceiptAllocations(WopAllocationBalance wopAllocationBalance, decimal quantity)
         {
@@ -161,7 +161,7 @@ namespace Sage.Manufacturing.BusinessObjects.Cyralia.WorksOrders
             balance.Update();
             PreReceiptQuantity -= reduced;
             Update();
-            return quantity - reduced;
+            return reduced;
         }
 
         /// <summary>A new allocation of this line in the bin (a new balance linked to the line), to be posted by its traceable adjustment.</summary>

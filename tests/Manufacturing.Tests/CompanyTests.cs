@@ -83,10 +83,10 @@ namespace Manufacturing.Tests
             Assert.Equal(0m, early.AllocatedQuantity);
             Assert.Equal(5m, elsewhere.AllocatedQuantity);
             var posted = new PersistentObjectCollection<AllocationBalance>().Where(b => b.PrimaryKey != early.PrimaryKey && b.PrimaryKey != elsewhere.PrimaryKey).Single();
-            Assert.Equal(6m, posted.AllocatedQuantity);
+            Assert.Equal(4m, posted.AllocatedQuantity);
             Assert.Equal("WO-1", posted.Reference);
             Assert.Equal(bin.PrimaryKey, posted.BinItem.PrimaryKey);
-            Assert.Equal(4m, left);
+            Assert.Equal(6m, left);
         }
 
         private static AllocationBalance PreReceipt(StockItem item, WarehouseItem held, BinItem bin, WopAllocationLine line, decimal quantity, DateTime date)
