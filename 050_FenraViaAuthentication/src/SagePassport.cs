@@ -1374,7 +1374,7 @@ namespace FenraVia.Authentication
             {
                 // The live gateway subscription is used only when PassportURL is exactly this
                 // host; any other value, including a different case, selects staging.
-                string gatewaySubscription = (FenraVia.AdminAPI.ServerConfigHelper.PassportURL == "gateway.provider.example") ? GATEWAYSUBSCRIPTION_LIVE : GATEWAYSUBSCRIPTION_STAGING;
+                string gatewaySubscription = (FenraVia.AdminAPI.ServerConfigHelper.PassportURL == "gateway.vendor.example") ? GATEWAYSUBSCRIPTION_LIVE : GATEWAYSUBSCRIPTION_STAGING;
                 packageDocument = subscriptionAuthorization.NewPackage(passportTicket, gatewaySubscription, packageName, true);
                 if (packageDocument == null || string.IsNullOrEmpty(packageDocument.State))
                 {

@@ -119,6 +119,41 @@ namespace Gateway.Tests
             Assert.Equal(CyraliaSDataServiceStatus.CyraliaSubscriptionInstalled, SagePassport.CheckSubscriptionStatus(context, out message));
         }
 
+        /// <summary>
+        /// The production passport domain subscribes to the live gateway subscription: run in a domain of its
+        /// own whose configuration names gateway.vendor.example, against a gateway that offers only the live one.
+        /// </summary>
+        [Fact]
+        public void OnTheProductionDomainTheLiveSubscriptionIsFound()
+        {
+            string config = Path.GetTempFileName();
+            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace("gateway.qa.vendor.example", "gateway.vendor.example"));
+            AppDomain production = AppDomain.CreateDomain("production", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                production.DoCallBack(SubscribeOnTheProductionDomain);
+                Assert.True((bool)production.GetData("created"));
+                Assert.Equal(CyraliaSDataServiceStatus.CyraliaSubscriptionInstalled, production.GetData("status"));
+            }
+            finally
+            {
+                AppDomain.Unload(production);
+                File.Delete(config);
+            }
+        }
+
+        private static void SubscribeOnTheProductionDomain()
+        {
+            var live = new GatewayService();
+            live.AddDataService("YOUR_LIVE_GATEWAY_SUBSCRIPTION", "CyraliaMobileDataService");
+            live.Register("ipc://SSGClientApi/Api.rem");
+            PassportServer.AddMember(4711, Ann, "Ann", "Passw0rd!");
+            string message;
+            string context = SagePassport.LogonSagePassport(Ann, "Passw0rd!", out message);
+            AppDomain.CurrentDomain.SetData("created", SagePassport.CreateSubscription(context, out message));
+            AppDomain.CurrentDomain.SetData("status", SagePassport.CheckSubscriptionStatus(context, out message));
+        }
+
         [Fact]
         public void InstallWithAnUnknownWindowsAccountIsRefused()
         {
