@@ -30,7 +30,9 @@ namespace BackEnd.Tests
             Assert.Throws<MembershipNewCredentialsRequiredException>(() => provider.ChangePassword("DAVE", "dave1234", "short"));
 
             provider.ResetPassword("DAVE", "dave@demo.example", "http://127.0.0.1/Account/NewPassword");
-            string mail = _backEnd.Output.Last(l => l.StartsWith("MAIL to=dave@demo.example"));
+            // The back end's output is read as it comes: wait for the mail line.
+            string mail = null;
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => (mail = _backEnd.Output.LastOrDefault(l => l.StartsWith("MAIL to=dave@demo.example"))) != null, 10000));
             string code = mail.Substring(mail.IndexOf("code=") + 5);
             Assert.Throws<MembershipInvalidCredentialsException>(() => provider.ResetPasswordFromToken(4, "not-the-code", "newpass99"));
             provider.ResetPasswordFromToken(4, code, "newpass99");
