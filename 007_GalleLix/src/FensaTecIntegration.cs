@@ -80,7 +80,6 @@ using CalraVo.Services.DataObjects;
             
         }
 
-        private const string PATH_TO_CUSTOMISATIONS = @"\App_Code\FensaTec\Configuration\";
         private const string CUSTOMISATION_FILENAME = "CustomisationDataExtensions.xml";
 
         // the Application path on the server where FensaTec is installed.
@@ -196,9 +195,7 @@ using CalraVo.Services.DataObjects;
             SchemaConverter schemaConverter = new SchemaConverter();
             schemaConverter.ConvertRTDVCustomisations(dataViewCustomisations, combinedXMLCustomisations);
 
-            StringBuilder sExternalCustomisationsPath = new StringBuilder(ApplicationPath); 
-            sExternalCustomisationsPath.Append(PATH_TO_CUSTOMISATIONS);
-            sExternalCustomisationsPath.Append(CUSTOMISATION_FILENAME);
+            StringBuilder sExternalCustomisationsPath = new StringBuilder(Path.Combine(ApplicationPath, "App_Code", "FensaTec", "Configuration", CUSTOMISATION_FILENAME));
 
             //if the external cusomisation file exists then merge this as well
             if (File.Exists(sExternalCustomisationsPath.ToString()))

@@ -109,15 +109,15 @@ namespace MideRio.OrderProcessing
             LineTaxValue = ArePricesTaxInclusive
                 ? Math.Round(goods - goods / (1m + rate / 100m), 2, MidpointRounding.AwayFromZero)
                 : Math.Round(goods * rate / 100m, 2, MidpointRounding.AwayFromZero);
-            // The line total is what the customer pays for the line, tax included.
-            LineTotal = ArePricesTaxInclusive ? goods : goods + LineTaxValue;
+            // The line total is the line's goods value (tax in it only where prices include tax); its tax is LineTaxValue.
+            LineTotal = goods;
         }
         public void Dispose()
         {
         }
     }
     /// <summary>
-    /// The totals of one tax code on a document: goods less the document discount, charges and their tax, the
+    /// The totals of one tax code on a document: goods less the document discount, charges, the tax of both, the
     /// net, the gross and the gross less settlement discount.
     /// </summary>
     public partial class OrderReturnTaxItem
@@ -146,7 +146,9 @@ namespace MideRio.OrderProcessing
             SubtotalChargesNetValue = ChargesValueToDiscount + ChargesValueNotToDiscount;
             SubtotalChargesTaxValue = Math.Round(SubtotalChargesNetValue * rate / 100m, 2, MidpointRounding.AwayFromZero);
             TotalNetValue = SubtotalGoodsValue - SubtotalDiscountValue + SubtotalChargesNetValue;
-            TotalTaxValue += SubtotalChargesTaxValue;
+            decimal goods = SubtotalGoodsValue - SubtotalDiscountValue;
+            TotalTaxValue += Math.Round(ArePricesTaxInclusive ? goods - goods / (1m + rate / 100m) : goods * rate / 100m, 2, MidpointRounding.AwayFromZero)
+                + SubtotalChargesTaxValue;
             TotalGrossValue = ArePricesTaxInclusive ? TotalNetValue : TotalNetValue + TotalTaxValue;
             decimal settlement = OrderReturn == null ? 0m : OrderReturn.SettlementDiscPercent;
             TotalGrossValueIncSett = TotalGrossValue - Math.Round(TotalNetValue * settlement / 100m, 2, MidpointRounding.AwayFromZero);

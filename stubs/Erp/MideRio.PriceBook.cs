@@ -128,13 +128,13 @@ namespace MideRio.PriceBook
         }
         public DbKey ItemDbKey
         {
-            get { return GetValue<DbKey>("ItemDbKey"); }
-            set { SetValue("ItemDbKey", value); }
+            get { return GetValue<DbKey>("ItemID"); }
+            set { SetValue("ItemID", value); }
         }
         public DbKey PriceBandDbKey
         {
-            get { return GetValue<DbKey>("PriceBandDbKey"); }
-            set { SetValue("PriceBandDbKey", value); }
+            get { return GetValue<DbKey>("PriceBandID"); }
+            set { SetValue("PriceBandID", value); }
         }
         public decimal Price
         {

@@ -49,7 +49,7 @@ namespace MideRio.SOP
             Update();
         }
         /// <summary>Marks the document cancelled.</summary>
-        public void Cancel() { SetValue("DocumentStatus", 2); Update(); }
+        public void Cancel() { SetValue("DocumentStatusID", 2); Update(); }
         private SOPOrderReturnLines _lines;
         public SOPOrderReturnLines Lines { get { return _lines ?? (_lines = Children<SOPOrderReturnLines>("SOPOrderReturnID")); } }
         public string CashAcctInvoiceAddress
@@ -115,8 +115,8 @@ namespace MideRio.SOP
         }
         public MideRio.OrderProcessing.DocumentStatusEnum DocumentStatus
         {
-            get { return GetValue<MideRio.OrderProcessing.DocumentStatusEnum>("DocumentStatus"); }
-            set { SetValue("DocumentStatus", value); }
+            get { return GetValue<MideRio.OrderProcessing.DocumentStatusEnum>("DocumentStatusID"); }
+            set { SetValue("DocumentStatusID", value); }
         }
         public string ExternalReference
         {
@@ -176,7 +176,7 @@ namespace MideRio.SOP
             set { SetValue("DocumentNo", value); }
         }
         public SOPLedger SOPLedger { get { return new SOPLedger(); } }
-        public SOPOrder() { SetValue("DocumentTypeID", 0); SetValue("DocumentDate", DateTime.Today); }
+        public SOPOrder() { SetValue("DocumentTypeID", 0); SetValue("DocumentStatusID", 0); SetValue("DocumentDate", DateTime.Today); }
         
     }
 
@@ -259,7 +259,7 @@ namespace MideRio.SOP
             get { return GetValue<bool>("UseInvoiceAddress"); }
             set { SetValue("UseInvoiceAddress", value); }
         }
-        public SOPQuote() { SetValue("DocumentTypeID", 3); SetValue("DocumentDate", DateTime.Today); }
+        public SOPQuote() { SetValue("DocumentTypeID", 3); SetValue("DocumentStatusID", 0); SetValue("DocumentDate", DateTime.Today); }
         
     }
 
@@ -276,7 +276,10 @@ namespace MideRio.SOP
         internal new void SetValue(string column, object value) { base.SetValue(column, value); }
         public void Post() { Update(); }
 
-        /// <summary>Stores the line with its values worked out: the unit discount (from its percentage, when given), total = quantity x (unit price - unit discount), and its tax.</summary>
+        /// <summary>
+        /// Stores the line with its values worked out: the unit discount (from its percentage, when given), total = quantity x
+        /// (unit price - unit discount), and its tax; a standard (stock item) line also gets its SOPStandardItemLink row (line and item).
+        /// </summary>
         public override bool Update()
         {
             var tax = TaxCode;
@@ -284,7 +287,12 @@ namespace MideRio.SOP
                 UnitDiscountValue = Math.Round(UnitSellingPrice * UnitDiscountPercent / 100m, 2, MidpointRounding.AwayFromZero);
             LineTotalValue = Math.Round(LineQuantity * (UnitSellingPrice - UnitDiscountValue), 2, MidpointRounding.AwayFromZero);
             LineTaxValue = Math.Round(LineTotalValue * (tax == null ? 0m : tax.TaxRate) / 100m, 2, MidpointRounding.AwayFromZero);
-            return base.Update();
+            bool stored = base.Update();
+            long line = PrimaryKey.GetInt64(), item = GetValue<long>("ItemID");
+            var links = MemoryStore.Table("SOPStandardItemLink");
+            if (item != 0 && !links.Rows.Exists(r => MemoryStore.KeyOf(r, "SOPOrderReturnLineID") == line))
+                links.Insert(new Dictionary<string, object> { { "SOPOrderReturnLineID", line }, { "ItemID", item } });
+            return stored;
         }
         public decimal AllocatedQuantity
         {

@@ -144,9 +144,9 @@ namespace MideRio.Stock
 
     public partial class Unit : UnitRecord
     {
-        public decimal EachValue
+        public bool EachValue
         {
-            get { return GetValue<decimal>("EachValue"); }
+            get { return GetValue<bool>("EachValue"); }
             set { SetValue("EachValue", value); }
         }
         public decimal MultipleOfBaseUnit

@@ -38,19 +38,23 @@ namespace Sage.ObjectStore
             return new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         }
 
-        /// <summary>Adds a row (a copy of the values), giving it a key if it has none and the next OpLock.</summary>
-        public Dictionary<string, object> Insert(IDictionary<string, object> values)
+        /// <summary>
+        /// Adds a row (a copy of the values), giving it a key if it has none (or 0, a new object's, unless keepZeroKey:
+        /// a seeded row may have the key 0) and the next OpLock.
+        /// </summary>
+        public Dictionary<string, object> Insert(IDictionary<string, object> values, bool keepZeroKey = false)
         {
             var row = NewRow();
             foreach (var kv in values)
                 row[kv.Key] = kv.Value;
             object key;
-            if (!row.TryGetValue(KeyColumn, out key) || key == null || Convert.ToInt64(key is DbKey ? ((DbKey)key).GetInt64() : key) == 0)
+            if (!row.TryGetValue(KeyColumn, out key) || key == null || (!keepZeroKey && Convert.ToInt64(key is DbKey ? ((DbKey)key).GetInt64() : key) == 0))
                 row[KeyColumn] = ++_lastId;
             else
                 _lastId = Math.Max(_lastId, Convert.ToInt64(key is DbKey ? ((DbKey)key).GetInt64() : key));
             row["OpLock"] = MemoryStore.NextOpLock();
             Rows.Add(row);
+            PersistentObjectTransaction.Journal(() => Rows.Remove(row));
             return row;
         }
 
@@ -101,7 +105,7 @@ namespace Sage.ObjectStore
         public static long Insert(string table, IDictionary<string, object> values)
         {
             var t = Table(table);
-            return KeyOf(t.Insert(values), t.KeyColumn);
+            return KeyOf(t.Insert(values, true), t.KeyColumn);
         }
 
         public static void Clear()
@@ -446,6 +450,8 @@ namespace Sage.ObjectStore
             }
             else
             {
+                var before = Copy(stored);
+                PersistentObjectTransaction.Journal(() => { stored.Clear(); foreach (var kv in before) stored[kv.Key] = kv.Value; });
                 foreach (var kv in row)
                     stored[kv.Key] = kv.Value;
                 stored["OpLock"] = MemoryStore.NextOpLock();
@@ -463,6 +469,8 @@ namespace Sage.ObjectStore
             var stored = table.FindByKey(key);
             if (stored == null)
                 return false;
+            int index = table.Rows.IndexOf(stored);
+            PersistentObjectTransaction.Journal(() => table.Rows.Insert(Math.Min(index, table.Rows.Count), stored));
             table.Rows.Remove(stored);
             _stored = false;
             OnDeleted(stored);
@@ -1051,6 +1059,8 @@ namespace Sage.ObjectStore
         private static bool ToDecimal(object v, out decimal d)
         {
             if (IsNumber(v)) { d = Convert.ToDecimal(v); return true; }
+            // Text against a number converts as in SQL Server, where an empty string is 0.
+            if (IsEmpty(v)) { d = 0; return true; }
             return decimal.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d);
         }
 
@@ -1404,19 +1414,56 @@ namespace Sage.ObjectStore
         }
     }
 
-    /// <summary>Groups writes; the in-memory store applies each write at once, so Commit has nothing left to do.</summary>
+    /// <summary>
+    /// Groups writes: the in-memory store applies each write at once and notes how to undo it; Rollback, or
+    /// Dispose without Commit, undoes the writes made on this thread since the transaction began (a transaction
+    /// begun inside another is part of it: only the outermost Commit keeps its writes).
+    /// </summary>
     public class PersistentObjectTransaction : IDisposable
     {
+        [ThreadStatic]
+        private static List<Action> _journal;
+        private readonly bool _outermost;
+        private readonly int _start;
+        private bool _done;
+
+        public PersistentObjectTransaction()
+        {
+            _outermost = _journal == null;
+            if (_outermost)
+                _journal = new List<Action>();
+            _start = _journal.Count;
+        }
+
+        /// <summary>Notes how to undo a write, when a transaction is open on this thread.</summary>
+        internal static void Journal(Action undo)
+        {
+            if (_journal != null)
+                _journal.Add(undo);
+        }
+
         public void Commit()
         {
+            _done = true;
+            if (_outermost)
+                _journal = null;
         }
 
         public void Rollback()
         {
+            if (_done)
+                return;
+            _done = true;
+            for (int i = _journal.Count - 1; i >= _start; i--)
+                _journal[i]();
+            _journal.RemoveRange(_start, _journal.Count - _start);
+            if (_outermost)
+                _journal = null;
         }
 
         public void Dispose()
         {
+            Rollback();
         }
     }
 }

@@ -175,6 +175,18 @@ namespace Crm.Tests
         }
 
         [Fact]
+        public void RTDVDisplay_ShowsTheSalesOrdersGrid()
+        {
+            using (CrmSite site = new CrmSite())
+            {
+                PageResult page = site.Run("RunRTDVDisplay", "Key0=24&Key24=1&T=account");
+
+                Assert.Contains("<table class=\"CONTENTGRID\" id=\"SalesOrdersGrid\">", page.Html);
+                Assert.Contains("<td class=\"ROW1\">ORD-81 widgets</td><td class=\"ROW1\">Open</td>", page.Html);
+            }
+        }
+
+        [Fact]
         public void RTDVList_OfUnlinkedAccount_SaysItIsNotLinked()
         {
             using (CrmSite site = new CrmSite())

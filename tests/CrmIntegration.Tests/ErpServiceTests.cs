@@ -43,7 +43,7 @@ namespace CrmIntegration.Tests
             Assert.Equal("10.00", Crm.Value(result, "ListPrice"));
             Assert.Equal("9.50", Crm.Value(result, "QuotedPrice"));
             Assert.Equal("7.60", Crm.Value(result, "Tax"));
-            Assert.Equal("45.60", Crm.Value(result, "QuotedPriceTotal"));
+            Assert.Equal("38.00", Crm.Value(result, "QuotedPriceTotal"));
         }
 
         [Fact]
@@ -61,6 +61,30 @@ namespace CrmIntegration.Tests
             Assert.Equal("1", Crm.Value(line, "LineItemId"));
             Assert.Equal("9.50", Crm.Value(line, "QuotedPrice"));
             Assert.Equal("2.00", Crm.Value(line, "DiscountSum"));
+            // The header: 4 x 9.50 = 38.00 net, 20% tax on it.
+            Assert.Equal("38.00", Crm.Value(result, "NetAmt"));
+            Assert.Equal("7.60", Crm.Value(result, "Tax"));
+            Assert.Equal("45.60", Crm.Value(result, "GrossAmt"));
+        }
+
+        [Fact]
+        public void SalesOrderViewsListACreatedOrderAndItsLine()
+        {
+            string reference = Crm.Value(Crm.Execute(_site, "orders", Crm.NewOrder("5401")).Elements().Last(), "Message");
+            // The row of a data view whose field holds the new order's number, as field name -> value.
+            Func<string, string, Func<string, string>> row = (view, field) =>
+            {
+                XElement found = Crm.Result(Crm.Call(_site, "ViewRealTimeData", "<EntityName>" + view + "</EntityName><SelectFields /><SearchFields />"
+                    + "<OrderByFields /><RowsPerPage>100</RowsPerPage><PageNumber>1</PageNumber>"), "ViewRealTimeData").Descendants("row")
+                    .Single(r => r.Elements("field").Any(f => (string)f.Element("name") == field && (string)f.Element("value") == reference));
+                return name => (string)found.Elements("field").Single(f => (string)f.Element("name") == name).Element("value");
+            };
+
+            Func<string, string> order = row("SalesOrdersDataView", "s200sooh_DocumentNo");
+            Assert.Equal("Live", order("s200sooh_DocumentStatus"));
+            Assert.Equal("Sales order", order("s200sooh_DocumentType"));
+            Assert.Equal("Live", row("SalesOrderDataView", "s200sooh_DocumentNo")("s200sooh_DocumentStatus"));
+            Assert.Equal("28.50", row("CustomerSalesOrdersLinesView", "S200csool_DocumentNo")("S200csool_LineTotalValue"));
         }
 
         [Fact]

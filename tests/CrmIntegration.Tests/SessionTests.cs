@@ -63,6 +63,8 @@ namespace CrmIntegration.Tests
             var codes = result.Descendants("addcustomcaptions").Select(c => (string)c.Element("code")).ToList();
             Assert.Contains("Linked", codes);
             Assert.Contains("comp_erpheadoffice", codes);
+            // The site's own file (App_Code/FensaTec/Configuration/CustomisationDataExtensions.xml) is merged in too.
+            Assert.Contains("Timber", codes);
         }
     }
 }

@@ -10,8 +10,8 @@ namespace CrmIntegration.Tests
 {
     /// <summary>
     /// Starts the CRM integration site (a copy of 007_GalleLix whose ERP stand-in loads data/seed.xml, with
-    /// change logs paged by two and mail sent to a local SMTP stand-in), served by tests/Shared/SiteHost.cs,
-    /// once for all tests, and stops it afterwards.
+    /// change logs paged by two, mail sent to a local SMTP stand-in and the site's own customisation file),
+    /// served by tests/Shared/SiteHost.cs, once for all tests, and stops it afterwards.
     /// </summary>
     public sealed class SiteFixture : IDisposable
     {
@@ -33,6 +33,10 @@ namespace CrmIntegration.Tests
                     string config = File.ReadAllText(Path.Combine(dir, "Web.config"));
                     config = config.Replace("key=\"PaginationMaxRecordsToReturn\" value=\"100\"", "key=\"PaginationMaxRecordsToReturn\" value=\"2\"");
                     File.WriteAllText(Path.Combine(dir, "Web.config"), config);
+                    string customisations = Path.Combine(dir, "App_Code", "FensaTec", "Configuration");
+                    Directory.CreateDirectory(customisations);
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "CustomisationDataExtensions.xml"),
+                        Path.Combine(customisations, "CustomisationDataExtensions.xml"));
                 });
             }
             catch

@@ -47,6 +47,19 @@ namespace CrmIntegration.Tests
         }
 
         [Fact]
+        public void UnitsAndPricesComeThroughTheChangeLog()
+        {
+            XElement unit = Crm.AllChanges(_site, "uom").Single();
+            Assert.Equal("Each", (string)unit.Element("name"));
+            Assert.Equal("Y", (string)unit.Element("defaultvalue"));
+
+            XElement trade = Crm.AllChanges(_site, "pricing").Single(p => (string)p.Element("price") == "10.00");
+            Assert.Equal("1", (string)trade.Element("productid"));
+            Assert.Equal("2", (string)trade.Element("pricinglistid"));
+            Assert.Equal("GBP", (string)trade.Element("price_cid"));
+        }
+
+        [Fact]
         public void OrderChangeLogCarriesAnOrderWithItsLines()
         {
             XElement created = Crm.Execute(_site, "orders", Crm.NewOrder("5101")).Elements().Last();
@@ -136,6 +149,23 @@ namespace CrmIntegration.Tests
             XElement created = Crm.Execute(_site, "quotes", Crm.NewOrder("5301").Replace("orders", "quotes").Replace("orderitems", "quoteitems")).Elements().Last();
             Assert.Equal("Success", Crm.Value(created, "Status"));
             Assert.Equal(new[] { before[0], before[1] + 1 }, count());
+        }
+
+        [Fact]
+        public void RefusedOrderLeavesNoQuoteBehind()
+        {
+            var client = new FensaTecSyncProgress { Url = _site.BaseUrl + "/FensaTecSyncProgress.asmx" };
+            System.Func<int> quotes = () => client.CheckSyncRemaining(new EntityRequestList
+            {
+                Company = "demodata_2",
+                EntityRequestEntry = new[] { new EntityRequestEntry { Entity = "quotes", OpLock = "" } }
+            }).EntityResponseEntry.Single().RecordCount;
+            int before = quotes();
+
+            // Product 99 does not exist, so the order is refused and what was stored of it is undone.
+            XElement refused = Crm.Execute(_site, "orders", Crm.NewOrder("5501").Replace("<productid>1<", "<productid>99<")).Elements().Last();
+            Assert.NotEqual("Success", Crm.Value(refused, "Status"));
+            Assert.Equal(before, quotes());
         }
 
         [Fact]

@@ -28,8 +28,8 @@ namespace MelviRex.Pages
         {
             try
             {
-                // The block is created, but it is never added to the page content.
                 FensaTecBlock displayGrid = new FensaTecBlock("SalesOrdersGrid");
+                AddContent(displayGrid.Execute());
             }
             catch(Exception exception)
             {

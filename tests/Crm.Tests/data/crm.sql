@@ -28,7 +28,8 @@ INSERT INTO Custom_ScreenObjects (Cobj_Name, Cobj_EntityName, Cobj_TargetTable) 
   ('ConsolidatedComm','Communication','vConsolidatedComm'), ('ConsolidatedNotesList','Notes','vConsolidatedNotes'),
   ('ConsolidatedOpportunity','Opportunity','vConsolidatedOpportunity'), ('ConsolidatedCases','Cases','vConsolidatedCases'),
   ('ConsolidatedPerson','Person','vConsolidatedPerson'), ('ConsolidatedLibrary','Library','vConsolidatedLibrary'),
-  ('ConsolidatedAddresses','Address','vConsolidatedAddresses'), ('CompanySyncErrorList','Company','vCompanySyncErrors');
+  ('ConsolidatedAddresses','Address','vConsolidatedAddresses'), ('CompanySyncErrorList','Company','vCompanySyncErrors'),
+  ('SalesOrdersGrid','Orders','vOrders');
 CREATE TABLE Custom_Lists (GriP_GridPropsId INTEGER PRIMARY KEY, GriP_GridName TEXT COLLATE NOCASE, GriP_ColName TEXT COLLATE NOCASE, GriP_Order INTEGER);
 INSERT INTO Custom_Lists (GriP_GridName, GriP_ColName, GriP_Order) VALUES
   ('OrderListBox1','orde_description',1), ('OrderListBox1','orde_totalorder',2), ('OrderListBox2','orde_description',1), ('OrderListBox2','orde_totalorder',2),
@@ -38,7 +39,7 @@ INSERT INTO Custom_Lists (GriP_GridName, GriP_ColName, GriP_Order) VALUES
   ('ConsolidatedOpportunity','oppo_description',1), ('ConsolidatedOpportunity','oppo_stage',2), ('ConsolidatedCases','case_description',1), ('ConsolidatedCases','case_stage',2),
   ('ConsolidatedPerson','pers_firstname',1), ('ConsolidatedPerson','pers_lastname',2), ('ConsolidatedPerson','comp_name',3),
   ('ConsolidatedLibrary','libr_filename',1), ('ConsolidatedLibrary','comp_name',2), ('ConsolidatedAddresses','addr_address1',1), ('ConsolidatedAddresses','addr_city',2),
-  ('CompanySyncErrorList','comp_name',1), ('CompanySyncErrorList','acc_synchstatus',2);
+  ('CompanySyncErrorList','comp_name',1), ('CompanySyncErrorList','acc_synchstatus',2), ('SalesOrdersGrid','orde_description',1), ('SalesOrdersGrid','orde_status',2);
 CREATE TABLE Custom_Screens (SeaP_SearchId INTEGER PRIMARY KEY, SeaP_SearchBoxName TEXT COLLATE NOCASE, SeaP_ColName TEXT COLLATE NOCASE,
   SeaP_Order INTEGER, SeaP_EntryType TEXT COLLATE NOCASE);
 INSERT INTO Custom_Screens (SeaP_SearchBoxName, SeaP_ColName, SeaP_Order, SeaP_EntryType) VALUES
