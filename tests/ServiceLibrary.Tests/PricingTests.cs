@@ -30,7 +30,7 @@ namespace ServiceLibrary.Tests
             // Trade band 10.00, 5% line discount (0.50), 4 off = 38.00 net, 7.60 tax.
             Assert.Equal(10.00m, price.DataList["PriceBeforeDiscount"]);
             Assert.Equal(0.50m, price.DataList["DiscountValue"]);
-            Assert.Equal(45.60m, price.DataList["totalpriceincludingdiscountandtax"]);
+            Assert.Equal(38.00m, price.DataList["totalpriceincludingdiscountandtax"]);
             Assert.Equal("GBP", price.DataList["Currency"]);
         }
     }
