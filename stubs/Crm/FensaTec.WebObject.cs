@@ -261,11 +261,8 @@ namespace FensaTec.WebObject
             AddNewButton();
             CrmDatabase db = PageContext.Current.Database;
 
-            List<Dictionary<string, object>> view = db.Query("SELECT Cobj_TargetTable FROM Custom_ScreenObjects WHERE Cobj_Name = @n",
-                new KeyValuePair<string, object>("@n", _listName));
-            string source = view.Count > 0 && view[0]["Cobj_TargetTable"] != null ? (string)view[0]["Cobj_TargetTable"] : _entity;
-            List<string> columns = db.Query("SELECT GriP_ColName FROM Custom_Lists WHERE GriP_GridName = @n ORDER BY GriP_Order",
-                new KeyValuePair<string, object>("@n", _listName)).Select(r => (string)r["GriP_ColName"]).ToList();
+            string source = TargetTable(db, _listName) ?? _entity;
+            List<string> columns = Columns(db, _listName);
 
             List<string> where = new List<string>();
             if (!string.IsNullOrEmpty(FilterByField))
@@ -284,12 +281,35 @@ namespace FensaTec.WebObject
             if (!string.IsNullOrEmpty(_filterBoxName))
                 AddContent(new FensaTec.Controls.EntryGroup(_filterBoxName).GetHtmlInEditMode());
 
-            string symbol = CurrencySymbol(db);
+            StringBuilder grid = Grid(_listName, columns, rows, CurrencySymbol(db));
+            grid.AppendFormat("<span class=\"GRIDFOOT\">{0} {1}</span>", rows.Count, HttpUtility.HtmlEncode(_entity));
+            AddContent(grid.ToString());
+        }
+
+        /// <summary>The table a list or block shows (Custom_ScreenObjects Cobj_TargetTable), or null.</summary>
+        internal static string TargetTable(CrmDatabase db, string name)
+        {
+            List<Dictionary<string, object>> view = db.Query("SELECT Cobj_TargetTable FROM Custom_ScreenObjects WHERE Cobj_Name = @n",
+                new KeyValuePair<string, object>("@n", name));
+            return view.Count > 0 && view[0]["Cobj_TargetTable"] != null ? (string)view[0]["Cobj_TargetTable"] : null;
+        }
+
+        /// <summary>The columns of a list or block (Custom_Lists), in their order.</summary>
+        internal static List<string> Columns(CrmDatabase db, string name)
+        {
+            return db.Query("SELECT GriP_ColName FROM Custom_Lists WHERE GriP_GridName = @n ORDER BY GriP_Order",
+                new KeyValuePair<string, object>("@n", name)).Select(r => (string)r["GriP_ColName"]).ToList();
+        }
+
+        /// <summary>A grid of the rows under the columns' captions (all of a row's columns when none are listed), money with the symbol.</summary>
+        internal static StringBuilder Grid(string id, List<string> columns, List<Dictionary<string, object>> rows, string symbol)
+        {
+            Metadata metadata = new Metadata();
             StringBuilder grid = new StringBuilder();
-            grid.AppendFormat("<table class=\"CONTENTGRID\" id=\"{0}\"><thead><tr>", HttpUtility.HtmlAttributeEncode(_listName));
+            grid.AppendFormat("<table class=\"CONTENTGRID\" id=\"{0}\"><thead><tr>", HttpUtility.HtmlAttributeEncode(id));
             List<string> header = columns.Count > 0 ? columns : (rows.Count > 0 ? rows[0].Keys.ToList() : new List<string>());
             foreach (string column in header)
-                grid.AppendFormat("<td class=\"GRIDHEAD\">{0}</td>", HttpUtility.HtmlEncode(Metadata.GetTranslation("ColNames", column)));
+                grid.AppendFormat("<td class=\"GRIDHEAD\">{0}</td>", HttpUtility.HtmlEncode(metadata.GetTranslation("ColNames", column)));
             grid.Append("</tr></thead><tbody>");
             foreach (Dictionary<string, object> row in rows)
             {
@@ -305,8 +325,7 @@ namespace FensaTec.WebObject
                 }
                 grid.Append("</tr>");
             }
-            grid.AppendFormat("</tbody></table><span class=\"GRIDFOOT\">{0} {1}</span>", rows.Count, HttpUtility.HtmlEncode(_entity));
-            AddContent(grid.ToString());
+            return grid.Append("</tbody></table>");
         }
 
         private string CurrencySymbol(CrmDatabase db)
