@@ -32,7 +32,7 @@ namespace MideRio.SOP
             return true;
         }
 
-        /// <summary>Sets the document totals from its stored lines and stores them.</summary>
+        /// <summary>Sets the document totals from its stored lines (and the gross less settlement discount on the goods) and stores them.</summary>
         public void RecalculateTotals()
         {
             var lines = new SOPOrderReturnLines();
@@ -46,6 +46,7 @@ namespace MideRio.SOP
             TotalNetValue = net;
             TotalTaxValue = tax;
             TotalGrossValue = net + tax;
+            SetValue("TotalGrossValueIncSett", TotalGrossValue - Math.Round(net * SettlementDiscPercent / 100m, 2, MidpointRounding.AwayFromZero));
             Update();
         }
         /// <summary>Marks the document cancelled.</summary>
@@ -165,6 +166,13 @@ namespace MideRio.SOP
             set { SetValue("TotalTaxValue", value); }
         }
         public bool Update(MideRio.UpdateFlags flags) { return Update(); }
+        /// <summary>Stores the document; a new one gets the signed-in user as its creator.</summary>
+        public override bool Update()
+        {
+            if (IsNew && string.IsNullOrEmpty(DocumentCreatedBy))
+                DocumentCreatedBy = MideRio.ApplicationContext.CurrentUserName;
+            return base.Update();
+        }
         public decimal DocumentDiscountPercentValue { get { return DocumentDiscountPercent; } set { DocumentDiscountPercent = value; } }
     }
 
@@ -275,10 +283,11 @@ namespace MideRio.SOP
     {
         internal new void SetValue(string column, object value) { base.SetValue(column, value); }
         public void Post() { Update(); }
+        public SOPOrderReturnLine() { SetValue("AllocatedQuantity", 0m); SetValue("DespatchReceiptQuantity", 0m); }
 
         /// <summary>
         /// Stores the line with its values worked out: the unit discount (from its percentage, when given), total = quantity x
-        /// (unit price - unit discount), and its tax; a standard (stock item) line also gets its SOPStandardItemLink row (line and item).
+        /// (unit price - unit discount), and its tax; a standard (stock item) line also gets its SOPStandardItemLink row (line, item and warehouse item).
         /// </summary>
         public override bool Update()
         {
@@ -291,7 +300,7 @@ namespace MideRio.SOP
             long line = PrimaryKey.GetInt64(), item = GetValue<long>("ItemID");
             var links = MemoryStore.Table("SOPStandardItemLink");
             if (item != 0 && !links.Rows.Exists(r => MemoryStore.KeyOf(r, "SOPOrderReturnLineID") == line))
-                links.Insert(new Dictionary<string, object> { { "SOPOrderReturnLineID", line }, { "ItemID", item } });
+                links.Insert(new Dictionary<string, object> { { "SOPOrderReturnLineID", line }, { "ItemID", item }, { "WarehouseItemID", GetValue<long>("WarehouseItemID") } });
             return stored;
         }
         public decimal AllocatedQuantity
@@ -351,8 +360,8 @@ namespace MideRio.SOP
         }
         public MideRio.OrderProcessing.LineTypeEnum LineType
         {
-            get { return GetValue<MideRio.OrderProcessing.LineTypeEnum>("LineType"); }
-            set { SetValue("LineType", value); }
+            get { return GetValue<MideRio.OrderProcessing.LineTypeEnum>("LineTypeID"); }
+            set { SetValue("LineTypeID", value); }
         }
         public string NominalAccountRef
         {
@@ -458,10 +467,20 @@ namespace MideRio.SOP
             get { return GetValue<bool>("DiscountPercentSpecified"); }
             set { SetValue("DiscountPercentSpecified", value); }
         }
+        public SOPStandardItemLine() { LineType = MideRio.OrderProcessing.LineTypeEnum.Standard; }
+        /// <summary>The line's stock item; setting it also gives the line the item's code, name (as its description) and type.</summary>
         public MideRio.Stock.StockItem Item
         {
             get { return GetReference<MideRio.Stock.StockItem>("ItemID"); }
-            set { SetReference("ItemID", value); }
+            set
+            {
+                SetReference("ItemID", value);
+                if (value == null)
+                    return;
+                SetValue("ItemCode", value.Code);
+                ItemDescription = value.Name;
+                StockItemType = (MideRio.Stock.StockItemTypeEnum)Field.ToLong(value.ValueFor("StockItemTypeID"));
+            }
         }
         public decimal LineQuantity
         {
@@ -537,10 +556,12 @@ namespace MideRio.SOP
 
     public partial class SOPCommentLine : SOPOrderReturnLine
     {
+        public SOPCommentLine() { LineType = MideRio.OrderProcessing.LineTypeEnum.Comment; }
     }
 
     public partial class SOPFreeTextLine : SOPOrderReturnLine
     {
+        public SOPFreeTextLine() { LineType = MideRio.OrderProcessing.LineTypeEnum.FreeText; }
         public SOPConfirmationIntentEnum ConfirmationIntentType
         {
             get { return GetValue<SOPConfirmationIntentEnum>("ConfirmationIntentType"); }

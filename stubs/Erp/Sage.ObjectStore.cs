@@ -1088,8 +1088,9 @@ namespace Sage.ObjectStore
     }
 
     /// <summary>
-    /// A collection of persistent objects of one type (its Owner's): Find reads the owner's table, applies the
-    /// joins, keeps the objects that pass every filter, sorts them and keeps at most Query.Max.
+    /// A collection of persistent objects of one type (its Owner's): Find reads the owner's table (or the first
+    /// join's), applies the joins, keeps the objects that pass every filter (once each for fields marked Group),
+    /// sorts them and keeps at most Query.Max.
     /// </summary>
     public class PersistentObjectCollection : IMetaDataObjectCollection, IDisposable
     {
@@ -1166,7 +1167,9 @@ namespace Sage.ObjectStore
             if (owner == null)
                 throw new InvalidOperationException("The collection has no owner type to read.");
             var type = owner.GetType();
-            var baseTable = owner.TableName;
+            // The rows start from the first join's table when that join begins from another table than the owner's.
+            var first = Joins.FirstOrDefault();
+            var baseTable = first != null && first.LeftTable != null ? first.LeftTable : owner.TableName;
             var records = MemoryStore.Table(baseTable).Rows.ToList()
                 .Select(r => new Dictionary<string, Dictionary<string, object>>(StringComparer.OrdinalIgnoreCase) { { baseTable, r } })
                 .ToList();
@@ -1181,6 +1184,10 @@ namespace Sage.ObjectStore
                 if (_query.Filters.Matches(o))
                     items.Add(o);
             }
+            // Fields marked Group come back once for each set of their values.
+            var grouped = type.GetProperties().Where(p => p.GetCustomAttributes(typeof(MetaDataFieldAttribute), true).Cast<MetaDataFieldAttribute>().Any(a => a.Group)).ToList();
+            if (grouped.Count > 0)
+                items = items.GroupBy(o => string.Join("\u0001", grouped.Select(p => Convert.ToString(o.ValueFor(p.Name), CultureInfo.InvariantCulture)))).Select(g => g.First()).ToList();
             if (_query.Sorts.Count > 0)
             {
                 var list = items.ToList();

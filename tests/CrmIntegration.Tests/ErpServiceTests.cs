@@ -83,8 +83,32 @@ namespace CrmIntegration.Tests
             Func<string, string> order = row("SalesOrdersDataView", "s200sooh_DocumentNo");
             Assert.Equal("Live", order("s200sooh_DocumentStatus"));
             Assert.Equal("Sales order", order("s200sooh_DocumentType"));
-            Assert.Equal("Live", row("SalesOrderDataView", "s200sooh_DocumentNo")("s200sooh_DocumentStatus"));
-            Assert.Equal("28.50", row("CustomerSalesOrdersLinesView", "S200csool_DocumentNo")("S200csool_LineTotalValue"));
+            Func<string, string> header = row("SalesOrderDataView", "s200sooh_DocumentNo");
+            Assert.Equal("Live", header("s200sooh_DocumentStatus"));
+            Assert.Equal("crm", header("s200sooh_CreatedBy"));
+            Assert.Equal(header("s200sooh_DocumentGrossValue"), header("s200sooh_DocumentGrossIncSettValue"));
+            Func<string, string> line = row("CustomerSalesOrdersLinesView", "S200csool_DocumentNo");
+            Assert.Equal("28.50", line("S200csool_LineTotalValue"));
+            Assert.Equal("HAM-01", line("S200csool_ItemCode"));
+            Assert.Equal("Claw hammer", line("S200csool_ItemDescription"));
+            Assert.Equal("Standard", line("S200csool_LineType"));
+            Assert.Equal("0", line("S200csool_AllocatedQuantity"));
+        }
+
+        [Fact]
+        public void StockAvailabilityGivesAnOrderedItemsWarehouseOnce()
+        {
+            Crm.Execute(_site, "orders", Crm.NewOrder("5402"));
+            Crm.Execute(_site, "orders", Crm.NewOrder("5403"));
+            XElement result = Crm.Result(Crm.Call(_site, "ViewRealTimeData", "<EntityName>StockAvailabilityDataView</EntityName><SelectFields />"
+                + "<SearchFields><SearchField><Name>itemid</Name><Operator>Equals</Operator><Value>1</Value></SearchField></SearchFields>"
+                + "<OrderByFields /><RowsPerPage>100</RowsPerPage><PageNumber>1</PageNumber>"), "ViewRealTimeData");
+            XElement stock = result.Descendants("row").Single();
+            Func<string, string> field = name => (string)stock.Elements("field").Single(f => (string)f.Element("name") == name).Element("value");
+            Assert.Equal("1", field("ItemID"));
+            Assert.Equal("Home", field("S200stock_WarehouseName"));
+            Assert.Equal("40", field("S200stock_QuantityInStock"));
+            Assert.Equal("15", field("S200stock_QuantityOnOrder"));
         }
 
         [Fact]
