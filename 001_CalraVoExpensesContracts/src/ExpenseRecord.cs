@@ -35,7 +35,12 @@ namespace CalraVo.Expenses.Contracts
             this.GrossAmount = expenseRecord.GrossAmount;
             this.NetAmount = expenseRecord.NetAmount;
             this.TaxAmount = expenseRecord.TaxAmount;
-            // OpLock is not copied, so a record built this way carries no concurrency token.
+            // OpLock is not part of IExpenseRecord, so it is copied only from another ExpenseRecord.
+            ExpenseRecord record = expenseRecord as ExpenseRecord;
+            if (record != null)
+            {
+                this.OpLock = record.OpLock;
+            }
             this.ReceiptAttached = expenseRecord.ReceiptAttached;
         }
 
