@@ -64,9 +64,8 @@ namespace CalraVo.Expenses.Contracts
         public ExpenseSettings(IExpenseSettings model)
             : this()
         {
-            // PaymentMethodNoneValid is not copied, so it is always false on settings built by
-            // this constructor.
             this.ExpenseEntryValid = model.ExpenseEntryValid;
+            this.PaymentMethodNoneValid = model.PaymentMethodNoneValid;
             this.AllowExpenseUserEntry = model.AllowExpenseUserEntry;
             this.RequireExpenseAuthorisation = model.RequireExpenseAuthorisation;
             this.UseExpenseCategories = model.UseExpenseCategories;
