@@ -29,9 +29,9 @@ namespace CalraVo.Expenses.Contracts
         public bool UseExpenseCategories { get; set; }
 
         /// <summary>
-        /// Not a DataMember, so this value is never serialized and always arrives empty at the
-        /// client.
+        /// Country code of the current company, serialized to the client.
         /// </summary>
+        [DataMember]
         public string CurrentCompanyCountryCode { get; set; }
 
         [DataMember]
