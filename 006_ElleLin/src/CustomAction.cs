@@ -215,9 +215,9 @@ namespace ElleLin {
             }
           }
 
-          // Rows whose State matches no calendar state keep state_id at 0 and are skipped for both
-          // types, even though secondary rows never use state_id.
-          if (state_id > 0) {
+          // Primary rows whose State matches no calendar state keep state_id at 0 and are skipped;
+          // secondary rows never use state_id.
+          if (state_id > 0 || type_variable == "Secondary") {
 
             if (type_variable == "Primary") {
 
@@ -447,7 +447,7 @@ namespace ElleLin {
 
         // Every exception row is removed here, for all resources, before the import writes the new
         // set.
-        var tmp_string_variable = "DELETE from Calendar.PrimaryResources WHERE IsException = '1'";
+        var tmp_string_variable = "DELETE from Calendar.PrimaryCalendarPeriods WHERE IsException = '1'";
 
         SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
 
@@ -465,7 +465,7 @@ namespace ElleLin {
 
         DataTable tmp_DataTable = new DataTable();
 
-        var tmp_string_variable = "DELETE from Calendar.SecondaryResources WHERE IsException = '1'";
+        var tmp_string_variable = "DELETE from Calendar.SecondaryCalendarPeriods WHERE IsException = '1'";
 
         SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
 
