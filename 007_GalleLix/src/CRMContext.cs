@@ -89,6 +89,17 @@ public class CRMContext: IDisposable
         catch (Exception e)
         {
             CalraVo.Services.Framework.Logger.Error("Failed.", e);
+            if (!String.IsNullOrEmpty(sessionID))
+            {
+                try
+                {
+                    CloseSession(sessionID);
+                }
+                catch (Exception closeError)
+                {
+                    CalraVo.Services.Framework.Logger.Error("CloseSession failed.", closeError);
+                }
+            }
             // A bare throw keeps the original stack trace once the failure has been logged.
             throw;
         }
