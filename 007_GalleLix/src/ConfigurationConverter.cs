@@ -538,7 +538,7 @@ public class ConfigurationConverter
                     xsType = "xsd:string";
                     break;
                 case "datetime":
-                    xsType = "xsd:datetime";
+                    xsType = "xsd:dateTime";
                     break;
                 case "decimal":
                     xsType = "xsd:decimal";
