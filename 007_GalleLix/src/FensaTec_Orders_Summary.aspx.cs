@@ -145,10 +145,10 @@ public partial class FensaTec_Orders_Summary : System.Web.UI.Page
 
     protected void bt_continue_Click(object sender, ImageClickEventArgs e)
     {
-        string[] shippingAddressLines = tx_shippingAddress.Text.Split(Environment.NewLine.ToCharArray());
+        string[] shippingAddressLines = tx_shippingAddress.Text.Replace("\r", string.Empty).Split('\n');
         List<String> shippingAddressLinesSanitized = new List<string>();
         foreach (string line in shippingAddressLines)
-            if (line.Length > 0) shippingAddressLinesSanitized.Add(line);
+            shippingAddressLinesSanitized.Add(line);
         Session[Constants.SHIPPING_ADDRESS_1] = (shippingAddressLinesSanitized.Count > 0 ? shippingAddressLinesSanitized[0] : string.Empty);
         Session[Constants.SHIPPING_ADDRESS_2] = (shippingAddressLinesSanitized.Count > 1 ? shippingAddressLinesSanitized[1] : string.Empty);
         Session[Constants.SHIPPING_ADDRESS_3] = (shippingAddressLinesSanitized.Count > 2 ? shippingAddressLinesSanitized[2] : string.Empty);
