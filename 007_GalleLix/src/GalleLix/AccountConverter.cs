@@ -332,11 +332,9 @@ namespace GalleLix
                             XmlElement personElement = personConverter.ConvertPerson(person, document);
                             peopleElement.AppendChild(personElement);
                         }
-
-                        // This check runs independently of the primary key check above, so a
-                        // deleted contact that also has a primary key is converted and appended
-                        // twice.
-                        if (person.ChangeType == ERPChangeTypeEnum.Deleted)
+                        // This check runs only when the primary key check above did not match, so
+                        // a deleted contact is converted and appended once.
+                        else if (person.ChangeType == ERPChangeTypeEnum.Deleted)
                         {
                             XmlElement personElement = personConverter.ConvertPerson(person, document);
                             peopleElement.AppendChild(personElement);
