@@ -63,7 +63,7 @@ namespace SelfService.Tests
             {
                 var page = client.Get("/No/Such/Page");
                 Assert.Equal(HttpStatusCode.NotFound, page.Status);
-                Assert.Contains("The page you were trying to get to, '/No/Such/Page', does not exist.", page.Body);
+                Assert.Contains("The page you were trying to get to, &#39;/No/Such/Page&#39;, does not exist.", page.Body);
             }
         }
     }

@@ -33,7 +33,7 @@ namespace Sage.Client.Core.Web.Helpers
           innerException = exception.InnerException;
         }
 
-        sb.AppendLine(exception.Message);
+        sb.AppendLine(HttpUtility.HtmlEncode(exception.Message));
       }
 
       return MvcHtmlString.Create(sb.ToString());
