@@ -122,10 +122,14 @@ namespace SolbeVo.BusinessLogic
                     // "C:\CRM\WWWRoot\Help\x.szf". Its backslashes become this system's separator.
                     string destinationPath = Path.Combine(path + mfile.FileLocation.Replace('\\', Path.DirectorySeparatorChar), mfile.FileName);
 
-                    // A missing resource gives a null stream. CopyStream then throws after
-                    // File.Create has already created or truncated the destination.
+                    // A missing resource gives a null stream, which throws before the destination
+                    // is created or truncated.
                     using (Stream sourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourcePath))
                     {
+                        if (sourceStream == null)
+                        {
+                            throw new FileNotFoundException("The embedded resource was not found.", resourcePath);
+                        }
                         
                         using(Stream destinationStream = System.IO.File.Create(destinationPath))
                         { 
