@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;
@@ -42,9 +43,14 @@ namespace SolbeVo.UI
             if (this.lblCopying.InvokeRequired)
             {
                 UpdateLabelTextDelegate d = new UpdateLabelTextDelegate(UpdateLabelText);
-                this.lblCopying.Invoke(d, new object[] { newText });
+                try
+                {
+                    this.lblCopying.Invoke(d, new object[] { newText });
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
-            else
+            else if (!this.lblCopying.IsDisposed)
             {
                 this.lblCopying.Text = newText;
             }
@@ -62,9 +68,14 @@ namespace SolbeVo.UI
             if (this.InvokeRequired)
             {
                 SetMessageBoxCallback d = new SetMessageBoxCallback(ProcessResult);
-                this.Invoke(d, new object[] { oResult });
+                try
+                {
+                    this.Invoke(d, new object[] { oResult });
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
-            else
+            else if (!this.IsDisposed)
             {
                 // Work out what the message is, if there is one
                 if (!oResult.Succeeded)
