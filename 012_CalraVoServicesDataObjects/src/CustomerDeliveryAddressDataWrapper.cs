@@ -51,8 +51,8 @@ namespace CalraVo.Services.DataObjects
             // County is sent under AddressState.
             newDataRow.DataList.Add("AddressState", ((CustDeliveryAddress)address).County);
             // The country is sent under AddressCountry, not the CHANGE_ADDRESSCOUNTRYCODE key, and
-            // a null country code throws here.
-            newDataRow.DataList.Add("AddressCountry", address.AddressCountryCode.Code);
+            // a missing country code is sent as null.
+            newDataRow.DataList.Add("AddressCountry", address.AddressCountryCode?.Code);
             newDataRow.DataList.Add("AddressPostalName", ((CustDeliveryAddress)address).PostalName);
             newDataRow.DataList.Add("AddressPostCode", ((CustDeliveryAddress)address).PostCode);
             newDataRow.DataList.Add("AddressPostalContact", ((CustDeliveryAddress)address).Contact);
