@@ -52,7 +52,16 @@ namespace CalraVo.Services.DataObjects
                 ERPDataList _deletions = GetDeleted(lastToken);
                 // Errors here have already been wrapped and logged by GetDeleted, and are wrapped
                 // again in GetDeleted(String).
-                _retVal.DataList.AddRange(_deletions.DataList);
+                if (!_changes.AtEnd && _changes.DataList.Count > 0)
+                {
+                    // Deletions past the last returned change wait for a later page.
+                    ERPData _lastChange = _changes.DataList.Max();
+                    _retVal.DataList.AddRange(_deletions.DataList.Where(d => Comparer<ERPData>.Default.Compare(d, _lastChange) <= 0));
+                }
+                else
+                {
+                    _retVal.DataList.AddRange(_deletions.DataList);
+                }
 
                 // And sort.
                 _retVal.DataList.Sort();
@@ -502,9 +511,12 @@ namespace CalraVo.Services.DataObjects
                             {
                                 if (_fieldExtensions.ConverterForSetMethod == null)
                                 {
-                                    // ConverterType is read as cached; it is only resolved in
-                                    // ProcessAdditionalFields, so it can still be null here if no
-                                    // read has run first.
+                                    // ConverterType is resolved here if no read has resolved it yet.
+                                    if (_fieldExtensions.ConverterType == null)
+                                    {
+                                        _fieldExtensions.ConverterType = Utilities.ObtainTypeInformation(_fieldExtensions.ConverterAssembly,
+                                        _fieldExtensions.ConverterTypeName);
+                                    }
                                     _fieldExtensions.ConverterForSetMethod = Utilities.ObtainMethodInformation(_fieldExtensions.ConverterType,
                                     _fieldExtensions.ConverterForSet);
                                     _converterMethod = _fieldExtensions.ConverterForSetMethod;
