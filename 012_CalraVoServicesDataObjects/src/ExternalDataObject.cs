@@ -144,7 +144,14 @@ namespace CalraVo.Services.DataObjects {
                             // Any matching constructor will do because the constructors
                             // are being called only to setup data access, they are not
                             // actually applicable to any specific entity/object instance.
-                            _entityExtension.ConstructorInfo = ciList[0];
+                            foreach (ConstructorInfo ci in ciList)
+                            {
+                                if (ci.GetParameters().Length == 0)
+                                {
+                                    _entityExtension.ConstructorInfo = ci;
+                                    break;
+                                }
+                            }
                         }
                     }
 
@@ -152,8 +159,7 @@ namespace CalraVo.Services.DataObjects {
                     {
                         object[] parameters = new object[0];
                         // The constructor is invoked with no arguments, so the chosen constructor
-                        // must be parameterless; a constructor that takes parameters makes Invoke
-                        // throw here rather than leave the wrapper null.
+                        // must be parameterless; a type without one leaves the wrapper null.
                         _externalWrapper = (CyraliaDataWrapper) _entityExtension.ConstructorInfo.Invoke(parameters);
                     }
                 }
