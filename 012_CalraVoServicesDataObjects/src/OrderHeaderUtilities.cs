@@ -316,14 +316,23 @@ namespace CalraVo.Services.DataObjects
                         line.GetObject(
                         VALUE_LINETYPE);
                     // Index 1 of a fresh tax code list is used only as a carrier object, and its
-                    // Code is overwritten straight after. The tax rate is not read from the
-                    // request.
+                    // Code is overwritten straight after. The stored tax code with that number
+                    // then replaces it, so its own rate is used. The tax rate is not read from
+                    // the request.
                     ln.TaxCode =
                         TaxCodesFactory.Factory.CreateNew()[1];
                     ln.TaxCode.Code =
                         (short)
                         line.GetInt(
                         VALUE_LINETAXCODE);
+                    foreach (MideRio.TaxModule.TaxCode storedTaxCode in TaxCodesFactory.Factory.CreateNew())
+                    {
+                        if (storedTaxCode.Code == ln.TaxCode.Code)
+                        {
+                            ln.TaxCode = storedTaxCode;
+                            break;
+                        }
+                    }
                     header.Lines.Add(ln);
                 }
                 Logger.GetLogger().Debug(
