@@ -209,8 +209,7 @@ namespace CalraVo.Services.DataObjects
                 if (oValue != null)
                 {
                     customerDocumentReference = oValue.ToString();
-                    // The CRM document number is kept as the quote's CRM reference and is also
-                    // passed on to the line processing.
+                    // The CRM document number is kept as the quote's CRM reference.
                     oQuote.CRMReference = customerDocumentReference;
                 }
 
@@ -260,7 +259,7 @@ namespace CalraVo.Services.DataObjects
                         // Only the two exception types caught here are handled locally.
                         // ProcessLineItems rethrows with "throw" to keep their types, and every
                         // other failure reaches the outer catch.
-                        oLines = ProcessLineItems(oQuote, erpData.DataList, warehouseCode, customerDocumentReference, oQuote.SOPUserPermission.OverrideFulfilmentMethod, bIsOrder, oQuote.Customer, oCurrency);
+                        oLines = ProcessLineItems(oQuote, erpData.DataList, warehouseCode, erpData.DataList[VALUE_ORDERTYPE].ToString(), oQuote.SOPUserPermission.OverrideFulfilmentMethod, bIsOrder, oQuote.Customer, oCurrency);
                     }
                     catch (CalraVo.Services.Framework.Exceptions.NoWarehouseInfoForStockItemException nwe)
                     {
@@ -1187,7 +1186,7 @@ namespace CalraVo.Services.DataObjects
                 oData = Utilities.GetNamedValue("ShowOnCustomerDocs", oOrderQuoteLine.ChangeList);
                 if (oData != null)
                 {
-                    oLine.ItemDescription = oData.ToString();
+                    oLine.ShowOnCustomerDocs = Convert.ToBoolean(oData);
                 }
 
                 Logger.GetLogger().Debug(string.Format("{0} complete.", sMethod));
@@ -1352,10 +1351,6 @@ namespace CalraVo.Services.DataObjects
                 {
                     oSOPSetting.Dispose();
                 }
-                if (oCustomer != null)
-                {
-                    oCustomer.Dispose();
-                }
             }
         }
 
@@ -1423,13 +1418,13 @@ namespace CalraVo.Services.DataObjects
                 #endregion
 
                 #region Check if serial check succeeds
-                if (oStockItem.TraceableType == TraceableTypeEnum.Batch)
+                if (oStockItem.TraceableType == TraceableTypeEnum.Serial)
                 {
                     oData = oOrderQuoteLine.ChangeList["LineQuantity"];
                     if (oData != null)
                     {
                         decimal lineQuantity = Convert.ToDecimal(oData);
-                        // Only whole quantities pass for batch-traceable items. For example, 3.0
+                        // Only whole quantities pass for serial-numbered items. For example, 3.0
                         // passes, while 2.5 fails because it converts to 2.
                         if (lineQuantity != Convert.ToInt64(lineQuantity))
                         {

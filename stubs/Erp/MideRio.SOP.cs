@@ -383,6 +383,11 @@ namespace MideRio.SOP
             get { return GetValue<int>("PrintSequenceNumber"); }
             set { SetValue("PrintSequenceNumber", value); }
         }
+        public bool ShowOnCustomerDocs
+        {
+            get { return GetValue<bool>("ShowOnCustomerDocs"); }
+            set { SetValue("ShowOnCustomerDocs", value); }
+        }
         public SOPOrderReturn SOPOrderReturn
         {
             get { return GetReference<SOPOrderReturn>("SOPOrderReturnID"); }
