@@ -133,6 +133,7 @@ namespace CalraVo.Services.DataObjects
         private string _prevISOCode = string.Empty;
         private int _prevproductID = int.MinValue;
         private int _prevSellingUnitID = int.MinValue;
+        private int _prevUnitProductID = int.MinValue;
         private SOPLedger _SOPLedger;
         private SOPSetting _SOPSetting;
         private Customer _customer;
@@ -203,10 +204,9 @@ namespace CalraVo.Services.DataObjects
 
         private StockItemUnit GetStockItemUnitBySellingUnitID(int sellingunitID, int productID)
         {
-            // The cache is keyed on both unit and product. Because the product ID is written by
-            // GetStockItemByID, this must run after that lookup for the same product, or a stale
-            // unit could be returned.
-            if (_stockitemunit == null || _prevSellingUnitID != sellingunitID || _prevproductID != productID)
+            // The cache is keyed on both unit and product. The product key is kept apart from the
+            // one written by GetStockItemByID, so the call order does not matter.
+            if (_stockitemunit == null || _prevSellingUnitID != sellingunitID || _prevUnitProductID != productID)
             {
                 StockItemUnits stockitemunits = new StockItemUnits();
                 stockitemunits.Query.Filters.Add(new Filter("ItemDbKey", productID));
@@ -214,6 +214,7 @@ namespace CalraVo.Services.DataObjects
                 stockitemunits.Find();
                 _stockitemunit = stockitemunits.First;
                 _prevSellingUnitID = sellingunitID;
+                _prevUnitProductID = productID;
             }
 
             return _stockitemunit;
@@ -330,12 +331,12 @@ namespace CalraVo.Services.DataObjects
                 priceIncDiscount = tlvc.DiscountedUnitPrice;
 
                 // With tax-inclusive prices the discounted unit price already contains tax, so tax
-                // is added only in the exclusive case. For example, 10.00 net with 2.00 tax gives
-                // 12.00.
+                // is added only in the exclusive case, as the line tax per unit. For example, 10.00
+                // net with 2.00 tax per unit gives 12.00.
                 if (oSOPSetting.ArePricesTaxInclusive)
                     priceIncDiscountAndTax = tlvc.DiscountedUnitPrice;
                 else
-                    priceIncDiscountAndTax = tlvc.DiscountedUnitPrice + priceIncTax;
+                    priceIncDiscountAndTax = tlvc.DiscountedUnitPrice + (tlvc.LineQuantity != 0 ? priceIncTax / tlvc.LineQuantity : 0);
 
                 totalpriceincldandtax = tlvc.LineTotal;
 
