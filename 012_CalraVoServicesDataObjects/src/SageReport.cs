@@ -99,6 +99,7 @@ namespace CalraVo.Services.DataObjects
 			catch( Exception )
 			{
                    Console.WriteLine("HELLO");
+				throw;
 
 			}
 		}
