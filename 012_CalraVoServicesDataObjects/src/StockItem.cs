@@ -47,13 +47,22 @@ namespace CalraVo.Services.DataObjects
             object stockItem = null;
             try
             {
-                // GetDataObject wraps errors in a plain Exception, so this catch only sees
-                // StockItemIsNull if it is thrown unwrapped.
+                // GetDataObject wraps errors in a plain Exception, so StockItemIsNull is also
+                // looked for among the inner exceptions.
                 stockItem = GetDataObject(detailsToCheck);
             }
             catch (StockItemIsNull)
             {
                 return false;
+            }
+            catch (Exception e)
+            {
+                for (Exception inner = e.InnerException; inner != null; inner = inner.InnerException)
+                {
+                    if (inner is StockItemIsNull)
+                        return false;
+                }
+                throw;
             }
             
             if (stockItem == null)
