@@ -195,7 +195,7 @@ namespace RemoteAuthorisation.Controllers
         /// <returns>Redirect result</returns>
         protected override RedirectResult Redirect(string url)
         {
-            if (!url.StartsWith(HttpContext.Request.ApplicationPath))
+            if (!url.StartsWith(HttpContext.Request.ApplicationPath) || url.StartsWith("//") || url.StartsWith("/\\"))
             {
                 url = HttpContext.Request.ApplicationPath;                
             }
