@@ -62,7 +62,8 @@ namespace Sage.MMS.BILauncher
           this.removeReportList(fileName);
           // Reaches the process started by init, so the spreadsheet instance is ended along with
           // its report-list entry.
-          this.process.Kill();
+          if (!this.process.HasExited)
+            this.process.Kill();
         }
       }
     }
@@ -128,7 +129,10 @@ namespace Sage.MMS.BILauncher
         Console.WriteLine(ex.StackTrace);
       }
       if (this.excel == (Microsoft.Office.Interop.Excel._Application) null)
-        this.init("");
+      {
+        this.excel = new ApplicationClass();
+        this.excel.Visible = true;
+      }
       try
       {
         this.excel.Application.Cursor = XlMousePointer.xlWait;
