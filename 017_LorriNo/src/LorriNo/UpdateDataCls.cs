@@ -187,6 +187,7 @@ namespace LorriNo
                         {
                             ProgressUpdateInternal("Modifying SSAS structure ...");
                             Utility.Log.WriteEntry("Begin modifying SSAS Structure.", LorriNo.Utility.LogEntryType.Information);
+                            oCyraliaData.CubeSession = cubeSessionWithModifications;
                             Functions.UpdateCubeStructures(oCyraliaData, sServer, companyNumber, myBISettings);
                             Utility.Log.WriteEntry("SSAS Structure modified and deployed.", LorriNo.Utility.LogEntryType.Information);
 
