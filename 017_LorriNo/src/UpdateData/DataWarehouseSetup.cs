@@ -127,6 +127,7 @@ namespace UpdateData
 
                 // The database is looked up again after creation; it is null if the new database
                 // does not show in svr.Databases.
+                svr.Databases.Refresh();
                 db = svr.Databases[newName];
             }
 
