@@ -88,8 +88,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
 
         public MseStockItem MseStockItem
         {
-            // Lazy lookup by stock code; this can still leave the field null if no record matches,
-            // so every read repeats the lookup.
+            // Lazy lookup by stock code, creating a new unsaved record when none is found.
             get { if (_mseStockItem == null) SetMseStockItem(); return _mseStockItem; }
             set { _mseStockItem = value; }
         }
@@ -167,6 +166,8 @@ namespace Sage.Manufacturing.Integration.Cyralia
             // Reads StockItem, which creates an empty StockItem when none was set, so the lookup
             // then runs with that item's code.
             _mseStockItem = mseStockItems[this.StockItem.Code];
+            if (_mseStockItem == null)
+                _mseStockItem = MseStockItemFactory.Factory.CreateNew();
         }
 
         private void SetMseProductGroup()
@@ -602,6 +603,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
         {
             if (!MseContact.IsNew)
             {
+                MseContact contact = MseContact;
                 switch (this.ContactMode)
                 {
                     case ContactMode.ProductGroup:
@@ -621,7 +623,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
                     default:
                         break;
                 }
-                MseContact.Delete();
+                contact.Delete();
                 // Clearing it lets the next read of MseContact create a fresh empty contact.
                 MseContact = null;
             }
