@@ -282,12 +282,13 @@ namespace Manufacturing.Tests
         public void MultipleLocationsCanBeSwitchedOffOnlyWithoutBomAllocations()
         {
             var setting = new StockLedger().Setting;
-            new BomAllocation { AllocationNumber = "BA1", BomAllocationStatus = BomAllocationStatus.Completed }.Update();
+            new BomAllocation { AllocationNumber = "BA1", BomAllocationStatus = BomAllocationStatus.Started }.Update();
             var args = new UseMultipleLocationsChangingMessageArgs(false);
             Assert.StartsWith("There are BOM Allocations stored on the system.", Ask(StockLedgerMessageSource.UseMultipleLocationsChangingSource, setting, args));
             Assert.True(args.Cancel);
 
             new BomAllocationCollection().Delete();
+            new BomAllocation { AllocationNumber = "BA2", BomAllocationStatus = BomAllocationStatus.Completed }.Update();
             args = new UseMultipleLocationsChangingMessageArgs(false);
             Ask(StockLedgerMessageSource.UseMultipleLocationsChangingSource, setting, args);
             Assert.False(args.Cancel);

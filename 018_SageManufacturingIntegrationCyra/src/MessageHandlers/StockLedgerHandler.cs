@@ -48,11 +48,11 @@ namespace Sage.Manufacturing.Integration.Cyralia.MessageHandlers
 			oCopyToMseStockItem.Copy(oMseStockItem, CopyFlags.PrepareForUpdate);
 			oCopyToMseStockItem.CostHeading = oMseStockItem.CostHeading;
 
-			// If the copy did not come out as new, the IsNew flag is cleared explicitly so that
+			// If the copy did not come out as new, the IsNew flag is set explicitly so that
 			// the status matches.
 			if (!oCopyToMseStockItem.IsNew)
 			{
-				oCopyToMseStockItem.Status &= ~ObjectStatusFlags.IsNew;
+				oCopyToMseStockItem.Status |= ObjectStatusFlags.IsNew;
 			}
 
 			oCopyToMseStockItem.StockCode = oCopiedToItem.Code;
@@ -596,10 +596,11 @@ namespace Sage.Manufacturing.Integration.Cyralia.MessageHandlers
 			{
 				var oCollection = BomAllocationCollectionFactory.Factory.CreateNew();
 
-				Filters oFilters = new Filters();
+				Filters oFilters = oCollection.Query.Filters;
                 oFilters.LogicalOperator = LogicalOperator.Or;
 				oFilters.Add(new Filter("BomAllocationStatusDbKey", BomAllocationStatus.Started));
 				oFilters.Add(new Filter("BomAllocationStatusDbKey", BomAllocationStatus.Held));
+				oCollection.Find();
 
 				if (!oCollection.IsEmpty)
 				{
