@@ -2327,6 +2327,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
 						WarehouseItems warehouseItems = new WarehouseItems();
 						warehouseItems.Query.Joins.Add(new Join("StockItem", "ITEMID", "ITEMID"));
 						warehouseItems.Query.Filters.Add(new Filter("Code", CurrentStockItem.Code));
+						warehouseItems.Find();
 
 						if (!warehouseItems.IsEmpty)
 						{
