@@ -58,8 +58,9 @@ namespace Sage.Manufacturing.Integration.Cyralia
         }
 
         /// <summary>
-        /// Runs when an item warehouse form opens. It hooks save and dispose, then builds the check
-        /// box only when multiple locations are used and the item is manufactured or subcontracted.
+        /// Runs when an item warehouse form opens. It hooks dispose, then builds the check box and
+        /// hooks save only when multiple locations are used and the item is manufactured or
+        /// subcontracted.
         /// </summary>
         public void ConfigureDefaultWorksOrderWarehouseControls(object oSender, EventArgs oArgs)
         {
@@ -67,7 +68,6 @@ namespace Sage.Manufacturing.Integration.Cyralia
 
             if (null != maintainItemWarehouseForm)
             {
-                maintainItemWarehouseForm.EndSave += MaintainItemWarehouseForm_EndSave;
                 maintainItemWarehouseForm.Disposed += new EventHandler(_oMaintainItemWarehouseForm_Disposed);
 
                 if (MideRio.Stock.StockLedgerFactory.Factory.Fetch().Setting.UseMultipleLocations)
@@ -147,6 +147,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
                         // Hooked after the initial state is set, so setting Checked above does not
                         // run the unset check.
                         defaultWOWarehouseCheckBox.CheckedChanged += new EventHandler(DefaultWOWarehouseCheckBox_CheckedChanged);
+                        maintainItemWarehouseForm.EndSave += MaintainItemWarehouseForm_EndSave;
                         configurableNameExtender.GenerateText();
                     }
                 }
@@ -210,10 +211,12 @@ namespace Sage.Manufacturing.Integration.Cyralia
                         }
                         else
                         {
-                            // A new record is created without looking for an existing one for this
-                            // warehouse, so this relies on no record with the flag set being found
-                            // above.
-                            MseWarehouseItem warehouse = MseWarehouseItemFactory.Factory.CreateNew();
+                            // The existing record for this warehouse is reused if there is one,
+                            // otherwise a new record is created.
+                            MseWarehouseItemCollection existing = MseWarehouseItemCollectionFactory.Factory.CreateNew();
+                            existing.Query.Filters.Add(new Filter("WarehouseItem", stockItem.Warehouses.First.PrimaryKey.GetDbKey()));
+                            existing.Find();
+                            MseWarehouseItem warehouse = existing.IsEmpty ? MseWarehouseItemFactory.Factory.CreateNew() : existing.First;
                             warehouse.WarehouseItemDbKey = stockItem.Warehouses.First.PrimaryKey.GetDbKey();
                             warehouse.IsDefaultWorksOrderWarehouse = true;
                             warehouse.Update();
