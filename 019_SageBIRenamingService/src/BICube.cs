@@ -18,11 +18,11 @@ namespace Sage.BI.RenamingService
         {
             this.Name = (String)info.GetValue("Name", typeof(String));
             this.RenameTarget = (String)info.GetValue("RenameTarget", typeof(String));
-            this._cubedimensions = (List<BICubeDimension>)info.GetValue("CubeDimensions", typeof(List<BICubeDimension>));            
+            this._cubedimensions = (List<BICubeDimension>)info.GetValue("Dimensions", typeof(List<BICubeDimension>));            
         }
 
         /// <summary>
-        /// Writes "Dimensions", while the deserializing constructor reads "CubeDimensions".
+        /// Writes "Dimensions", which the deserializing constructor reads back.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
