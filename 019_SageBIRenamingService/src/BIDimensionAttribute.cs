@@ -24,8 +24,8 @@ namespace Sage.BI.RenamingService
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            this.Name = (String)info.GetValue("Name", typeof(String));
-            this.RenameTarget = (String)info.GetValue("RenameTarget", typeof(String));
+            info.AddValue("Name", this.Name, typeof(String));
+            info.AddValue("RenameTarget", this.RenameTarget, typeof(String));
         }
 
         #region Properties
