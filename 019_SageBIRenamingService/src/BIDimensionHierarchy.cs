@@ -54,13 +54,13 @@ namespace Sage.BI.RenamingService
         }
 
         /// <summary>
-        /// This reads from info rather than writing to it, so Name and RenameTarget are the only
+        /// This writes to info, and Name and RenameTarget are the only
         /// values it touches.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            this.Name = (string)info.GetValue("Name", typeof(string));
-            this.RenameTarget = (string)info.GetValue("RenameTarget", typeof(string));
+            info.AddValue("Name", this.Name);
+            info.AddValue("RenameTarget", this.RenameTarget);
         }
 
         /// <summary>
@@ -130,9 +130,10 @@ namespace Sage.BI.RenamingService
                 // The history holds a shallow copy of this hierarchy, so its scalar fields are
                 // frozen at the moment of the change.
                 RenameHistory.Add(new SSASRenameHistory((BIDimensionHierarchy)MemberwiseClone(),"Set AllMemberName property."));
+                succeeded = true;
             }
 
-            // Always returns false, even when the name was changed and recorded.
+            // Returns true only when the name was changed and recorded.
             return succeeded;
         }
     }
