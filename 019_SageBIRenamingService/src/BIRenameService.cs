@@ -296,6 +296,7 @@ namespace Sage.BI.RenamingService
                 {
                     // Copies field names and type names from the database onto the settings
                     // entries that share the same PCAnalysisFieldID.
+                    if (aCyraliaData.PAAdditionalInfos != null)
                     foreach (var pa in aCyraliaData.PAAdditionalInfos)
                     {
                         foreach (var pyInfo in pAList)
