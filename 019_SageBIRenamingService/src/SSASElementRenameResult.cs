@@ -69,7 +69,7 @@ namespace Sage.BI.RenamingService
                                 " - Renaming of {0} {1} to {2} will not be allowed for {3} rename process.",
                                 bRenameValError.ItemToBeRenamed.SSASElementType,
                                 bRenameValError.ItemToBeRenamed.GetHierarchyTrail(),
-                                bRenameValError.ItemInConflict.GetHierarchyTrail(),
+                                NullStrReplace(bRenameValError.ItemInConflict != null ? bRenameValError.ItemInConflict.GetHierarchyTrail() : null),
                                 Util.EnumToText(r, typeof(System.ComponentModel.DescriptionAttribute))
                                 ));
                         sb.AppendLine();
@@ -86,11 +86,14 @@ namespace Sage.BI.RenamingService
                     sb.AppendLine(string.Format("   Message: {0}", NullStrReplace(bRenameValError.Message)));
 
                     sb.AppendLine();
-                    // ItemInConflict is not checked for null, unlike ItemToBeRenamed.
-                    sb.AppendLine(string.Format("Conflicted Element Info: {0}", bRenameValError.ItemInConflict.GetHierarchyTrail()));
-                    sb.AppendLine(string.Format("   Element Type: {0}", NullStrReplace(bRenameValError.ItemInConflict.SSASElementType)));
-                    sb.AppendLine(string.Format("   Default Name: {0}", NullStrReplace(bRenameValError.ItemInConflict.Name)));
-                    sb.AppendLine(string.Format("   Current Value: {0}", NullStrReplace(bRenameValError.ItemInConflict.ResolvedTargetName)));
+                    // The conflicted element section is written only when ItemInConflict is set.
+                    if (bRenameValError.ItemInConflict != null)
+                    {
+                        sb.AppendLine(string.Format("Conflicted Element Info: {0}", bRenameValError.ItemInConflict.GetHierarchyTrail()));
+                        sb.AppendLine(string.Format("   Element Type: {0}", NullStrReplace(bRenameValError.ItemInConflict.SSASElementType)));
+                        sb.AppendLine(string.Format("   Default Name: {0}", NullStrReplace(bRenameValError.ItemInConflict.Name)));
+                        sb.AppendLine(string.Format("   Current Value: {0}", NullStrReplace(bRenameValError.ItemInConflict.ResolvedTargetName)));
+                    }
                     
                 }
             }
