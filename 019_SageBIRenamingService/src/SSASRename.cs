@@ -369,8 +369,8 @@ namespace Sage.BI.RenamingService
 
             if (bWorkToDo)
             {
-                // Only the first MAX_SEARCH_CATEGORIES entries are used; listCat[i] throws if the
-                // dimension has fewer matching attributes than names supplied.
+                // Only the first MAX_SEARCH_CATEGORIES entries are used; names beyond the
+                // dimension's matching attributes are skipped.
                 for (int i = 0; i < MAX_SEARCH_CATEGORIES; i++)
                 {
                     //Fill the Search category values with the names as per renaminglist, the rest stay deleted
@@ -378,7 +378,7 @@ namespace Sage.BI.RenamingService
                     {
                         string renameTarget = renamingList[i] as string;
 
-                        BIDimensionAttribute attrib = listCat[i];
+                        BIDimensionAttribute attrib = (i < listCat.Count) ? listCat[i] : null;
                         if (attrib != null)
                         {
                             //Rename and activate attribute
