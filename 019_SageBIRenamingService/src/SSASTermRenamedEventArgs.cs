@@ -22,5 +22,10 @@ namespace Sage.BI.RenamingService
         }
 
         private IRenameBase renamableObject;
+
+        public IRenameBase RenamableObject
+        {
+            get { return this.renamableObject; }
+        }
     }
 }
