@@ -150,7 +150,8 @@ namespace FileServerCustomActions
                 {
 
                     // Set the connection string and query the domain
-                    DirectoryEntry entry = new DirectoryEntry("LDAP://" + session["SERVERIDENTITYDOMAIN"]);
+                    // Binding with the given user name and password makes the search fail when the password is wrong.
+                    DirectoryEntry entry = new DirectoryEntry("LDAP://" + session["SERVERIDENTITYDOMAIN"], session["SERVERIDENTITYDOMAIN"] + @"\" + session["SERVERIDENTITYUSERNAME"], session["SERVERIDENTITYPASSWORD"]);
                     DirectorySearcher Searcher = new DirectorySearcher();
                     Searcher.SearchRoot = entry;
                     // The user name is escaped so that characters like '*' or ')' match literally
@@ -158,7 +159,7 @@ namespace FileServerCustomActions
                     Searcher.Filter = "(&(objectClass=user)(cn=" + EscapeLdapFilterValue(session["SERVERIDENTITYUSERNAME"]) + "))";
                     SearchResultCollection results = Searcher.FindAll();
 
-                    // Only checks that an account with this cn exists. No password is checked.
+                    // The bind above checks the password; this checks that an account with this cn exists.
                     if (results.Count > 0)
                     {
                         areCredentialsValid = true;
@@ -167,6 +168,11 @@ namespace FileServerCustomActions
                 catch (COMException comEx)
                 {
                     session.Log("COM Exception in domain credentials validation: " + comEx.Message);
+                }
+                catch (Exception ex)
+                {
+                    // Mono's directory client reports a refused bind as an LdapException, not a COMException.
+                    session.Log("Exception in domain credentials validation: " + ex.Message);
                 }
             }
             if (areCredentialsValid)
