@@ -472,7 +472,16 @@ namespace Sage.Manufacturing.Database.Sql
               // Assign this transaction to the current command object
               sqlCommand.Transaction = sqlTransaction;
 
-              result = RunMmsUpdateSqlScript(sqlCommand, scriptName);
+              try
+              {
+                result = RunMmsUpdateSqlScript(sqlCommand, scriptName);
+              }
+              catch
+              {
+                // Disposing an uncommitted transaction rolls it back.
+                sqlTransaction.Dispose();
+                throw;
+              }
 
               if (result)
               {
