@@ -35,6 +35,7 @@ namespace Sage.Manufacturing.Database.Sql.Exceptions
       System.Runtime.Serialization.StreamingContext context)
       : base(info, context)
     {
+      _message = info.GetString("UpdatePrerequisiteMessage");
     }
  
     /// <summary>
@@ -58,7 +59,7 @@ namespace Sage.Manufacturing.Database.Sql.Exceptions
     {
       base.GetObjectData(info, context);
       // Serialize each custom data field we added
-      info.AddValue("Message", _message);
+      info.AddValue("UpdatePrerequisiteMessage", _message);
     }
   }
 }
