@@ -86,6 +86,7 @@ namespace Sage.Manufacturing.Database.Sql
             // box only exists while AllowUserAbort is true.
             e.Cancel = true;
             Visible = false;
+            if (AllowUserAbort) UserAborted = true;
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
