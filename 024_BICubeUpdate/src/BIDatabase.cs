@@ -240,12 +240,12 @@ namespace BICubeUpdate
                 {
                     if ((i < oSearchCategories.Count) && (oSearchCategories[i].ToString() != ""))
                     {
-                        needToAdd = false;
+                        needToAdd = (bidim == null);
                         attributeName = oSearchCategories[i] as string;
 
                         if (bidim != null)
                         {
-                            biAttrib = biAttribs[i];
+                            biAttrib = (i < biAttribs.Count) ? biAttribs[i] : null;
 
                             if (biAttrib != null)
                             {
@@ -740,7 +740,7 @@ namespace BICubeUpdate
                     attributeName = oAttribute.Name;
                 }
 
-                if (attributeName != oSearchCategories[i].ToString())
+                if (attributeName != (i < oSearchCategories.Count ? oSearchCategories[i].ToString() : ""))
                 {
                     searchCategoriesChanged = true;
                     break;
