@@ -157,6 +157,9 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                     if (blnSuccess)
                         blnSuccess = RunMmsSqlScript(MfgSqlScriptsEnum.DatabaseAuthentication, command);
 
+                    if (blnSuccess)
+                        blnSuccess = RunMmsSqlScript(MfgSqlScriptsEnum.InsertLockDefinitions, command);
+
                     // The assembly version is recorded last, so a failed create leaves the version
                     // as set by the InsertMfgSetting script.
                     if (blnSuccess)
@@ -216,7 +219,7 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                     //
                     int nOldVersion = GetDatabaseVersion(connect);
                     // -1 means the MFGSetting version row could not be read, either because the
-                    // table is empty or because the query failed; the database is then built from
+                    // table is empty or because it is missing; the database is then built from
                     // scratch and the update scripts are not run.
                     if (nOldVersion == -1)
                     {
@@ -278,6 +281,8 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                             // created above; cmd has no transaction and is only used for the
                             // validation script.
                             command.Transaction = sqlTrans;
+                            try
+                            {
                             blnSuccess = RunMmsSqlScript(command, cstrScriptFile);
                             //
                             // If the script ran succesfully:-
@@ -306,6 +311,12 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                                 sqlString.Append("\r\nGO\r\n");
                                 blnSuccess = RunSQLScript(command, sqlString.ToString(), cstrScriptFile);
                             } //endif (blnSuccess)
+                            }
+                            catch
+                            {
+                                sqlTrans.Rollback();
+                                throw;
+                            }
                             //
                             // Rollback transaction if not successful
                             //
@@ -511,15 +522,18 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                     string cstrDbVersion = string.Format(cstrVersion, Convert.ToInt32(sqlReader["MajorVersion"]),
                         Convert.ToInt32(sqlReader["MinorVersion"]), Convert.ToInt32(sqlReader["BuildVersion"]),
                         Convert.ToInt32(sqlReader["RevisionVersion"]));
-                    // An empty table leaves the result at -1. Any exception, including a missing
-                    // table, is swallowed and also yields -1.
+                    // An empty table leaves the result at -1. A missing table also yields -1;
+                    // any other error is rethrown.
                     nDbVersion = Convert.ToInt32(cstrDbVersion);
                 }
                 sqlReader.Close();
             }
-            catch
+            catch (SqlException thrown)
             {
                 WriteToTrace("Error reading database version");
+                // 208 is the SQL Server error for an invalid object name (missing table)
+                if (thrown.Number != 208)
+                    throw;
             }
 
             return nDbVersion;
