@@ -94,7 +94,7 @@ namespace CalraVo.Timesheets.Contracts
         /// Derived from the default entry in PayRates.
         /// </summary>
         [DataMember]
-        public long? DefaultPayRateId { get { return PayRates.FirstOrDefault(x => x.IsDefault) == null ? (long?)0 : PayRates.FirstOrDefault(x => x.IsDefault).RateId; } set { _defaultPayRate = value; } }
+        public long? DefaultPayRateId { get { return PayRates.FirstOrDefault(x => x.IsDefault) == null ? (long?)null : PayRates.FirstOrDefault(x => x.IsDefault).RateId; } set { _defaultPayRate = value; } }
 
         [DataMember]
         public bool IsUserAssociatedWithResource { get; set; }
