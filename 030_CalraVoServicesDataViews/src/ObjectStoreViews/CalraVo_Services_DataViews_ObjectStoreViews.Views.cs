@@ -285,7 +285,7 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
             }
         }
 
-        [MetaDataFieldAttribute(TableName = "POPOrderReturn", ColumnName = "DocumentNo", FieldPropertyName = "_oSupplierID", IsIndexed = true, IsUnique = true, DbType = System.Data.DbType.String)]
+        [MetaDataFieldAttribute(TableName = "POPOrderReturn", ColumnName = "DocumentNo", FieldPropertyName = "_oDocumentNo", IsIndexed = true, IsUnique = true, DbType = System.Data.DbType.String)]
         public String DocumentNo
         {
             get
@@ -294,7 +294,7 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
             }
         }
 
-        [MetaDataFieldAttribute(TableName = "POPOrderReturn", ColumnName = "SupplierDocumentNo", FieldPropertyName = "_oSupplierID", IsIndexed = true, IsUnique = true, DbType = System.Data.DbType.String)]
+        [MetaDataFieldAttribute(TableName = "POPOrderReturn", ColumnName = "SupplierDocumentNo", FieldPropertyName = "_oSupplierDocumentNo", IsIndexed = true, IsUnique = true, DbType = System.Data.DbType.String)]
         public String SupplierDocumentNo
         {
             get
