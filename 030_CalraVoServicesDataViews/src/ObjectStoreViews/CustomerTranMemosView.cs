@@ -34,7 +34,7 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
             get { return _oSLCustomerAccountID.GetDbKey(); }
         }
           
-        [MetaDataField(TableName = "SLTranMemo", FieldPropertyName = "_oSLCustomerAccountID", IsIndexed = true, IsUnique = true, DbType = DbType.Int64)]
+        [MetaDataField(TableName = "SLTranMemo", FieldPropertyName = "_oSLPostedCustomerTranID", IsIndexed = true, IsUnique = true, DbType = DbType.Int64)]
         public DbKey SLPostedCustomerTranID
         {
             get { return _oSLPostedCustomerTranID.GetDbKey(); }
