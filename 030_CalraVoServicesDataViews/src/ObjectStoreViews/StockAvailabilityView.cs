@@ -13,13 +13,12 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
     public class StockAvailabilityView : View
     {
         /// <summary>
-        /// The field name constants mirror the property names; FIELD_QUANTITYINSTOCK carries a
-        /// trailing space and so differs from the property name QuantityInStock.
+        /// The field name constants mirror the property names.
         /// </summary>
         public const string FIELD_STOCKITEMID = "ItemID";
         public const string FIELD_WAREHOUSENAME = "WarehouseName";
         public const string FIELD_QUANTITYONORDER = "QuantityOnOrder";
-        public const string FIELD_QUANTITYINSTOCK = "QuantityInStock ";
+        public const string FIELD_QUANTITYINSTOCK = "QuantityInStock";
         public const string FIELD_QUANTITYALLOCATED = "QuantityAllocated";
         public const string FIELD_FREESTOCK = "FreeStock";
 
