@@ -162,14 +162,16 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
 
         /// <summary>
         /// Transient expression field with no column: it is computed as GoodsValueInAccountCurrency
-        /// minus AllocatedValue, so goods of 100.00 with 40.00 allocated gives 60.00, and a fully
-        /// allocated row gives 0.
+        /// plus TaxValue minus AllocatedValue, so goods of 100.00 with no tax and 40.00 allocated
+        /// gives 60.00, and a fully allocated row gives 0.
         /// </summary>
         [MetaDataField(Name="HasOutstandingValue", FieldPropertyName="_oHasOutstandingValue", DbType = DbType.Decimal, IsExpression = true, IsTransient = true)]
         [Expression(ExpressionName="Debit - Credit", ExpressionID = "A")]
         [FieldExpression(ID="B", FieldName="GoodsValueInAccountCurrency")]
         [FieldExpression(ID="C", FieldName="AllocatedValue")]
-        [BinaryExpression (ID="A", LeftParameterID="B", RightParameterID="C", Operator= BinaryExpressionOperator.Subtraction)]
+        [FieldExpression(ID="E", FieldName="TaxValue")]
+        [BinaryExpression (ID="D", LeftParameterID="B", RightParameterID="E", Operator= BinaryExpressionOperator.Addition)]
+        [BinaryExpression (ID="A", LeftParameterID="D", RightParameterID="C", Operator= BinaryExpressionOperator.Subtraction)]
         
         public decimal HasOutstandingValue
         {
