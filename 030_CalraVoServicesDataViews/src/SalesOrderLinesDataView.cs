@@ -24,10 +24,10 @@ namespace CalraVo.Services.DataViews
       // joins, which start from it.
       List<Join> tJoins = new List<Join>();
 
-      // This is an inner join, so lines with no SOPStandardItemLink row are left out of the
-      // results entirely.
+      // This is a left outer join, so lines with no SOPStandardItemLink row are kept in the
+      // results with empty item fields.
       Join tJoin = new Join("SOPOrderReturnLine", "SOPStandardItemLink", "SOPOrderReturnLineID", "SOPOrderReturnLineID");
-      tJoin.Type = Sage.Common.Data.JoinType.Inner;
+      tJoin.Type = Sage.Common.Data.JoinType.LeftOuter;
       tJoins.Add(tJoin);
 
       tJoin = new Join("SOPOrderReturnLine", "SYSTaxRate", "TaxCodeID", "SYSTaxRateID");
