@@ -69,20 +69,19 @@ namespace CalraVo.Services.DataViews
             sorts.AddRange(orderBy);
             
             ERPCollection<CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView> financialYearView = new ERPCollection<CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView>(null);
-            // Only years with YearRelativeToCurrentYear above 0 are read, ascending, so the loop
-            // below sees year 1 and up. Year 0 can never pass this filter, leaving prevYear always
-            // null.
-            financialYearView.Query.Filters.Add(new Filter("YearRelativeToCurrentYear", Sage.Common.Data.FilterOperator.GreaterThan, 0));
+            // Only years with YearRelativeToCurrentYear above -2 are read, ascending, so the loop
+            // below sees year -1 and up.
+            financialYearView.Query.Filters.Add(new Filter("YearRelativeToCurrentYear", Sage.Common.Data.FilterOperator.GreaterThan, -2));
             financialYearView.Query.Sorts.Add(new Sort("YearRelativeToCurrentYear", true));
             DateTime? prevYear = null, currYear = null;
 
             foreach (CalraVo.Services.DataViews.ObjectStoreViews.SYSFinancialYearView year in financialYearView)
             {
-                if (year.YearRelativeToCurrentYear == 0)
+                if (year.YearRelativeToCurrentYear == -1)
                     prevYear = year.FinancialYearStartDate;
-                // Year 1 is taken as the current year; its start date becomes the lower bound for
-                // periods.
-                if (year.YearRelativeToCurrentYear == 1)
+                // Year 0 is taken as the current year; its start date becomes the lower bound for
+                // periods when there is no previous year.
+                if (year.YearRelativeToCurrentYear == 0)
                     currYear = year.FinancialYearStartDate;
             }
             
@@ -91,24 +90,24 @@ namespace CalraVo.Services.DataViews
             {
                 FilterBy prevYearDatesFBy = new FilterBy();
                 prevYearDatesFBy.Name = "StartDate";
-                prevYearDatesFBy.Operator = CalraVo.Services.Framework.FilterOperator.Equals;
-                prevYearDatesFBy.Value = prevYear.Value.ToString("yyyy-MM-dd");
+                prevYearDatesFBy.Operator = CalraVo.Services.Framework.FilterOperator.GreaterThan;
+                prevYearDatesFBy.Value = prevYear.Value.AddDays(-1).ToString("yyyy-MM-dd");
 
                 // Filters are appended to the caller's list, so the caller's list is changed in
                 // place.
                 filterBy.Add(prevYearDatesFBy);
             }
 
-            if (currYear.HasValue)
+            else if (currYear.HasValue)
             {
                 FilterBy currentYearDatesFBy = new FilterBy();
                 currentYearDatesFBy.Name = "StartDate";
-                // GreaterThan on the year start date leaves out the first period, since its start
-                // date equals the year start. For a year starting 2020-01-01, the period starting
-                // that day is excluded and later ones are kept.
+                // GreaterThan on the day before the year start date keeps the first period, since
+                // its start date equals the year start. For a year starting 2020-01-01, the period
+                // starting that day and later ones are kept.
                 currentYearDatesFBy.Operator = CalraVo.Services.Framework.FilterOperator.GreaterThan;
                 // Dates are sent as yyyy-MM-dd text, for example 2021-04-01.
-                currentYearDatesFBy.Value = currYear.Value.ToString("yyyy-MM-dd");
+                currentYearDatesFBy.Value = currYear.Value.AddDays(-1).ToString("yyyy-MM-dd");
                 filterBy.Add(currentYearDatesFBy);
             }
             return base.FetchData(sorts, filterBy);
