@@ -196,9 +196,11 @@ namespace Sage.BI.Database.SQL
 
 			using (SqlConnection mmsDatabaseWriteConnection = NewConnection(_connectData))
 			{
-				// The version check opens its own connection with the SQL user and password and
-				// never uses the trusted flag.
-				Version sqlServerProductVersion = GetSQLServerProductVersion(_connectData.Server, _connectData.User, _connectData.Password);
+				// With SQL credentials the version check opens its own connection with the SQL user
+				// and password. A trusted connection reads the version from the open connection.
+				Version sqlServerProductVersion = _connectData.UseTrustedConnection
+					? new Version(mmsDatabaseWriteConnection.ServerVersion)
+					: GetSQLServerProductVersion(_connectData.Server, _connectData.User, _connectData.Password);
 				using (SqlCommand cmd = mmsDatabaseWriteConnection.CreateCommand())
 				{
 					// CREATE LOGIN takes no parameters for the name or password. The name is
