@@ -118,6 +118,7 @@ namespace Sage.BI.Database.SQL
 		{
 		    try
 		    {
+                DatabaseName = strDatabase;
                 DBConnectionData connectData_master = new DBConnectionData(strServer, "master", strUser, strPassword);
                 DBConnectionData connectData_db = new DBConnectionData(strServer, strDatabase, strUser, strPassword);
 
@@ -372,7 +373,7 @@ namespace Sage.BI.Database.SQL
 
                         {
                             // This block runs even when a numbered script failed. It sets the
-                            // stored version to the application version.
+                            // stored version to the application version only when all numbered scripts succeeded.
                             SqlCommand commandWIP = sqlConnection.CreateCommand();
                             commandWIP.CommandType = CommandType.Text;
 
@@ -380,8 +381,11 @@ namespace Sage.BI.Database.SQL
                             UpdateWorkInProgress(commandWIP, oAnalysisServer, cubeDatabaseName);
 
                             // Set the Data Warehouse version to the application version
-                            fine = UpdateDatabaseVersion(databaseConnection, commandWIP);
-                            WriteToTrace("Updated database version before running standard scripts");
+                            if (fine)
+                            {
+                                fine = UpdateDatabaseVersion(databaseConnection, commandWIP);
+                                WriteToTrace("Updated database version before running standard scripts");
+                            }
 
                             CreateUpdateAnalysisServicesDB(databaseConnection, oAnalysisServer, cubeDatabaseName);
                         }
