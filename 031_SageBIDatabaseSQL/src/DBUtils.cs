@@ -28,13 +28,12 @@ namespace Sage.BI.Database.SQL
             // Admin should have access to Master database.
             // Actually Master should always exist
             DBConnectionData cdadmin = connectData.Clone();
-            // This clone is never used below. The connection is opened from connectData itself,
-            // with its database still set.
+            // The connection below is opened from this clone, with no database set.
             cdadmin.Database = "";
 
             try
             {
-                using (SqlConnection con = DBAuth.NewConnection(connectData))
+                using (SqlConnection con = DBAuth.NewConnection(cdadmin))
                 {
                     int iadmin = 0;
                     using (SqlCommand cmd = con.CreateCommand())
@@ -45,9 +44,9 @@ namespace Sage.BI.Database.SQL
                         // A null user is sent as an empty string, because a parameter whose value
                         // is null is not sent at all.
                         cmd.Parameters.AddWithValue("@user", (object)connectData.User ?? String.Empty);
-                        // If the server returns NULL, the cast throws NullReferenceException,
-                        // which the SqlException catch below does not handle.
-                        iadmin = (int)cmd.ExecuteScalar();
+                        // If the server returns NULL, the result is treated as not an admin.
+                        object result = cmd.ExecuteScalar();
+                        iadmin = (result is int) ? (int)result : 0;
                     }
                     con.Close();
                     if (iadmin == 0)
