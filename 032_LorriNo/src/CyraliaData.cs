@@ -597,14 +597,16 @@ namespace LorriNo
                 if (bValue == false)
                 {
                     oCommand.CommandText = oSQL;
-                    OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader();
-                    while (odrTradingPeriods.Read())
+                    using (OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader())
                     {
-                        // The display name is "PeriodReference - end date", with the date in the
-                        // current culture's short date format; the ID is kept as text.
-                        SalesTradingPeriods.Add(new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString()));	// 0=id, 1=Name, 2=Enddate
+                        while (odrTradingPeriods.Read())
+                        {
+                            // The display name is "PeriodReference - end date", with the date in the
+                            // current culture's short date format; the ID is kept as text.
+                            SalesTradingPeriods.Add(new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString()));	// 0=id, 1=Name, 2=Enddate
+                        }
+                        odrTradingPeriods.Close();
                     }
-                    odrTradingPeriods.Close();
                 }
 			}
 			catch 
@@ -639,12 +641,13 @@ namespace LorriNo
 
                     oCommand.Connection = oConnection;
                     oCommand.CommandText = oSQL;
-                    OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader();
+                    using (OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader())
+                    {
+                        if (odrTradingPeriods.Read())
+                            tp = new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString());
 
-                    if (odrTradingPeriods.Read())
-                        tp = new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString());
-
-                    odrTradingPeriods.Close();
+                        odrTradingPeriods.Close();
+                    }
 
                     // Closing here means the next caller must reopen through Connect.
                     oConnection.Close();
@@ -682,12 +685,13 @@ namespace LorriNo
 
                     oCommand.Connection = oConnection;
                     oCommand.CommandText = oSQL;
-                    OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader();
+                    using (OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader())
+                    {
+                        if (odrTradingPeriods.Read())
+                            tp = new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString());
 
-                    if (odrTradingPeriods.Read())
-                        tp = new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString());
-
-                    odrTradingPeriods.Close();
+                        odrTradingPeriods.Close();
+                    }
 
                     oConnection.Close();
                 }
@@ -720,12 +724,14 @@ namespace LorriNo
                 if (bValue == false)
                 {
                     oCommand.CommandText = oSQL;
-                    OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader();
-                    while (odrTradingPeriods.Read())
+                    using (OleDbDataReader odrTradingPeriods = oCommand.ExecuteReader())
                     {
-                        PurchaseTradingPeriods.Add(new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString()));	// 0=id, 1=Name, 2=Enddate
+                        while (odrTradingPeriods.Read())
+                        {
+                            PurchaseTradingPeriods.Add(new AnalysisTradingPeriod(odrTradingPeriods[1] + " - " + System.Convert.ToDateTime(odrTradingPeriods[2]).ToShortDateString(), odrTradingPeriods[0].ToString()));	// 0=id, 1=Name, 2=Enddate
+                        }
+                        odrTradingPeriods.Close();
                     }
-                    odrTradingPeriods.Close();
                 }
             }
             catch
