@@ -137,7 +137,7 @@ namespace CalraVo.Mvc.Repositories
                         var req = new ChangeCompanyRequest { CompanyName = companyName };
 
                         // The change company contract requires a session id
-                        req.Principal.SessionID = HttpContext.Current.Session["SessionID"] as string;
+                        req.Principal.SessionID = sessionID;
 
                         result = channel.ChangeCompany(req);
 
