@@ -58,9 +58,9 @@ namespace CalraVo.Mvc.ValidatorProviders
                         yield return new StringLengthAttributeAdapter(metadata, context, attr as StringLengthAttribute);
                     }
 
-                    // IsRequired starts from the model's own flag, so a property already required
-                    // may get a second required rule here.
-                    if (bomd.IsRequired)
+                    // A property that its model metadata already marks required gets its required
+                    // rule from the data annotations provider, so no second one is added here.
+                    if (bomd.IsRequired && !metadata.IsRequired)
                     {
                         var attr = new RequiredAttribute();
                         string message = bomd.RequiredErrorMessage;
