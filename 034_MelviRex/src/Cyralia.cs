@@ -345,13 +345,13 @@ namespace MelviRex.Pages
         /// <summary>
         /// Rebuilds the CRM key set from request fields before the list is built, because the list
         /// filter and header rely on Key1 (company) and Key24 (account). A key field that is
-        /// present but does not convert to an integer throws and ends in the general catch, which
-        /// adds an error.
+        /// missing or does not convert to an integer is read as zero.
         /// </summary>
         public OrdersListCompany()
             : base("Orders", "OrderListBox1", "OrderFilterBox")
         {
             #region Variables
+            bool accountFromOrder = false;
 
             string companyURL = null;
             string companyName = null;
@@ -366,13 +366,13 @@ namespace MelviRex.Pages
             {
                 #region Keys
                 //Check if we have to add the order id
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key0"));
+                int.TryParse(base.Dispatch.EitherField("Key0"), out key);
 
                 if (key > 0)
                     base.Keys.SetKey(0, key);
 
                 //Check if we have to add the company ID key
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key1"));
+                int.TryParse(base.Dispatch.EitherField("Key1"), out key);
 
                 if (key > 0)
                 {
@@ -387,7 +387,7 @@ namespace MelviRex.Pages
                 {   // if company ID not passed in (ie ot in the context
                     // of a company record) then... if we have a quote id
                     // look it it up and set the associated company id key
-                    key = System.Convert.ToInt32(base.Dispatch.EitherField("Key71"));
+                    int.TryParse(base.Dispatch.EitherField("Key71"), out key);
                     if (key > 0)
                     {
                         // With no company in the request, the company and account keys are taken
@@ -402,34 +402,35 @@ namespace MelviRex.Pages
                             // account, then a lot of the rest of these 
                             // details will be blank
                             base.Keys.SetKey(24, quote.GetFieldAsInt("oppo_primaryaccountid"));
+                            accountFromOrder = true;
                         }
                     }
                 }
 
                 //Check if we have to add the OpportunityGroupID or OpportunityID key
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key2"));
+                int.TryParse(base.Dispatch.EitherField("Key2"), out key);
 
                 if (key > 0)
                     base.Keys.SetKey(2, key);
 
                 //Check if the Key24 or AccountID
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key24"));
+                int.TryParse(base.Dispatch.EitherField("Key24"), out key);
 
-                // Without an explicit account key, the account is taken as the company's primary
-                // account. If there is no company record, company is null and the resulting
-                // exception ends in the general catch.
+                // Without an explicit account key, and unless the order's opportunity gave one,
+                // the account is taken as the company's primary account. If there is no company
+                // record, company is null and the resulting exception ends in the general catch.
                 if (key > 0)
                     base.Keys.SetKey(24, key);
-                else
+                else if (!accountFromOrder)
                 {
-                    key = System.Convert.ToInt32(base.Dispatch.EitherField("Key1"));
+                    int.TryParse(base.Dispatch.EitherField("Key1"), out key);
                     FensaTec.Data.Record company = base.FindRecord("Company, vCompany", "comp_companyid=" + key.ToString());
                     key = company.GetFieldAsInt("comp_primaryaccountid");
                     base.Keys.SetKey(24, key);
                 }
 
                 //Check if the Key71 (Ordere quote ID) came in the URL
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key71"));
+                int.TryParse(base.Dispatch.EitherField("Key71"), out key);
                 if (key > 0)
                     base.Keys.SetKey(71, key);
 
@@ -598,6 +599,7 @@ namespace MelviRex.Pages
             : base("Quotes", "QuoteListBox1", "QuoteFilterBox")
         {
             #region Variables
+            bool accountFromQuote = false;
 
             string companyURL = null;
             string companyName = null;
@@ -612,13 +614,13 @@ namespace MelviRex.Pages
             {
                 #region Keys
                 //Check if we have to add the order id
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key0"));
+                int.TryParse(base.Dispatch.EitherField("Key0"), out key);
 
                 if (key > 0)
                     base.Keys.SetKey(0, key);
 
                 //Check if we have to add the company ID key
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key1"));
+                int.TryParse(base.Dispatch.EitherField("Key1"), out key);
 
                 if (key > 0)
                 {
@@ -631,7 +633,7 @@ namespace MelviRex.Pages
                 {   // if company ID not passed in (ie ot in the context
                     // of a company record) then... if we have a quote id,
                     // look it it up and set the associated company id key
-                    key = System.Convert.ToInt32(base.Dispatch.EitherField("Key86"));
+                    int.TryParse(base.Dispatch.EitherField("Key86"), out key);
                     if (key > 0)
                     {
                         // With no company key, the company and account keys are looked up from the
@@ -647,12 +649,13 @@ namespace MelviRex.Pages
                             // otherwise all the account information like telnumber... will be blank
                             key = quote.GetFieldAsInt("oppo_primaryaccountid");
                             base.Keys.SetKey(24, key);
+                            accountFromQuote = true;
                         }
                     }
                 }
 
                 //Check if we have to add the OpportunityGroupID or OpportunityID key
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key2"));
+                int.TryParse(base.Dispatch.EitherField("Key2"), out key);
 
                 if (key > 0)
                 {
@@ -660,31 +663,31 @@ namespace MelviRex.Pages
                 }
 
                 // OpportunityGroupContactID -- Key 4
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key4"));
+                int.TryParse(base.Dispatch.EitherField("Key4"), out key);
                 if (key > 0)
                     base.Keys.SetKey(4, key);
 
                 //Check if we have to add the Key7 key
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key7"));
+                int.TryParse(base.Dispatch.EitherField("Key7"), out key);
 
                 if (key > 0)
                     base.Keys.SetKey(7, key);
 
                 //Check if the Key24 or AccountID
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key24"));
+                int.TryParse(base.Dispatch.EitherField("Key24"), out key);
 
                 if (key > 0)
                     base.Keys.SetKey(24, key);
-                else
+                else if (!accountFromQuote)
                 {
-                    key = System.Convert.ToInt32(base.Dispatch.EitherField("Key1"));
+                    int.TryParse(base.Dispatch.EitherField("Key1"), out key);
                     FensaTec.Data.Record company = base.FindRecord("Company, vCompany", "comp_companyid=" + key.ToString());
                     key = company.GetFieldAsInt("comp_primaryaccountid");
                     base.Keys.SetKey(24, key);
                 }
 
                 //Check if the Key86 (Order Quote ID) came in the URL
-                key = System.Convert.ToInt32(base.Dispatch.EitherField("Key86"));
+                int.TryParse(base.Dispatch.EitherField("Key86"), out key);
                 if (key > 0)
                     base.Keys.SetKey(86, key);
 
@@ -894,8 +897,8 @@ namespace MelviRex.Pages
 
         /// <summary>
         /// Sets AllowAccessForUser from the user field named by each item. Only a value equal to
-        /// "y" in any case grants access. currentVal is not reset between items, so when a lookup
-        /// fails the previous item's value is reused.
+        /// "y" in any case grants access. When a lookup fails, currentVal is cleared so that item
+        /// is denied access.
         /// </summary>
         protected void DetermineUserAccessOfRTDVs(ref RTDVMetaData[] rtdvs)
         {
@@ -909,6 +912,7 @@ namespace MelviRex.Pages
                 catch (Exception error)
                 {
                     base.AddError(string.Format("{0} : {1}", item.AccessControlField, error.Message));
+                    currentVal = string.Empty;
                 }
 
                 item.AllowAccessForUser = (string.IsNullOrEmpty(currentVal) || currentVal.ToLower() != "y" ? false : true);
