@@ -160,7 +160,7 @@ public class MergeCompanyRetainLatestStrategy : MergeCompanyStrategy
         bool MoveFromSource = targetRecord.GetFieldAsDateTime(EntityPrefix + "_UpdatedDate") < sourceRecord.GetFieldAsDateTime(EntityPrefix + "_UpdatedDate");
         string strField = "";
         if (MoveFromSource && (!string.IsNullOrEmpty(sourceRecord.GetFieldAsString(fieldName)) || (string.Compare(fieldType, FIELD_CHECKBOX, true) == 0))
-            || (string.IsNullOrEmpty(targetRecord.GetFieldAsString(fieldName))) || (string.Compare(fieldType, FIELD_CHECKBOX, true) == 0))
+            || (string.IsNullOrEmpty(targetRecord.GetFieldAsString(fieldName)) && (string.Compare(fieldType, FIELD_CHECKBOX, true) != 0)))
         {
             targetRecordToUse = sourceRecord;
         }
