@@ -341,11 +341,11 @@ namespace MelviRex
 
             string sField = "";
             // The source is chosen when it is strictly newer and has a value, or when the target's
-            // value is blank. Checkbox fields always take the source value, since the second
-            // clause is true for them.
+            // value is blank. Checkbox fields take the source value only when the source is
+            // strictly newer.
             if (sourceUpdated && (!string.IsNullOrEmpty(sourceRecord.GetFieldAsString(fieldName)) ||
                                  string.Compare(fieldType, FIELD_CHECKBOX, true) == 0) ||
-                (string.IsNullOrEmpty(targetRecord.GetFieldAsString(fieldName)) || string.Compare(fieldType, FIELD_CHECKBOX, true) == 0))
+                (string.IsNullOrEmpty(targetRecord.GetFieldAsString(fieldName)) && string.Compare(fieldType, FIELD_CHECKBOX, true) != 0))
             {
                 thisEntity = sourceRecord;
             }
