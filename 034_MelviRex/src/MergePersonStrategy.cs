@@ -74,6 +74,7 @@ namespace MelviRex
 
             // The foreign id moves only one way, from source to target, and only into an empty
             // target. A target's existing id is never overwritten.
+            reassignForeignID = false;
             if (!string.IsNullOrEmpty(SourceforeignID) && string.IsNullOrEmpty(targetforeignID))
             {
                 reassignForeignID = true;
