@@ -524,7 +524,7 @@ namespace MelviRex
                     if (schemaStream!=null)
                     {
                         // If validation fails, nothing throws and Extended_Field stays null. The
-                        // table loop below then dereferences that null.
+                        // table loop below then skips it, so only the default fields are returned.
                         if (this.ValidateXMLSchema(schemaStream, xmlDoc))
                         {
                             // we have a valid schema, so proceed to deserialise the XML
@@ -562,7 +562,7 @@ namespace MelviRex
                 // find the right table from the Extended Fields object
                 int extendedFieldsTableIndex = -1;
                 // Table names are matched ignoring case. The first match is used.
-                for (int k=0;k<Extended_Field.Table.Length;k++)
+                for (int k=0;Extended_Field != null && k<Extended_Field.Table.Length;k++)
                 {
                     if (Extended_Field.Table[k].name.ToLower() == tableName.ToLower())
                     {
