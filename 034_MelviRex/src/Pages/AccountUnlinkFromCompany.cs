@@ -10,6 +10,9 @@ namespace MelviRex.Pages
     /// </summary>
     public class AccountUnlinkFromCompany : FensaTec.WebObject.Web
     {
+        // Set when the unlink reports an error, so the page stays to show it.
+        private bool bUnlinkFailed = false;
+
         #region Private Methods
 
         /// <summary>
@@ -118,6 +121,7 @@ namespace MelviRex.Pages
             {
                 // Any errors... add them to the interface.
                 base.AddError(ex.Message);
+                bUnlinkFailed = true;
             }
         }
 
@@ -145,8 +149,11 @@ namespace MelviRex.Pages
             // Process the request...
             this.UnlinkAccountFromCompany();
 
-            // Return to the Company Page.
-            base.Dispatch.Redirect(this.Url("200"));
+            // Return to the Company Page, unless there is an error to show.
+            if (!bUnlinkFailed)
+            {
+                base.Dispatch.Redirect(this.Url("200"));
+            }
         }
 
         #endregion Public Methods
