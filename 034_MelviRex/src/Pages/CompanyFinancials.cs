@@ -591,9 +591,10 @@ namespace MelviRex.Pages
             {
                 while (!oQuery.Eof())
                 {
-                    int currentID = Int32.Parse(oQuery.FieldValue("Quot_Currency"));
+                    int currentID;
                     //--- Add it to the list if it doesnt exist
-                    if (!currenciesPresent.Contains(currentID))
+                    if (int.TryParse(oQuery.FieldValue("Quot_Currency"), out currentID) &&
+                        !currenciesPresent.Contains(currentID))
                     {
                         {
                             currenciesPresent.Add(currentID);
