@@ -147,9 +147,9 @@ namespace MelviRex.Pages
                 // if/when header bars are displayed.
                 foreach (KeyValuePair<int, string> keyval in this.KeyList)
                 {
-                    // A field that is missing or not numeric throws, and the loop ends at that
-                    // point; the keys set before it stay set.
-                    iValue = System.Convert.ToInt32(this.Dispatch.EitherField(keyval.Value));
+                    // A field that is missing or not numeric is read as zero, and the loop goes on
+                    // to the next key.
+                    int.TryParse(this.Dispatch.EitherField(keyval.Value), out iValue);
                     // Zero and negative values are skipped, so keys left unset keep their earlier
                     // state.
                     if (iValue > 0)
@@ -194,7 +194,10 @@ namespace MelviRex.Pages
                         // The phone is the company's Business phone, printed as country code, area
                         // code and number separated by spaces.
                         Record rsPhone = FindRecord("vCompanyPhone", string.Format("PLink_RecordId ={0} and PLink_Type = 'Business'", strCompanyID));
-                        strCompanyPhone = string.Format("{0} {1} {2}", rsPhone.GetFieldAsString("phon_countrycode"), rsPhone.GetFieldAsString("phon_areacode"), rsPhone.GetFieldAsString("phon_number")); 
+                        if (rsPhone != null)
+                        {
+                            strCompanyPhone = string.Format("{0} {1} {2}", rsPhone.GetFieldAsString("phon_countrycode"), rsPhone.GetFieldAsString("phon_areacode"), rsPhone.GetFieldAsString("phon_number"));
+                        }
 
                         #region URLSetup
 
@@ -303,7 +306,8 @@ namespace MelviRex.Pages
                     userCurrency = this.CurrentUser[(Sage.UserOptions)USER_CURRENCY_OPTION];
                     // When the user already uses that currency, the flag is cleared so that
                     // finally does not write it back.
-                    if (int.Parse(userCurrency) == iCurrency)
+                    int iUserCurrency;
+                    if (int.TryParse(userCurrency, out iUserCurrency) && iUserCurrency == iCurrency)
                     {
                         canChangeUserCurrency = false;
                     }
