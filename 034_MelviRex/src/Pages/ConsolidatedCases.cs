@@ -75,7 +75,7 @@ namespace MelviRex.Pages
 			int startpos_status = IndexOfColumn(searchClause, "case_status");
 			if (startpos_status >= 0)
 			{
-				statusClause = searchClause.Substring(startpos_status, (searchClause.IndexOf("'", searchClause.IndexOf("'") + 1) - (startpos_status - 1)));
+				statusClause = searchClause.Substring(startpos_status, (searchClause.IndexOf("'", searchClause.IndexOf("'", startpos_status) + 1) - (startpos_status - 1)));
 			}
 			
 			//Identify the stage
@@ -135,7 +135,7 @@ namespace MelviRex.Pages
 				caption = Metadata.GetTranslation("case_stage",query.FieldValue("Qry_Stage"));
 				graphic.AddPipeEntry(caption, Convert.ToInt32(query.FieldValue("Qry_Count")));
 				totalCases = totalCases + Convert.ToInt32(query.FieldValue("Qry_Count"));
-				if (string.Compare(caption, stage, StringComparison.OrdinalIgnoreCase) == 0)
+				if (string.Compare(query.FieldValue("Qry_Stage"), stage, StringComparison.OrdinalIgnoreCase) == 0)
 				{
 					stageTotalCases = stageTotalCases + Convert.ToInt32(query.FieldValue("Qry_Count"));
 				}
