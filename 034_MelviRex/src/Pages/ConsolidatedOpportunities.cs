@@ -82,7 +82,7 @@ namespace MelviRex.Pages
 			int startpos_status = IndexOfColumn(searchClause, "oppo_status");
 			if (startpos_status >= 0)
 			{
-				statusClause = searchClause.Substring(startpos_status, (searchClause.IndexOf("'", searchClause.IndexOf("'") + 1) - (startpos_status - 1)));
+				statusClause = searchClause.Substring(startpos_status, (searchClause.IndexOf("'", searchClause.IndexOf("'", startpos_status) + 1) - (startpos_status - 1)));
 			}
 			
 			//Identify the stage
