@@ -466,7 +466,7 @@ namespace MelviRex.Pages
             if (!string.IsNullOrEmpty(key))
             {
                 parameters.Append("&key0=");
-                parameters.Append(key);
+                parameters.Append(HttpUtility.UrlEncode(key));
             }
 
             key = Dispatch.EitherField("key1");
@@ -474,7 +474,7 @@ namespace MelviRex.Pages
             if (!string.IsNullOrEmpty(key))
             {
                 parameters.Append("&key1=");
-                parameters.Append(key);
+                parameters.Append(HttpUtility.UrlEncode(key));
             }
 
             key = Dispatch.EitherField("key2");
@@ -482,7 +482,7 @@ namespace MelviRex.Pages
             if (!string.IsNullOrEmpty(key))
             {
                 parameters.Append("&key2=");
-                parameters.Append(key);
+                parameters.Append(HttpUtility.UrlEncode(key));
             }
 
             if (!String.IsNullOrEmpty(accountCRMID))
