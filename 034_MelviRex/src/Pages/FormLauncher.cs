@@ -73,10 +73,12 @@ namespace MelviRex.Pages
                 }
 
                 isAllowedToUse = base.GetContextInfo("user", "user_flprintquote");
-                // Print Quotation is the one button offered to an unlinked Customer. It then uses
-                // the configured prospect quote account.
+                // Print Quotation is the one button offered to an unlinked Customer, when the
+                // integration allows prospect quotes. It then uses the configured prospect quote
+                // account.
                 if (accountType.Equals("Customer", System.StringComparison.InvariantCultureIgnoreCase) == true && isAllowedToUse != null && isAllowedToUse.Equals("erpform", System.StringComparison.InvariantCultureIgnoreCase) == true)
                 {
+                    bool allowProspectQuotes = false;
                     if (synchStatus == true)
                     {
                         urlStr = erpFormLauncher.GetFormLaunchURLViaJavaScript(companyName, integrationID, integrationName, "27");
@@ -87,8 +89,10 @@ namespace MelviRex.Pages
                         query.SQLCommand = "SELECT erps_allowprospectquotes, erps_prospectquoteaccountid FROM ERPSettings WHERE erps_intid = " + integrationID;
                         query.ExecuteReader();
                         string prospectQuoteAccountCode = query.FieldValue("erps_prospectquoteaccountid");
+                        string allowProspectQuotesValue = query.FieldValue("erps_allowprospectquotes");
+                        allowProspectQuotes = string.Equals(allowProspectQuotesValue, "Y", System.StringComparison.InvariantCultureIgnoreCase) || string.Equals(allowProspectQuotesValue, "true", System.StringComparison.InvariantCultureIgnoreCase);
 
-                        if (prospectQuoteAccountCode != null)
+                        if (allowProspectQuotes && prospectQuoteAccountCode != null)
                         {
                             // If the prospect account code is null, urlStr keeps its earlier
                             // value, which is either empty or the Price Enquiry URL.
@@ -96,7 +100,10 @@ namespace MelviRex.Pages
                         }
                     }
 
-                    base.AddUrlButton("Print Quotation", "CloneQuoteOrder.gif", urlStr);
+                    if (synchStatus == true || allowProspectQuotes)
+                    {
+                        base.AddUrlButton("Print Quotation", "CloneQuoteOrder.gif", urlStr);
+                    }
                 }
                 else if (synchStatus == false)
                 {
