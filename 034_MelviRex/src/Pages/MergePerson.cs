@@ -267,12 +267,12 @@ namespace MelviRex.Pages
 						"<tr><td class={0}><a href=\"{1}\">{2}</a></td><td class={0}>{3}</td><td class={0}>{4}</td><td class={0}>{5}</td><td class={0}>{6}</td><td class={0}>{7}</td></tr>",
 						toggleClass,
 						clickUrl,
-						query.FieldValue("Pers_FullName"), 
-						query.FieldValue("Pers_Title"), 
-						query.FieldValue("Pers_PhoneFullNumber"), 
-						query.FieldValue("Pers_EmailAddress"),
-						query.FieldValue("addr_address1"), 
-						query.FieldValue("addr_postcode")
+						System.Net.WebUtility.HtmlEncode(query.FieldValue("Pers_FullName")), 
+						System.Net.WebUtility.HtmlEncode(query.FieldValue("Pers_Title")), 
+						System.Net.WebUtility.HtmlEncode(query.FieldValue("Pers_PhoneFullNumber")), 
+						System.Net.WebUtility.HtmlEncode(query.FieldValue("Pers_EmailAddress")),
+						System.Net.WebUtility.HtmlEncode(query.FieldValue("addr_address1")), 
+						System.Net.WebUtility.HtmlEncode(query.FieldValue("addr_postcode"))
 						)
 						);
 					toggle						= !toggle;
