@@ -163,8 +163,8 @@ public class FensaTecSyncStatus : FensaTec.WebObject.Web
         sb.Append(TOP_CONTENT_3);
         sb.Append(sid);
         sb.Append(TOP_CONTENT_4);
-        // CompanyName is placed into the HTML exactly as read from the integration record.
-        sb.Append(executingSync.CompanyName);
+        // CompanyName is HTML-encoded before it is placed into the HTML.
+        sb.Append(System.Net.WebUtility.HtmlEncode(executingSync.CompanyName));
         sb.Append(TOP_CONTENT_5);
 
         this.AddTopContent(sb.ToString());
