@@ -386,10 +386,14 @@ namespace GarraVo.Controllers
             _logger.Debug(String.Format("About to connect to company '{0}'", companyName));
             try
             {
-                // A false return is only left unlogged; the user still carries on as signed in.
+                // A false return is treated as a failure to open the company.
                 if (SessionService.OpenCompany(sessionId, userName, companyName))
                 {
                     _logger.Debug("Log on successful");
+                }
+                else
+                {
+                    throw new ApplicationException(String.Format("Unable to connect to company '{0}'", companyName));
                 }
             }
             catch (ApplicationException)
