@@ -93,9 +93,9 @@ namespace GarraVo.Controllers
                 }
                 else
                 {
-                    // Without an error value in the route data the action returns an empty
-                    // response and shows no error page.
-                    return new EmptyResult();
+                    // Without an error value in the route data only the not-found message
+                    // is shown on the error page.
+                    possibleError = string.Empty;
                 }
 
 			    if(!String.IsNullOrEmpty(possibleError))
