@@ -255,7 +255,7 @@ namespace GarraVo.Controllers
             if (showTotalRow)
             {
                 // One row of the page is taken for the totals row, so the page still holds rows
-                // entries once it is added. The page count below still divides by the full rows
+                // entries once it is added. The page count below divides by the reduced rows
                 // value.
                 correctedRows--;
             }
@@ -273,7 +273,7 @@ namespace GarraVo.Controllers
 
             var json = new
             {
-                total = Math.Ceiling(result.TotalRecords / (decimal)rows),
+                total = Math.Ceiling(result.TotalRecords / (decimal)correctedRows),
                 page = result.Page,
                 records = result.TotalRecords,
                 rows = gridData.Select(d => new
@@ -344,7 +344,7 @@ namespace GarraVo.Controllers
 
             var json = new
             {
-                total = Math.Ceiling(result.TotalRecords / (decimal)rows),
+                total = Math.Ceiling(result.TotalRecords / (decimal)correctedRows),
                 page = result.Page,
                 records = result.TotalRecords,
                 rows = gridData.Select(d => new
