@@ -23,7 +23,7 @@ namespace GarraVo.Helpers
 
             // The header is set on the request object only; nothing is sent until the caller asks
             // for the response.
-            req.Headers["Authorization"] = basicToken;
+            req.Headers["Authorization"] = "Basic " + basicToken;
         }
     }    
 }
