@@ -22,11 +22,13 @@ namespace GarraVo.Helpers
                 var req = (HttpWebRequest)WebRequest.Create(url);
                 // Headers have to be in place before GetResponse, which is what sends the request.
                 BasicAuthenticationHelper.AddBasicAuthenticationHeaders(req);
-                var httpResponse = (HttpWebResponse)req.GetResponse();
-                Stream receiveStream = httpResponse.GetResponseStream();
-                var readStream = new StreamReader(receiveStream);
-                // The whole response body is read into one string.
-                jsondata = readStream.ReadToEnd();
+                using (var httpResponse = (HttpWebResponse)req.GetResponse())
+                using (Stream receiveStream = httpResponse.GetResponseStream())
+                using (var readStream = new StreamReader(receiveStream))
+                {
+                    // The whole response body is read into one string.
+                    jsondata = readStream.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {
