@@ -414,8 +414,8 @@ namespace IxdaTix
                     CloseHandle(token);
             }
 
-            // On failure SERVERIDENTITYLOGONVALID is left as it was and not cleared, so a value
-            // from an earlier success stays set.
+            // On failure SERVERIDENTITYLOGONVALID is cleared, so a value from an earlier success
+            // does not stay set.
             if (succeeded == true)
             {
                 // Return with no error
@@ -423,6 +423,8 @@ namespace IxdaTix
             }
             else
             {
+                session["SERVERIDENTITYLOGONVALID"] = string.Empty;
+
                 // Show message box with retry option
                 const string msg = "Cannot logon using the identity credentials supplied. Please check the username, domain and password supplied.";
 
