@@ -605,6 +605,7 @@ namespace LorriNo
 
                     }
 
+                case ("&Next >"):
                 case ("Next >"):
                     if (this.splitContainer_ConfigurationType.Visible)
                     {
