@@ -87,10 +87,10 @@ namespace ASP
             dictionary["mobileDeviceModel"] = regexWorker["${DeviceName}"];
             dictionary["_support_mobileDeviceModel"] = regexWorker["${DeviceName}"];
             // Model handlers are tried in order, and the first whose exact pattern matches stops
-            // the chain. Q9m has its own handler but is not in this chain, so a Q9m identity gets
-            // its model recorded and nothing more here. Because each pattern is anchored at both
+            // the chain. Because each pattern is anchored at both
             // ends, their order does not change which one matches.
-            if (((Deviceshim_browser_windowsmobile_manufacturer_motorola_device_q11_seq_1Process(headers, browserCaps) == false) 
+            if ((((Deviceshim_browser_windowsmobile_manufacturer_motorola_device_q9m_seq_1Process(headers, browserCaps) == false) 
+                            && (Deviceshim_browser_windowsmobile_manufacturer_motorola_device_q11_seq_1Process(headers, browserCaps) == false)) 
                             && (Deviceshim_browser_windowsmobile_manufacturer_motorola_device_q9_seq_1Process(headers, browserCaps) == false))) {
                 Deviceshim_browser_windowsmobile_manufacturer_motorola_device_q9w_seq_1Process(headers, browserCaps);
             }
