@@ -430,12 +430,12 @@ namespace ASP {
             if ((match == false)) {
                 return false;
             }
-            // The two Nokia extraction patterns are alternatives, and the second runs only when
-            // the first fails. Only the second one goes on to the per-model chain. For
-            // "Nokia6300-2 Foo/…", the first pattern captures DeviceName "6300" and DeviceVersion
-            // "2", because the greedy name stops at the hyphen.
-            if ((Deviceshim_browser_netfront_major_3_minor_2_manufacturer_nokia_seq_2Process(headers, browserCaps) == false)) {
-                Deviceshim_browser_netfront_major_3_minor_2_manufacturer_nokia_seq_3Process(headers, browserCaps);
+            // The two Nokia extraction patterns are alternatives. The narrower one is tried first,
+            // and the broader one runs only when it fails. Only the narrower one goes on to the
+            // per-model chain. For "Nokia6300-2 Foo/…", the broader pattern captures DeviceName
+            // "6300" and DeviceVersion "2", because the greedy name stops at the hyphen.
+            if ((Deviceshim_browser_netfront_major_3_minor_2_manufacturer_nokia_seq_3Process(headers, browserCaps) == false)) {
+                Deviceshim_browser_netfront_major_3_minor_2_manufacturer_nokia_seq_2Process(headers, browserCaps);
             }
             return true;
         }
