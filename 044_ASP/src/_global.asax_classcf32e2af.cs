@@ -102,8 +102,8 @@ namespace ASP {
             results[@"MaximumRenderedPageSize"] = @"26000";
             results[@"mobileDeviceModel"] = @"KRZR K1c";
             results[@"ScreenBitDepth"] = @"16";
-            results[@"screenPixelsHeight"] = @"120";
-            results[@"screenPixelsWidth"] = @"40";
+            results[@"screenPixelsHeight"] = @"220";
+            results[@"screenPixelsWidth"] = @"176";
             results[@"SupportsTouchScreen"] = @"false";
             results[@"_support_mobileDeviceModel"] = @"KRZR K1c";
             return true;
