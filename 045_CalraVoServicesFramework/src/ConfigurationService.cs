@@ -7,7 +7,7 @@ using System.Configuration;
 namespace CalraVo.Services.Framework
 {
   /// <summary>
-  /// Reads settings and caches every non-missing value in a shared table for the life of the
+  /// Reads settings and caches every non-empty value in a shared table for the life of the
   /// process.
   /// </summary>
   public class ConfigurationService
@@ -50,9 +50,8 @@ namespace CalraVo.Services.Framework
             {
               value = ConfigurationManager.AppSettings[key];
 
-              // A blank but present value is still cached here, unlike the other two lookups,
-              // which cache only non-empty values.
-              if (value != null)
+              // Only non-empty values are cached, as in the other two lookups.
+              if ((value != null) && (value.Length > 0))
                 keyValuePairs.Add(key, value);
             }
             catch (Exception ex)
