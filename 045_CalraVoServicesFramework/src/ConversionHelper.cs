@@ -79,8 +79,8 @@ namespace CalraVo.Services.Framework
     }
 
     /// <summary>
-    /// True when, scanning left to right, some byte of bytes1 is larger than the same byte of
-    /// bytes2.
+    /// True when, scanning left to right, the first byte that differs is larger in bytes1 than
+    /// in bytes2.
     /// </summary>
     public static bool oplockGreaterThan(byte[] bytes1, byte[] bytes2)
     {
@@ -105,6 +105,8 @@ namespace CalraVo.Services.Framework
           gtresult = true;
           break;
         }
+        if (val1 < val2)
+          break;
         i++;
       }
       return gtresult;
