@@ -55,19 +55,22 @@ namespace CalraVo.Services.Framework
 
             EntityExtension foundExtension = null;
 
-            // Loads on first use, or after DropEntityExtensions.
-            if ( _extensions == null )
+            lock ( lockObject )
             {
-                LoadEntityExtensions();
-            }
-
-            // Only one entry per name exists, because MergeExtensions joins same-named entities.
-            foreach ( EntityExtension entityExtension in _extensions )
-            {
-                if ( entityExtension.EntityName.Equals( EntityName, StringComparison.InvariantCultureIgnoreCase ) )
+                // Loads on first use, or after DropEntityExtensions.
+                if ( _extensions == null )
                 {
-                    foundExtension = entityExtension;
-                    break;
+                    LoadEntityExtensions();
+                }
+
+                // Only one entry per name exists, because MergeExtensions joins same-named entities.
+                foreach ( EntityExtension entityExtension in _extensions )
+                {
+                    if ( entityExtension.EntityName.Equals( EntityName, StringComparison.InvariantCultureIgnoreCase ) )
+                    {
+                        foundExtension = entityExtension;
+                        break;
+                    }
                 }
             }
 
@@ -81,12 +84,15 @@ namespace CalraVo.Services.Framework
         /// </summary>
         public List<EntityExtension> GetAllExtensions()
         {
-            if ( _extensions == null )
+            lock ( lockObject )
             {
-                LoadEntityExtensions();
-            }
+                if ( _extensions == null )
+                {
+                    LoadEntityExtensions();
+                }
 
-            return _extensions;
+                return _extensions;
+            }
 
         }
 
@@ -107,7 +113,7 @@ namespace CalraVo.Services.Framework
 
         #region LockObject
         /// <summary>
-        /// Shared by the singleton getter and the loader.
+        /// Shared by the singleton getter, the lookups and the loader.
         /// </summary>
         private static object lockObject = new object();
 
@@ -138,21 +144,20 @@ namespace CalraVo.Services.Framework
                     {
                         EntityExtension extension = null;
 
-                        // For some reason the Deserialization isn't working with the file stream.
-                        // So try it with a XmlReader object.
-                        XmlDocument xmldoc = new XmlDocument();
-                        // A null resolver stops external entities and DTDs from being fetched
-                        // while the file is read.
-                        xmldoc.XmlResolver = null;
-                        xmldoc.Load( file );
-                        string strxml = xmldoc.InnerXml;
-                        XmlTextReader reader = new XmlTextReader( new System.IO.StringReader( strxml ) );
-                        reader.XmlResolver = null;
-
                         // A file that fails to parse is logged and skipped, and loading continues.
-                        // Errors from xmldoc.Load above are not caught here.
                         try
                         {
+                            // For some reason the Deserialization isn't working with the file stream.
+                            // So try it with a XmlReader object.
+                            XmlDocument xmldoc = new XmlDocument();
+                            // A null resolver stops external entities and DTDs from being fetched
+                            // while the file is read.
+                            xmldoc.XmlResolver = null;
+                            xmldoc.Load( file );
+                            string strxml = xmldoc.InnerXml;
+                            XmlTextReader reader = new XmlTextReader( new System.IO.StringReader( strxml ) );
+                            reader.XmlResolver = null;
+
                             extension = ( EntityExtension )serializer.Deserialize( reader );
 
                             MergeExtensions( extension );
