@@ -19,17 +19,17 @@ namespace CalraVo.Services.Framework
 			{
 				var section = ( UnityConfigurationSection )ConfigurationManager.GetSection( "unity" );
 
-				_container = new UnityContainer();
+				IUnityContainer container = new UnityContainer();
 				try
 				{
-					section.Configure( _container );
+					section.Configure( container );
 				}
 				catch
 				{
-					// Clears the half-configured container so the next call tries again.
-					_container = null;
+					// Leaves the shared container unset so the next call tries again.
 					throw;
 				}
+				_container = container;
 			}
 			
 			return _container.Resolve<T>();
@@ -41,10 +41,10 @@ namespace CalraVo.Services.Framework
 			{
 				var section = ( UnityConfigurationSection )ConfigurationManager.GetSection( "unity" );
 
-				_container = new UnityContainer();
-				// Unlike the unnamed overload, a failure here leaves a partly configured container
-				// in place.
-				section.Configure( _container );
+				IUnityContainer container = new UnityContainer();
+				// As in the unnamed overload, a failure leaves the shared container unset.
+				section.Configure( container );
+				_container = container;
 			}
 
 			return _container.Resolve<T>( Name );
