@@ -85,7 +85,10 @@ namespace CalraVo.Services.Framework
                     throw new RegistryKeyEmptyException("Tried to retrive " + currentKey + " from the registry but the value was blank.");
                 }
 
-                keyValuePairs.Add(currentKey, value);
+                lock (keyValuePairs.SyncRoot)
+                {
+                    keyValuePairs[currentKey] = value;
+                }
             }
 
             // Return the value saved in the pairs.
