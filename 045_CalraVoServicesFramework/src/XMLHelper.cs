@@ -118,9 +118,10 @@ namespace CalraVo.Services.Framework
                         XmlNode importedNode = targetDocument.ImportNode(nodeToImport, true);
                         targetDocumentRoot.AppendChild(importedNode);
                     }
-                    // Recursion also visits children of a node already imported. Each of those is
-                    // matched against its own parent's name.
-                    if (childNode.HasChildNodes)
+                    // Recursion visits children of nodes outside the schema namespace only, since a
+                    // schema node is imported whole. Each of those is matched against its own parent's name.
+                    if (childNode.HasChildNodes &&
+                        childNode.NamespaceURI != "http://www.w3.org/2001/XMLSchema")
                     {
                         XMLHelper.MergeSchemaCustomisations(targetDocument, childNode);
                     }
