@@ -95,11 +95,10 @@ namespace CalraVo.Services.BusinessLogic
                 {
                     xdMaster.LoadXml(FileHelper.ReadFromFile(CyraliaIntegrator.ApplicationPath + pathToXML));
 
-                    // The extensions file must contain a node for this entity if it exists at all.
-                    // Otherwise mappingsNode is null and the merge fails with an exception.
+                    // The extensions file may omit a node for this entity, in which case nothing is merged.
                     XmlNode mappingsNode = xdMaster.SelectSingleNode(@"/mappings/" + entityName);
-                    XmlNodeList childMappings = mappingsNode.ChildNodes;
-                    if (childMappings.Count > 0)
+                    XmlNodeList childMappings = mappingsNode != null ? mappingsNode.ChildNodes : null;
+                    if (childMappings != null && childMappings.Count > 0)
                     {
                         foreach (XmlNode node in childMappings)
                         {
@@ -131,9 +130,13 @@ namespace CalraVo.Services.BusinessLogic
 
             // Every child element must have "crm" and "erp" attributes. If an extension repeats an
             // ERP name that is already mapped, Hashtable.Add throws and the constructor fails.
-            foreach (XmlElement attribute in node2)
+            foreach (XmlNode attribute in node2)
             {
-                xnMapping = attribute;
+                xnMapping = attribute as XmlElement;
+                if (xnMapping == null)
+                {
+                    continue;
+                }
 
                 mapping = new Mapping(xnMapping.Attributes["crm"].Value);
                 MappingValues.Add(xnMapping.Attributes["erp"].Value, mapping);                
