@@ -242,14 +242,14 @@ namespace CalraVo.Services.BusinessLogic
 
             // A malformed website URL only drops the link from the email; the notification is
             // still sent.
-            if (oRemoteAuthConfig.IncludeLink)
+            if (oRemoteAuthConfig.IncludeLink && oNotification.POPOrder != null)
             {
                 try
                 {
                     //Point to PO Detail in PS
                     MvcActionLink mvcLink = new MvcActionLink(new System.Uri(oRemoteAuthConfig.WebSite), @"UnauthorisedPurchaseOrder", @"Detail");
                     mvcLink.Item = oNotification.POPOrder.DocumentNo;
-                    mvcLink.QueryString = string.Format("CompanyName={0}", companyName);
+                    mvcLink.QueryString = string.Format("CompanyName={0}", System.Uri.EscapeDataString(companyName ?? string.Empty));
 
                     oNotification.NotificationContext.AuthorisationLink = mvcLink.FullAddress;
                     oNotification.NotificationContext.IncludeAuthorisationLink = true;
