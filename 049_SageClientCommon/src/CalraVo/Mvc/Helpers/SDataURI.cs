@@ -129,13 +129,17 @@ namespace CalraVo.Mvc.Helpers
             sb.AppendFormat("{0}", ProcessString(ContentPart));
 
             bool firstParam = true;
-            // Parameters are appended one after another with no separator between them.
+            // Parameters are appended one after another, joined by " and ".
             foreach (SDataQueryParameter param in QueryParameters)
             {
                 if (firstParam)
                 {
                     sb.AppendFormat("?where=", new object[] { });
                     firstParam = false;
+                }
+                else
+                {
+                    sb.Append(" and ");
                 }
                 // String values are quoted with embedded quotes doubled, e.g. O'Brien becomes
                 // 'O''Brien'; other values are written invariantly without quotes. A null Value
