@@ -130,7 +130,10 @@ namespace Sage.Client.Common.DataProviders.SData
                 {
                     string columnName = xmlReader.Name;
 
-                    xmlReader.ReadStartElement();
+                    if (!xmlReader.IsEmptyElement)
+                    {
+                        xmlReader.ReadStartElement();
+                    }
 
                     string value = "";
                     if (xmlReader.NodeType == XmlNodeType.Text)
