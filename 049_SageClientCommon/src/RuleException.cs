@@ -55,6 +55,7 @@ namespace Sage.Client.Common
         /// that contains contextual information about the source or destination.</param>
         protected RuleException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
+            Errors = (NameValueCollection)info.GetValue("Errors", typeof(NameValueCollection));
         }
 
         /// <summary>Creates a new instance of a <see cref="RuleException"/> class.</summary>
@@ -88,5 +89,14 @@ namespace Sage.Client.Common
         /// Gets a <see cref="NameValueCollection"/> list of the "key" (target name) and "value" (the validation information).
         /// </summary>
         public NameValueCollection Errors { get; private set; }
+
+        /// <summary>Stores the field errors together with the base exception data.</summary>
+        /// <param name="info">The <see cref="SerializationInfo">SerializationInfo</see> to populate.</param>
+        /// <param name="context">The destination of this serialization.</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("Errors", Errors, typeof(NameValueCollection));
+        }
     }
 }
