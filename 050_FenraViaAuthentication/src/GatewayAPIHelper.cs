@@ -116,7 +116,7 @@ namespace FenraVia.Authentication
         }
         catch (Exception ex)
         {
-          message += ex.InnerException.Message;
+          message += (ex.InnerException ?? ex).Message;
           _logger.Error(message, ex);
         }
       }
@@ -150,7 +150,7 @@ namespace FenraVia.Authentication
         }
         catch (Exception ex)
         {
-          message += ex.InnerException.Message;
+          message += (ex.InnerException ?? ex).Message;
           _logger.Error(message, ex);
         }
       }
