@@ -170,7 +170,7 @@ namespace FenraVia.Authentication
 
           else
           {
-            message += ex.InnerException.Message;
+            message += (ex.InnerException ?? ex).Message;
           }
           _logger.Error(message, ex);
         }
@@ -208,9 +208,12 @@ namespace FenraVia.Authentication
         // The password is never copied out, so callers receive null. On save they must send either
         // PasswordPlaceHolder or a new value.
         gpConfig.Credentials = new GatewayProxyCredentials();
-        gpConfig.Credentials.Domain = proxyConfig.Credentials.Domain;
-        gpConfig.Credentials.UseDefaultCredentials = proxyConfig.Credentials.UseDefaultCredentials;
-        gpConfig.Credentials.Username = proxyConfig.Credentials.Username;
+        if (proxyConfig.Credentials != null)
+        {
+          gpConfig.Credentials.Domain = proxyConfig.Credentials.Domain;
+          gpConfig.Credentials.UseDefaultCredentials = proxyConfig.Credentials.UseDefaultCredentials;
+          gpConfig.Credentials.Username = proxyConfig.Credentials.Username;
+        }
 
         gpConfig.ProxyAuthenticationRequired = proxyConfig.ProxyAuthenticationRequired;
         gpConfig.UseBypassList = proxyConfig.UseBypassList;
@@ -310,7 +313,7 @@ namespace FenraVia.Authentication
         catch (Exception ex)
         {
           message = "There was an error attempting to get the Gateway Service Status.\n\r";
-          message += ex.InnerException.Message;
+          message += (ex.InnerException ?? ex).Message;
           _logger.Error(message, ex);
           throw new ApplicationException(message);
         }
@@ -397,7 +400,10 @@ namespace FenraVia.Authentication
         try
         {
           // WaitForStatus is called without a timeout, so it blocks until the status is reached.
-          sc.WaitForStatus(statusWhenFinished);
+          if (statusWhenFinished != ServiceControllerStatus.Paused)
+          {
+            sc.WaitForStatus(statusWhenFinished);
+          }
         }
         catch (Exception ex)
         {
