@@ -35,6 +35,7 @@ namespace FenraVia.Authentication
         throw new ApplicationException(message, ex);
       }
 
+      _currentServer = passportDomain;
       if (passportDomain.ToLower().StartsWith("http") == false)
       {
         _currentServer = string.Format("https://{0}", passportDomain);
