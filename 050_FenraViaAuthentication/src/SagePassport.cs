@@ -841,9 +841,9 @@ namespace FenraVia.Authentication
                         // fetched.
                         xmlDocumentConfiguration.XmlResolver = null;
                         xmlDocumentConfiguration.LoadXml(configurationXML);
-                        // Only the document's first child node is wrapped and stored at the
+                        // Only the document's root element is wrapped and stored at the
                         // gateway.
-                        XmlNode configurationData = xmlDocumentConfiguration.FirstChild;
+                        XmlNode configurationData = xmlDocumentConfiguration.DocumentElement;
                         ConfigurationData gatewayConfigurationData = new ConfigurationData(configurationData);
                         _logger.Info(string.Format("current user: '{0}'", WindowsIdentity.GetCurrent().Name));
                         subscriptionAPI.SetSubscriptionConfigurationData("CyraliaMobileDataService", packageSubscriptionID.Value, gatewayConfigurationData);
