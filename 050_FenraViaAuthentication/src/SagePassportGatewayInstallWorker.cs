@@ -91,14 +91,15 @@ namespace FenraVia.Authentication
                         try
                         {
                             // If GetStatus throws, the ticket from the previous poll is kept and
-                            // the loop ends after this pass. On the first poll it is still null,
-                            // so the check below throws.
+                            // the loop ends at once. On the first poll it is still null, so
+                            // Finished is raised with a null ticket.
                             installTicket = _installApi.GetStatus(_jobId);
                         }
                         catch (Exception ex) //this is because it throws the error
                         {
                             _logger.Error(ex.Message, ex);
                             processCompleted = true;
+                            break;
                         }
                         if (installTicket == null)
                         {
