@@ -99,7 +99,7 @@ namespace FileServerCustomActions
 
             string spoolPath = session["SPOOLPATH"].ToString();
 
-            if (spoolPath.Substring(0, 2) != @"\\")
+            if (spoolPath.Substring(0, 2) != @"\\" && spoolPath.StartsWith(session["SERVERPATH"].ToString(), StringComparison.OrdinalIgnoreCase))
             {
                 string UNCHeader = @"\\" + Environment.MachineName;
                 UNCHeader = UNCHeader + @"\Sage";
