@@ -15,16 +15,15 @@ namespace Welsator
 	#region CalendarChanges
 
 	/// <summary>
-	/// Several members share one number. PrCalendarPrimaryTemplatesSaved and
-	/// PrCalendarExceptionAdded are both 1000, so a switch statement cannot list both, and
-	/// Enum.ToString returns only one of the two names for that value.
+	/// Each member has its own number, in steps of 1000, so a switch statement can list all of
+	/// them and Enum.ToString returns the one name for each value.
 	/// </summary>
 	public enum CalendarChanges
 	{
 		PrCalendarPrimaryTemplatesSaved = 1000,
 		PrCalendarSecondaryTemplatesSaved = 2000,
 		PrCalendarStatesSaved = 3000,
-		PrCalendarExceptionAdded = 1000,
+		PrCalendarExceptionAdded = 4000,
 		PrCalendarExceptionDeleted = 5000,
 		PrCalendarExceptionModified = 6000,
 		PrCalendarDefaulCalendarChanged = 7000
