@@ -1743,13 +1743,12 @@ namespace Welsator
 
                 int result = openPlanningBoard.ScheduleRepair(allowEarlierSequence, scheduleRepairOptions, ref operationsScheduled, ref constrainedGroupsUsed);
 
-                // The result is tested as a bit mask against each warning code rather than for
-                // equality, so one return value can report both the cancelled and the
-                // could-not-complete outcome at once.
-                bool wasCancelled = (result & OpbWarningCancelled) == OpbWarningCancelled;
-                // Scheduled is true whenever the could-not-complete bits are not all set in the
-                // result, including when the call reported cancellation alone.
-                bool scheduled = (result & OpbWarningCouldNotComplete) != OpbWarningCouldNotComplete;
+                // The result is compared for equality against each warning code, since the
+                // negative codes are distinct values and not bit flags.
+                bool wasCancelled = result == OpbWarningCancelled;
+                // Scheduled is true whenever the result is not the could-not-complete code,
+                // including when the call reported cancellation alone.
+                bool scheduled = result != OpbWarningCouldNotComplete;
 
                 return new ScheduleRepairResult(wasCancelled, scheduled, operationsScheduled, constrainedGroupsUsed);
             }
