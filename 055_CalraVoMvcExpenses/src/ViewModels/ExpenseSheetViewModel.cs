@@ -164,8 +164,8 @@ namespace CalraVo.Mvc.Expenses.ViewModels
         public ExpenseSheetViewModel(IExpenseConfirmation expenseConfirmation, IExpenseSettingsForAdd settings) :
             this()
         {
-            // The expenseConfirmation argument is never read here, so this builds the same model
-            // as the settings-only constructor and has no claim id, number or lock.
+            // The settings supply the defaults and currency list; the confirmation supplies the
+            // claim id, number, date, reference, currency and lock.
             if (settings != null)
             {
                 this.PaymentMethod = settings.PaymentMethod;
@@ -174,6 +174,17 @@ namespace CalraVo.Mvc.Expenses.ViewModels
                 this.NominalAccountNumber = settings.NominalAccountNumber;
 
                 this.Currencies.InitCurrencies(settings.CurrenciesForUser, true, true);
+            }
+
+            if (expenseConfirmation != null)
+            {
+                this.ClaimSheetId = expenseConfirmation.ClaimSheetId;
+                this.ClaimNumber = expenseConfirmation.ClaimNumber;
+                this.ClaimDate = expenseConfirmation.ClaimDate.ToShortDateString();
+                this.Reference = expenseConfirmation.Reference;
+                this.Currencies.SelectedCurrencyName = expenseConfirmation.Currency;
+                this.Currencies.CurrencyId = expenseConfirmation.CurrencyId;
+                this.CombinedOpLock = expenseConfirmation.CombinedOpLock;
             }
         }
 
