@@ -53,19 +53,19 @@ namespace CalraVo.Mvc.Timesheets.ViewModels
         /// </summary>
         public Timesheet(ITimesheet model)
         {
-            // Every nullable id is read with .Value, so a null rate, project item or record id in
-            // the model throws InvalidOperationException.
+            // Every nullable id is copied as is, so a null rate, project item or record id in
+            // the model stays null.
             this.Date = model.Date;
-            this.ChargeRateId = model.ChargeRateId.Value;
-            this.CostRateId = model.CostRateId.Value;
+            this.ChargeRateId = model.ChargeRateId;
+            this.CostRateId = model.CostRateId;
             this.Hours = model.Hours;
             this.Narrative = model.Narrative;
             this.OpLock = model.OpLock;
-            this.PayRateId = model.PayRateId.Value;
-            this.ProjectItemId = model.ProjectItemId.Value;
+            this.PayRateId = model.PayRateId;
+            this.ProjectItemId = model.ProjectItemId;
             this.Status = model.Status;
             this.IsPosted = model.IsPosted;
-            this.TimeRecordId = model.TimeRecordId.Value;
+            this.TimeRecordId = model.TimeRecordId;
             this.RejectReason = model.RejectReason;
         }
 
