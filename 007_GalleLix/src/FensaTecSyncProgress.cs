@@ -68,6 +68,7 @@ public class FensaTecSyncProgress : System.Web.Services.WebService
         }
         catch
         {
+            MideRio.ApplicationContext.CloseSession(localSessionID);
             throw new Exception(string.Format("The local system account can not access company: {0}. Please check user access rights in SAA", requestList.Company));
         }
         
