@@ -266,14 +266,13 @@ namespace GalleLix
                         returnEntry = new Nullable<DictionaryEntry>(new DictionaryEntry(FIELD_QUOTEITEMS, value));
                         break;
                     case FIELD_BILLADDRESS: // "billaddress":               
-                        // Splitting on each newline character, not on the whole sequence, turns
-                        // "a\r\nb" into "a", "", "b" under Windows, so blank entries appear
-                        // between lines.
-                        stringArray = value.Split(Environment.NewLine.ToCharArray());
+                        // Carriage returns are dropped and the text is split at each line feed, so
+                        // "a\r\nb" gives "a", "b" and an empty line keeps its place.
+                        stringArray = value.Replace("\r", string.Empty).Split('\n');
                         returnEntry = new Nullable<DictionaryEntry>(new DictionaryEntry("BillingAddress", stringArray));
                         break;
                     case FIELD_SHIPADDRESS: // "shipaddress":           
-                        stringArray = value.Split(Environment.NewLine.ToCharArray());
+                        stringArray = value.Replace("\r", string.Empty).Split('\n');
                         returnEntry = new Nullable<DictionaryEntry>(new DictionaryEntry("SOPDocDelAddress", stringArray));
                         break;
                     case FIELD_DELIVERYADDRESSPOSTALNAME:
