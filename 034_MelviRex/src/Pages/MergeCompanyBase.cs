@@ -435,8 +435,8 @@ namespace MelviRex.Pages
 
 					AddContent(string.Format(@"<tr><td class={0}><a href=""{1}"">{2}</a></td><td class={0}>{3}</td><td class={0}>{4}</td><td class={0}>{5}</td><td class={0}>{6}</td>" +
 						"<td class={0}>{7}</td></tr>",
-						cssClass, targetCompURL, query.FieldValue("Comp_Name"), query.FieldValue("Comp_Type"), query.FieldValue("addr_Address1"), query.FieldValue("addr_city"), query.FieldValue("addr_postcode")
-						, query.FieldValue("Comp_WebSite")));
+						cssClass, targetCompURL, System.Net.WebUtility.HtmlEncode(query.FieldValue("Comp_Name")), System.Net.WebUtility.HtmlEncode(query.FieldValue("Comp_Type")), System.Net.WebUtility.HtmlEncode(query.FieldValue("addr_Address1")), System.Net.WebUtility.HtmlEncode(query.FieldValue("addr_city")), System.Net.WebUtility.HtmlEncode(query.FieldValue("addr_postcode"))
+						, System.Net.WebUtility.HtmlEncode(query.FieldValue("Comp_WebSite"))));
 					even = !even;
 				}
 				query.Next();
