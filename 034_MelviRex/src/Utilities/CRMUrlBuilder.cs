@@ -62,7 +62,7 @@ namespace MelviRex.Utilities
 					string value = dispatch.EitherField(formKey).ToLower();
 					if (value != string.Empty && value != "0")
 					{
-						sbKeys.Append(string.Format("&{0}={1}", formKey, value));
+						sbKeys.Append(string.Format("&{0}={1}", formKey, HttpUtility.UrlEncode(value)));
 					}
 				}
 				catch
