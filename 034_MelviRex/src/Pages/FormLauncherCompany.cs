@@ -95,8 +95,9 @@ namespace MelviRex.Pages
                         qs.SQLCommand = "SELECT erps_allowprospectquotes, erps_prospectquoteaccountid FROM ERPSettings WHERE erps_intid = " + prospectAccountId;
                         qs.ExecuteReader();
                         string sProspectAccountId = qs.FieldValue("erps_prospectquoteaccountid");
+                        string sAllowProspectQuotes = qs.FieldValue("erps_allowprospectquotes");
                         
-                        if (sProspectAccountId != null)
+                        if (sProspectAccountId != null && (string.Equals(sAllowProspectQuotes, "Y", System.StringComparison.InvariantCultureIgnoreCase) || string.Equals(sAllowProspectQuotes, "true", System.StringComparison.InvariantCultureIgnoreCase)))
                         {
                             sLink = launcher.GetPrintProspectQuoteURLViaJavaScript(erpCompany, prospectAccountId, sProspectAccountId, "27", primaryAccountId);
                         }
