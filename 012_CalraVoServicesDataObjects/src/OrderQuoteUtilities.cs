@@ -538,6 +538,10 @@ namespace CalraVo.Services.DataObjects
                                 // definition, so later requests reuse it.
                                 if (field.ConverterForSetMethod == null)
                                 {
+                                    if (field.ConverterType == null)
+                                    {
+                                        field.ConverterType = CalraVo.Services.Framework.Utilities.ObtainTypeInformation(field.ConverterAssembly, field.ConverterTypeName);
+                                    }
                                     field.ConverterForSetMethod = CalraVo.Services.Framework.Utilities.ObtainMethodInformation(field.ConverterType, field.ConverterForSet);
                                     oInfo = field.ConverterForSetMethod;
                                 }
