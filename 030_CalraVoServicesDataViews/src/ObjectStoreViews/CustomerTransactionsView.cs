@@ -114,13 +114,16 @@ namespace CalraVo.Services.DataViews.ObjectStoreViews
         }
 
         /// <summary>
-        /// This is a computed value, not a column: A = B - C, meaning GoodsValueInAccountCurrency
-        /// minus AllocatedValue. For example, 100 - 40 = 60. The result is a decimal amount, which
-        /// the data view compares against 0 to implement Y and N.
+        /// This is a computed value, not a column: A = D - C with D = B + E, meaning
+        /// GoodsValueInAccountCurrency plus TaxValue minus AllocatedValue. For example, with no tax
+        /// 100 - 40 = 60. The result is a decimal amount, which the data view compares against 0 to
+        /// implement Y and N.
         /// </summary>
         [Expression(ExpressionName = "Debit - Credit", ExpressionID="A")]
         [FieldExpression(FieldName = "GoodsValueInAccountCurrency", ID = "B")]
-        [BinaryExpression(ID = "A", LeftParameterID = "B", Operator = Sage.Common.Expressions.BinaryExpressionOperator.Subtract, RightParameterID = "C")]
+        [FieldExpression(FieldName = "TaxValue", ID = "E")]
+        [BinaryExpression(ID = "D", LeftParameterID = "B", Operator = Sage.Common.Expressions.BinaryExpressionOperator.Add, RightParameterID = "E")]
+        [BinaryExpression(ID = "A", LeftParameterID = "D", Operator = Sage.Common.Expressions.BinaryExpressionOperator.Subtract, RightParameterID = "C")]
         [FieldExpression(FieldName = "AllocatedValue", ID = "C")]
         [MetaDataField(Name="HasOutstandingValue", IsExpression=true, DbType=DbType.Decimal, IsTransient=true, FieldPropertyName="_oHasOutstandingValue")]
         public decimal HasOutstandingValue
