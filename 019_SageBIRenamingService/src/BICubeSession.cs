@@ -91,12 +91,12 @@ namespace Sage.BI.RenamingService
         {
             this.CatalogName = (String)info.GetValue("CatalogName", typeof(String));
 
-            this._cubes = (List<BICube>)info.GetValue("Cubes", typeof(List<BICube>));
+            this._cubes = (List<BICube>)info.GetValue("Cube", typeof(List<BICube>));
             this._dimensions = (List<BIDimension>)info.GetValue("Dimensions", typeof(List<BIDimension>));
         }
 
         /// <summary>
-        /// Writes "Cube", while the deserializing constructor reads "Cubes".
+        /// Writes "Cube", which the deserializing constructor reads back.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
