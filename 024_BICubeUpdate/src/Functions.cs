@@ -102,9 +102,9 @@ namespace BICubeUpdate
             {
                 if (biBelongingsInCube.Count > 0)
                 {
-                    // PAAdditionalInfos is enumerated without its own null check. When it is null
-                    // and the cube list is not empty, the NullReferenceException is caught below
-                    // and the rename is skipped, with only a trace message written.
+                    // When the accounting system supplied no list, the cube entries keep their
+                    // values and are still renamed below.
+                    if (Cyraliadata.PAAdditionalInfos != null)
                     foreach (LorriNo.ProjectAdditionalInformation newBelonging in Cyraliadata.PAAdditionalInfos)
                     {
                         foreach (LorriNo.ProjectAdditionalInformation oldBelonging in biBelongingsInCube)
