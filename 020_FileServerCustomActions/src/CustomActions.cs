@@ -42,17 +42,17 @@ namespace FileServerCustomActions
             }
 
             String spoolPath = session["SPOOLPATH"];
-            // Same test and conversion as for the logon path, so SPOOLPATH must also lie under
-            // SERVERPATH and be at least two characters long.
-            if (spoolPath.Substring(0, 2) != @"\\")
+            // Same test and conversion as for the logon path when SPOOLPATH lies under SERVERPATH;
+            // any other SPOOLPATH is kept as it is. It must be at least two characters long.
+            if (spoolPath.Substring(0, 2) != @"\\" && spoolPath.StartsWith(session["SERVERPATH"], StringComparison.OrdinalIgnoreCase))
             {
                 // Non-unc path
                 string unc2 = @"\\" + Environment.MachineName;
                 unc2 = unc2 + @"\Sage";
                 string relativePath2 = spoolPath.Substring(session["SERVERPATH"].Length);
                 session["SPOOLPATH_UNC"] = unc2 + @"\" + relativePath2;
-                // MACHINENAME is only set when at least one path was local. If both paths are
-                // already UNC, it keeps whatever value it had before.
+                // MACHINENAME is only set when at least one path was converted. If neither was, it
+                // keeps whatever value it had before.
                 session["MACHINENAME"] = Environment.MachineName;
             }
             else
