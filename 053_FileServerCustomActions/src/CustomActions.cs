@@ -160,12 +160,13 @@ namespace FileServerCustomActions
                 // in this case, external user. need to validate with domain        
                 try
                 {
-                    DirectoryEntry entry = new DirectoryEntry("LDAP://" + session["SERVERIDENTITYDOMAIN"]);
+                    // Binding with the given user name and password makes the search fail when the password is wrong.
+                    DirectoryEntry entry = new DirectoryEntry("LDAP://" + session["SERVERIDENTITYDOMAIN"], session["SERVERIDENTITYDOMAIN"] + @"\" + session["SERVERIDENTITYUSERNAME"], session["SERVERIDENTITYPASSWORD"]);
                     DirectorySearcher searcher = new DirectorySearcher();
                     searcher.SearchRoot = entry;
                     // The user name is escaped, so characters such as *, ( and ) cannot change the
-                    // filter. Only an object with this cn is looked for; the password is not
-                    // checked.
+                    // filter. The bind above checks the password; this looks for an object with
+                    // this cn.
                     searcher.Filter = "(&(objectClass=user)(cn=" + EscapeLdapFilterValue(session["SERVERIDENTITYUSERNAME"]) + "))";
 
                     SearchResultCollection searchResults = searcher.FindAll();
@@ -178,6 +179,11 @@ namespace FileServerCustomActions
                 {
                     // COM Exceptions occur when the entry/search refers to a non existent object. simply means no user by that name is found.
                     session.Log("COM Exception in domain credentials validation: " + e.Message);
+                }
+                catch (Exception e)
+                {
+                    // Mono's directory client reports a refused bind as an LdapException, not a COMException.
+                    session.Log("Exception in domain credentials validation: " + e.Message);
                 }
             }
             // The outcome goes only to SERVERCREDENTIALSVALID. The action always returns Success,
