@@ -732,13 +732,16 @@ namespace Sage.Manufacturing.Database.Sql
           result = Convert.ToInt32(dbVersionInDbFormat);
           
          }
-        // Reached only when no exception occurs; on an error the reader stays open, and a -1
-        // return sends the update down the create path.
+        // Reached only when no exception occurs; on an error the reader stays open. A missing
+        // table returns -1, which sends the update down the create path; any other error is rethrown.
         databaseVersionReader.Close();
       }
-      catch
+      catch (SqlException thrown)
       {
         DBSetup.WriteToTrace("Error reading database version");
+        // 208 is the SQL Server error for an invalid object name (missing table)
+        if (thrown.Number != 208)
+          throw;
       }
 
       return result;
