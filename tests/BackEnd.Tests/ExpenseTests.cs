@@ -54,5 +54,14 @@ namespace BackEnd.Tests
             Assert.Equal("TRIP-42", claim.Reference);
             Assert.Contains(claim.ClaimNumber, ReferenceFromFormExtension.RepliedClaimNumbers);
         }
+
+        [Fact]
+        public void SettingsForAddReachTheClientWithTheCompanyCountryCode()
+        {
+            var request = new ExpenseSettingsForAddRequest();
+            request.Principal.SessionID = BackEndFixture.Logon("ALICE", "alice123", "Second Co");
+            ExpenseSettingsForAdd settings = BackEndFixture.Call<IExpenseServiceChannel, ExpenseSettingsForAdd>(Endpoint, c => c.GetExpenseSettingsForAdd(request).Settings);
+            Assert.Equal("IE", settings.CurrentCompanyCountryCode);
+        }
     }
 }
