@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
 
@@ -167,6 +169,28 @@ namespace CrmIntegration.Tests
             string addLine = _site.Get("/FensaTec/Orders/AddLineItemStandard.aspx", cookies);
             Assert.Contains("<option value=\"1\">Hand tools</option>", addLine);
             Assert.Contains("<option value=\"2\">Panel saw</option>", addLine);
+        }
+
+        [Fact]
+        public void ContinueKeepsEachShippingAddressLineInItsPlace()
+        {
+            var cookies = new CookieContainer();
+            string summary = _site.Get("/FensaTec/Orders/Summary.aspx?account_id=1", cookies);
+            var form = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(summary, "<input [^>]*type=\"hidden\"[^>]*>"))
+            {
+                form[Regex.Match(input.Value, "name=\"([^\"]*)\"").Groups[1].Value] = WebUtility.HtmlDecode(Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            }
+            // The seeded customer's second to fourth address lines are empty; a browser sends the lines with CR LF.
+            form[Regex.Match(summary, "<textarea [^>]*name=\"([^\"]*tx_shippingAddress)\"").Groups[1].Value] = "1 Abbey Road\r\n\r\n\r\n\r\nLS1 1AA";
+            string button = Regex.Match(summary, "<input [^>]*name=\"([^\"]*bt_continue)\"").Groups[1].Value;
+            form[button + ".x"] = "5";
+            form[button + ".y"] = "5";
+
+            string items = _site.Post("/FensaTec/Orders/Summary.aspx?account_id=1", form, cookies);
+            Assert.Contains("lb_shippingAddress1\">1 Abbey Road</span>", items);
+            Assert.Contains("lb_shippingAddress2\"></span>", items);
+            Assert.Contains("lb_shippingAddressPostcode\">LS1 1AA</span>", items);
         }
     }
 }

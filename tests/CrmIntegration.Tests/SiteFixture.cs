@@ -1,6 +1,8 @@
 global using TestHosts;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Xml.Linq;
@@ -93,6 +95,22 @@ namespace CrmIntegration.Tests
             var request = (HttpWebRequest)WebRequest.Create(BaseUrl + path);
             request.CookieContainer = cookies;
             request.Timeout = 120000;
+            using (var response = (HttpWebResponse)request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
+        }
+
+        /// <summary>Posts a form as a browser does, with the cookies of the container given, and returns the text of the page it ends on.</summary>
+        public string Post(string path, IDictionary<string, string> form, CookieContainer cookies)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(BaseUrl + path);
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            request.CookieContainer = cookies;
+            request.Timeout = 120000;
+            byte[] bytes = Encoding.UTF8.GetBytes(string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+            using (var stream = request.GetRequestStream())
+                stream.Write(bytes, 0, bytes.Length);
             using (var response = (HttpWebResponse)request.GetResponse())
             using (var reader = new StreamReader(response.GetResponseStream()))
                 return reader.ReadToEnd();
