@@ -77,6 +77,20 @@ namespace Crm.Tests
         }
 
         [Fact]
+        public void OrdersListCompany_FromAnOrder_TakesTheAccountOfTheOrdersOpportunity()
+        {
+            using (CrmSite site = new CrmSite())
+            {
+                PageResult page = site.Run("RunOrdersListCompany", "Key0=71&Key71=81&T=company");
+
+                Assert.Contains("ORD-81 widgets", page.Html);
+                Assert.Contains("EUR 1,250.00", page.Html);
+                Assert.Contains("Key24=1&amp;Key71=81", page.Html);
+                Assert.DoesNotContain("ErrorContent", page.Html);
+            }
+        }
+
+        [Fact]
         public void QuotesListCompany_TakesTheAccountFromTheCompany_AndListsInItsCurrency()
         {
             using (CrmSite site = new CrmSite())
