@@ -57,6 +57,33 @@ namespace Crm.Tests
         }
 
         [Fact]
+        public void MergeCompany_RetainLatest_KeepsTheCheckboxOfTheNewerTarget()
+        {
+            using (CrmSite site = new CrmSite())
+            {
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(folder);
+                try
+                {
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "ExtendedFields.xml"),
+                        "<ExtendedFields><Table name=\"Company\"><Field name=\"comp_optout\" type=\"checkbox\" /></Table></ExtendedFields>");
+                    site.Execute("UPDATE Custom_SysParams SET Parm_Value = '" + folder + "' WHERE Parm_Name = 'DotNetDllDirectory'");
+                    site.Execute("ALTER TABLE Company ADD COLUMN Comp_OptOut TEXT");
+                    site.Execute("UPDATE Company SET Comp_OptOut = 'Y' WHERE Comp_CompanyId = 5");
+
+                    site.Run("RunMergeCompany", "Key0=1&Key1=5&HiddenMode=Save&sourceID=5&targetID=1&mergeType=Latest");
+
+                    Assert.Equal("1", site.Value("SELECT Comp_Deleted FROM Company WHERE Comp_CompanyId = 5"));
+                    Assert.Equal("<null>", site.Value("SELECT Comp_OptOut FROM Company WHERE Comp_CompanyId = 1"));
+                }
+                finally
+                {
+                    System.IO.Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
         public void MergeCompanyFromList_ValidatesThenMergesEachPair_WithTheExtendedFields()
         {
             using (CrmSite site = new CrmSite())
