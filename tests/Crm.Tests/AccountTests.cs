@@ -25,6 +25,20 @@ namespace Crm.Tests
         }
 
         [Fact]
+        public void AccountUnlinkFromCompany_WithoutItsAccount_StaysToShowTheError()
+        {
+            using (CrmSite site = new CrmSite())
+            {
+                site.Execute("DELETE FROM Account WHERE Acc_AccountId = 2");
+
+                PageResult page = site.Run("RunAccountUnlinkFromCompany", "Key0=1&Key1=2");
+
+                Assert.Contains("No Account Record Found", page.Html);
+                Assert.Null(page.RedirectUrl);
+            }
+        }
+
+        [Fact]
         public void CompanyFinancials_OfLinkedCompany_ShowsTheAccount_AndOffersToReassignProspectQuotes()
         {
             using (CrmSite site = new CrmSite())
