@@ -31,6 +31,8 @@ namespace ServiceLibrary.Tests
             Assert.Equal(10.00m, price.DataList["PriceBeforeDiscount"]);
             Assert.Equal(0.50m, price.DataList["DiscountValue"]);
             Assert.Equal(38.00m, price.DataList["totalpriceincludingdiscountandtax"]);
+            // One unit with its share of the tax: 9.50 + 7.60 / 4.
+            Assert.Equal(11.40m, price.DataList["priceIncludingDiscountAndTax"]);
             Assert.Equal("GBP", price.DataList["Currency"]);
         }
     }
