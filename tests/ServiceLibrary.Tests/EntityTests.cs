@@ -124,5 +124,30 @@ namespace ServiceLibrary.Tests
             delete.TransactionsList.Add(Change("orders", ERPTransactionActionEnum.Delete, new Dictionary<string, object> { { "ForeignID", "5001" }, { "LocalID", created.ERPID } }));
             Assert.Empty(orders.ExecuteTransactions(delete));
         }
+
+        [Fact]
+        public void OrderLineWithoutAWarehouseTakesTheOrdersWarehouse()
+        {
+            Entity orders = new EntityFactory().Create("orders");
+            var line = Change("orderitems", ERPTransactionActionEnum.Create, new Dictionary<string, object>
+            {
+                { "ForeignID", "7002" }, { "LineType", MideRio.OrderProcessing.LineTypeEnum.Stock }, { "StockItemPrimaryKey", "1" },
+                { "SellingPriceUnit", "1" }, { "LineQuantity", "2" }, { "UnitSellingPrice", "10.00" }, { "DoNotReprice", "false" },
+                { "PrintSequenceNumber", "1" }
+            });
+            var lines = Change("orderitems", ERPTransactionActionEnum.Create, new Dictionary<string, object>
+            {
+                { "orderitems", new List<DataChange> { line } }
+            });
+            ERPTransactionResult created = Execute(orders, Change("orders", ERPTransactionActionEnum.Create, new Dictionary<string, object>
+            {
+                { "ForeignID", "5002" }, { "CustomerDbKey", "1" }, { "Currency", "GBP" }, { "Warehouse", "1" }, { "CRMDocumentNumber", "CRM-5002" },
+                { "BillingAddress", new[] { "1 Abbey Road", "Leeds", "LS1 1AA" } }, { "SOPDocDelAddress", new[] { "1 Abbey Road", "Leeds", "LS1 1AA" } },
+                { "orderitems", new List<DataChange> { lines } }
+            }));
+            Assert.True(created.Status == ERPTransactionStatusEnum.Success, created.Message);
+            // 2 x (10.00 less 5%) = 19.00 net.
+            Assert.Equal(19.00m, orders.GetChanges("").DataList.Single().DataList["TotalNetValue"]);
+        }
     }
 }
