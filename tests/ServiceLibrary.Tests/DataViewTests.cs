@@ -37,6 +37,8 @@ namespace ServiceLibrary.Tests
                 new List<FilterBy> { new FilterBy { Name = "intforeignid", Operator = FilterOperator.Equals, Value = "1" } });
             Assert.Equal(new[] { "INV-101", "INV-100" }, trans.DataList.Select(r => (string)r.DataList["TransactionReference"]));
             Assert.Equal("Invoice", trans.DataList[0].DataList["SYSTraderTranType"]);
+            // Outstanding is goods plus tax less allocated: 500 + 100 - 500 on INV-100.
+            Assert.Equal(100m, System.Convert.ToDecimal(trans.DataList[1].DataList["HasOutstandingValue"]));
 
             ERPDataList stock = view.GetDataViewResults("StockItemView",
                 new List<OrderBy> { new OrderBy("Code", false) },
