@@ -154,6 +154,22 @@ namespace Manufacturing.Tests
             Assert.Equal("Mr John  Smith", record.MseContact.ContactName);
         }
 
+        [Fact]
+        public void ContactDeletedForAStockItemIsRemovedWithItsLink()
+        {
+            new MideRio.TradeLedger.Salutation { Code = "MR", Description = "Mr" }.Update();
+            var item = Item("DRILL");
+            var coordinator = new ContactDetailsCoordinator { StockItem = item };
+            coordinator.ContactLastName = "Jones";
+            coordinator.MseContact.SalutationCode = "MR";
+            Assert.True(coordinator.PerformUpdate());
+
+            new ContactDetailsCoordinator { StockItem = item }.DeleteContact();
+
+            Assert.True(new MseStockItemCollection()["DRILL"].MseContact.IsNew);
+            Assert.Empty(new Sage.ObjectStore.PersistentObjectCollection<MseContact>());
+        }
+
         private static void Hook()
         {
             HookCoordinators();
