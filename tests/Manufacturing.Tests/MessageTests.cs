@@ -317,5 +317,24 @@ namespace Manufacturing.Tests
             Assert.Equal(heldHome.PrimaryKey, link.WarehouseItemDbKey);
             Assert.True(link.IsDefaultWorksOrderWarehouse);
         }
+
+        [Fact]
+        public void SingleLocationItemWarehouseWithARecordBecomesItsDefault()
+        {
+            var item = Item("M2", BOMItemTypeEnum.Manufactured);
+            var held = Holding(item, Warehouse("Main"));
+            new MseWarehouseItem { WarehouseItemDbKey = held.PrimaryKey, IsDefaultWorksOrderWarehouse = false }.Update();
+            var setting = new StockLedger().Setting;
+            setting.UseMultipleLocations = false;
+            setting.Update();
+
+            var args = new CancelMessageArgs();
+            Ask(StockLedgerMessageSource.StockItemSavingSource, item, args);
+
+            Assert.False(args.Cancel);
+            var record = new MseWarehouseItemCollection().Cast<MseWarehouseItem>().Single();
+            Assert.Equal(held.PrimaryKey, record.WarehouseItemDbKey);
+            Assert.True(record.IsDefaultWorksOrderWarehouse);
+        }
     }
 }
