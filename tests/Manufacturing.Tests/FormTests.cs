@@ -170,6 +170,25 @@ namespace Manufacturing.Tests
             Assert.Empty(new Sage.ObjectStore.PersistentObjectCollection<MseContact>());
         }
 
+        [Fact]
+        public void ItemWarehouseFormSavedWithASingleLocationKeepsTheDefault()
+        {
+            Hook();
+            var item = Item("PUMP", BOMItemTypeEnum.Manufactured);
+            var home = Holding(item, Warehouse("Home"));
+            new MseWarehouseItem { WarehouseItemDbKey = home.PrimaryKey, IsDefaultWorksOrderWarehouse = true }.Update();
+            var setting = new StockLedger().Setting;
+            setting.UseMultipleLocations = false;
+            setting.Update();
+            using (var form = new MaintainItemWarehouseForm(item, home))
+            {
+                form.Show();
+                Pump();
+                Assert.True(form.Save());
+            }
+            Assert.True(new MseWarehouseItemCollection().Cast<MseWarehouseItem>().Single().IsDefaultWorksOrderWarehouse);
+        }
+
         private static void Hook()
         {
             HookCoordinators();
