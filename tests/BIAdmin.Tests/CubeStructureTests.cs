@@ -48,5 +48,20 @@ namespace BIAdmin.Tests
             Assert.Equal("Size", product.Attributes.Find("Search Category Value2").Name);
             Assert.Null(product.Attributes.Find("Search Category Value3"));
         }
+
+        [Fact]
+        public void SearchCategoriesReplaceTheProductAttributesWithoutACubeSession()
+        {
+            Database db = AnalysisDatabase.Create("amo-024n", "DemoADB");
+            BIDatabase biDatabase = new BIDatabase("amo-024n", "DemoADB");
+            biDatabase.Connect();
+            ArrayList categories = new ArrayList { "Colour", "Size", "", "", "", "", "", "", "", "" };
+
+            Assert.True(biDatabase.SetSearchCategories("Product", "dbo_DWHProduct", categories));
+
+            Dimension product = db.Dimensions.FindByName("Product");
+            Assert.Equal("Colour", product.Attributes.Find("Search Category Value1").Name);
+            Assert.Equal("Size", product.Attributes.Find("Search Category Value2").Name);
+        }
     }
 }
