@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using FenraVia.DBEngine.SQL;
 using FenraVia.DBEngine.SQL.Extensions;
 using MideRio.Database.SQL;
@@ -79,6 +80,22 @@ namespace DatabaseModules.Tests
             finally
             {
                 Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void ModuleUpdateRefusalCrossesASerializationBoundaryWithItsReason()
+        {
+            using (var closed = new SqlConnection())
+            {
+                var refused = Assert.Throws<UpdatePrerequisiteNotMetException>(() => new Sage.Manufacturing.Database.Sql.Cyralia.DBSetup().Update(closed));
+
+                var stream = new MemoryStream();
+                new BinaryFormatter().Serialize(stream, refused);
+                stream.Position = 0;
+                var copy = (UpdatePrerequisiteNotMetException)new BinaryFormatter().Deserialize(stream);
+
+                Assert.Equal("The update cannot be performed as the Prerequisite check returned errors.", copy.Message);
             }
         }
     }
