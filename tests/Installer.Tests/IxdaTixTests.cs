@@ -138,5 +138,15 @@ namespace Installer.Tests
             Assert.Equal(new[] { "WCFSERVICESLOCATIONVALID" }, run.Properties.Keys);
             Assert.Null(run.Properties["WCFSERVICESLOCATIONVALID"]);
         }
+
+        [Fact]
+        public void ValidateLogon_WithAWrongPasswordAfterASuccessClearsTheValidFlag()
+        {
+            Run run = Installer.Action(Dll, "ValidateLogon", "SERVERIDENTITYUSERNAME=svc", "SERVERIDENTITYDOMAIN=CORP",
+                "SERVERIDENTITYPASSWORD=wrong", "SERVERIDENTITYLOGONVALID=1", "--account", @"CORP\svc=s3cret");
+
+            Assert.Equal(new[] { "SERVERIDENTITYLOGONVALID" }, run.Properties.Keys);
+            Assert.Null(run.Properties["SERVERIDENTITYLOGONVALID"]);
+        }
     }
 }
