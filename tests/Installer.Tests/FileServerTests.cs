@@ -172,5 +172,13 @@ namespace Installer.Tests
             Assert.Equal("Success", run.Result);
             Assert.Equal(new[] { "Accounts:1" }, Groups(logon));
         }
+
+        [Fact]
+        public void SetUNCLogonPath_KeepsASpoolPathOnAnotherDrive()
+        {
+            Run run = Installer.Action(Dll, "SetUNCLogonPath", @"LOGONPATH=C:\Sage\Logon", @"SPOOLPATH=E:\Spool", @"SERVERPATH=C:\Sage\");
+
+            Assert.Equal(@"E:\Spool", run.Properties["SPOOLPATH_UNC"]);
+        }
     }
 }
