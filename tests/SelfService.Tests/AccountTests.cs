@@ -153,5 +153,19 @@ namespace SelfService.Tests
                 Assert.DoesNotContain("Signed in as", client.Get("/Home/About").Body);
             }
         }
+
+        [Fact]
+        public void CompanyThatTheBackEndDoesNotOpenIsNotSignedInTo()
+        {
+            using (var client = _site.NewClient())
+            {
+                var result = client.LogOn("ALICE", "alice123");
+                var select = client.Get(result.Location);
+
+                result = client.Submit(select, "/Account/SelectCompany", "Company", "Closed Co", "ReturnUrl", "");
+                Assert.NotEqual("/Navigation/Default", result.Location);
+                Assert.DoesNotContain("Signed in as", client.Get("/Home/About").Body);
+            }
+        }
     }
 }
