@@ -66,5 +66,15 @@ namespace SelfService.Tests
                 Assert.Contains("The page you were trying to get to, &#39;/No/Such/Page&#39;, does not exist.", page.Body);
             }
         }
+
+        [Fact]
+        public void NotFoundPageWithoutAnErrorValueShowsTheMessage()
+        {
+            using (var client = _site.NewClient())
+            {
+                var page = client.Get("/Error/Http404?url=/Old/Page");
+                Assert.Contains("does not exist.", page.Body);
+            }
+        }
     }
 }
