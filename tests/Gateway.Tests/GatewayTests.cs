@@ -203,6 +203,31 @@ namespace Gateway.Tests
         }
 
         [Fact]
+        public void ProxySettingsWithoutCredentialsAreRead()
+        {
+            string message;
+            _gateway.Proxy = new ProxyConfiguration { Address = "http://proxy:8080", UseProxy = true };
+
+            GatewayProxyConfiguration proxy = GatewayAPIWrapper.RetrieveGatewayProxySettings(out message);
+
+            Assert.Equal("http://proxy:8080", proxy.Address);
+            Assert.Null(proxy.Credentials.Username);
+        }
+
+        [Fact]
+        public void ConfigurationWithAnXmlDeclarationIsStoredFromItsRootElement()
+        {
+            string message;
+            string context = LogOn();
+            Assert.True(SagePassport.CreateSubscription(context, out message), message);
+            Assert.True(SagePassport.InstallCyraliaDataService(context, _account, out message), message);
+
+            Assert.True(SagePassport.SetDataServiceConfiguration(context, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Context><SIFURL>https://web01/</SIFURL></Context>", _account, out message), message);
+
+            Assert.Equal("<Context><SIFURL>https://web01/</SIFURL></Context>", SagePassport.GetDataServiceConfiguration(context, out message));
+        }
+
+        [Fact]
         public void PassportDomainMapsToItsGatewayEndpointServiceAndSignInServer()
         {
             Assert.Equal(QaIpc, GatewayAPIHelper.GetAPIURL());
