@@ -145,47 +145,47 @@ namespace GalleLix
                 // This optional erpdeleted element is written only when a value is present. An
                 // unconditional erpdeleted element is also added further down, so a non-null value
                 // produces two such elements.
-                object o = Utilities.GetNamedValue("ERPDeleted", (Dictionary<string, object>) erpData.DataList);
+                object o = Utilities.GetNamedValue("ERPDeleted", erpData.DataList);
                 if (o != null)
                 {
                     CreateChildElement(element, FIELD_ERPDELETED, o);
                 }
 
-                o = Utilities.GetNamedValue("AccountName", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("AccountName", erpData.DataList);
                 CreateChildElement(element, FIELD_NAME, o);
 
                 var type = erpData.GetString("AccountType");
 
                 CreateChildElement(element, FIELD_TYPE, type);
 
-                o = Utilities.GetNamedValue("CreditLimit", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("CreditLimit", erpData.DataList);
                 CreateChildElement(element, FIELD_CREDITLIMIT, o);
-                o = Utilities.GetNamedValue("ERPDeleted", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("ERPDeleted", erpData.DataList);
                 CreateChildElement(element, FIELD_ERPDELETED, o);
-                o = Utilities.GetNamedValue("Currency", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("Currency", erpData.DataList);
                 CreateChildElement(element, FIELD_CURRENCYID, o);
-                o = Utilities.GetNamedValue("AccountBalance", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("AccountBalance", erpData.DataList);
                 CreateChildElement(element, FIELD_BALANCE, o);
-                o = Utilities.GetNamedValue("OnHold", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("OnHold", erpData.DataList);
                 CreateChildElement(element, FIELD_ONHOLD, o);
 
-                o = Utilities.GetNamedValue("TermsAgreed", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("TermsAgreed", erpData.DataList);
                 // TermsAgreed is lowercased so that a boolean goes out as "true" or "false". A
                 // null value throws here.
                 CreateChildElement(element, FIELD_TERMSAGREED, o.ToString().ToLower());
-                o = Utilities.GetNamedValue("TaxRate", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("TaxRate", erpData.DataList);
                 CreateChildElement(element, FIELD_TAXRATE, o);
-                o = Utilities.GetNamedValue("TaxRegistrationNumber", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("TaxRegistrationNumber", erpData.DataList);
                 CreateChildElement(element, FIELD_TAXREGNUMBER, o);
 
-                o = Utilities.GetNamedValue("PaymentTerms", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("PaymentTerms", erpData.DataList);
                 CreateChildElement(element, FIELD_PAYMENTTERMS, o);
 
                 // The accounting enumeration for the payment terms basis counts from zero, and the
                 // CRM id counts from one, so the value is shifted up by one. For example, 0
                 // becomes "1". GetTransactionRequestEntry reverses this, so both places must
                 // change together.
-                o = Utilities.GetNamedValue("PaymentTermsBase", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("PaymentTermsBase", erpData.DataList);
                 // Convert.ToInt32 returns 0 for null, so a missing value goes out as "1" rather
                 // than failing. A non-numeric value throws.
                 try
@@ -201,44 +201,44 @@ namespace GalleLix
                 }
                 CreateChildElement(element, FIELD_PAYMENTTERMSBASISID, o);
 
-                o = Utilities.GetNamedValue("AccountingType", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("AccountingType", erpData.DataList);
                 CreateChildElement(element, FIELD_ACCOUNTINGTYPE, o);
 
-                o = Utilities.GetNamedValue("EarlySettlementDiscount", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("EarlySettlementDiscount", erpData.DataList);
                 CreateChildElement(element, FIELD_EARLYSETTLEMENTDISCOUNT, o);
 
-                o = Utilities.GetNamedValue("SettlementDays", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("SettlementDays", erpData.DataList);
                 CreateChildElement(element, FIELD_EARLYSETTLEMENTDAYS, o);
 
-                o = Utilities.GetNamedValue("DiscountGroup", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("DiscountGroup", erpData.DataList);
                 CreateChildElement(element, FIELD_DISCOUNTGROUPID, o);
 
-                o = Utilities.GetNamedValue("ValueDiscountGroup", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("ValueDiscountGroup", erpData.DataList);
                 CreateChildElement(element, FIELD_VALUEDISCOUNTGROUPID, o);
 
-                o = Utilities.GetNamedValue("InvoiceDiscount", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("InvoiceDiscount", erpData.DataList);
                 CreateChildElement(element, FIELD_INVOICEDISCOUNTPERC, o);
 
-                o = Utilities.GetNamedValue("LineDiscount", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("LineDiscount", erpData.DataList);
                 CreateChildElement(element, FIELD_LINEDISCOUNTPERC, o);
 
-                o = Utilities.GetNamedValue("AccountReference", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("AccountReference", erpData.DataList);
                 CreateChildElement(element, FIELD_REFERENCE, o);
 
 
-                o = Utilities.GetNamedValue("CountryCode", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("CountryCode", erpData.DataList);
                 CreateChildElement(element, FIELD_COUNTRYCODEID, o);
 
-                o = Utilities.GetNamedValue("OrderPriority", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("OrderPriority", erpData.DataList);
                 CreateChildElement(element, FIELD_ORDERPRIORITY, o);
 
-                o = Utilities.GetNamedValue("ShortName", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("ShortName", erpData.DataList);
                 CreateChildElement(element, FIELD_SHORTNAME, o);
 
-                o = Utilities.GetNamedValue("WebSite", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("WebSite", erpData.DataList);
                 CreateChildElement(element, FIELD_WEBSITE, o);
 
-                o = Utilities.GetNamedValue("AvailableCredit", (Dictionary<string, object>) erpData.DataList);
+                o = Utilities.GetNamedValue("AvailableCredit", erpData.DataList);
                 CreateChildElement(element, FIELD_AVAILABLECREDIT, o);
 
                 // The pricing list id is required. A null value throws on ToString.
@@ -250,7 +250,7 @@ namespace GalleLix
                 AddEntriesForExtensions(element, erpData, "Account");
 
                 // phone
-                var phones = ((Dictionary<string, object>) erpData.DataList)[FIELD_PHONES] as
+                var phones = erpData.DataList[FIELD_PHONES] as
                              List<ERPData>;
 
                 var phonesElement = document.CreateElement(FIELD_PHONES);
@@ -261,7 +261,7 @@ namespace GalleLix
 
                     phoneElement.SetAttribute(FIELD_ATTRIBUTE_STATE, NODE_CREATED);
 
-                    o = Utilities.GetNamedValue(FIELD_PHONE_TYPE, (Dictionary<string, object>) phone.DataList);
+                    o = Utilities.GetNamedValue(FIELD_PHONE_TYPE, phone.DataList);
                     // A phone id is the account key and the phone type joined by a hyphen, for
                     // example "42-Fax". Two phones of the same type on one account therefore get
                     // the same id.
@@ -269,16 +269,16 @@ namespace GalleLix
 
                     CreateChildElement(phoneElement, FIELD_PHONE_TYPE, o);
 
-                    o = Utilities.GetNamedValue(FIELD_PHONE_CONTRYCODE, (Dictionary<string, object>) phone.DataList);
+                    o = Utilities.GetNamedValue(FIELD_PHONE_CONTRYCODE, phone.DataList);
                     CreateChildElement(phoneElement, FIELD_PHONE_CONTRYCODE, o);
 
-                    o = Utilities.GetNamedValue(FIELD_PHONE_AREACODE, (Dictionary<string, object>) phone.DataList);
+                    o = Utilities.GetNamedValue(FIELD_PHONE_AREACODE, phone.DataList);
                     CreateChildElement(phoneElement, FIELD_PHONE_AREACODE, o);
 
-                    o = Utilities.GetNamedValue(FIELD_PHONE_NUMBER, (Dictionary<string, object>) phone.DataList);
+                    o = Utilities.GetNamedValue(FIELD_PHONE_NUMBER, phone.DataList);
                     CreateChildElement(phoneElement, FIELD_PHONE_NUMBER, o);
 
-                    o = Utilities.GetNamedValue(FIELD_PHONE_SEGMENTID, (Dictionary<string, object>) phone.DataList);
+                    o = Utilities.GetNamedValue(FIELD_PHONE_SEGMENTID, phone.DataList);
                     CreateChildElement(phoneElement, FIELD_PHONE_SEGMENTID, o);
 
                     AddEntriesForExtensions(phoneElement, phone, "Phone");
@@ -286,7 +286,7 @@ namespace GalleLix
                 }
                 element.AppendChild(phonesElement);
 
-                var addresses = ((Dictionary<string, object>) erpData.DataList)[FIELD_ADDRESSES] as
+                var addresses = erpData.DataList[FIELD_ADDRESSES] as
                                 List<ERPData>;
 
                 // The addresses element is always appended, even when it is empty, while a null or
@@ -310,7 +310,7 @@ namespace GalleLix
 
 
                 // people
-                var o1 = Utilities.GetNamedValue("Contact", (Dictionary<string, object>) erpData.DataList);
+                var o1 = Utilities.GetNamedValue("Contact", erpData.DataList);
 
                 // The people element is written only when Contact holds an ArrayList. Any other
                 // value, including null, leaves it out entirely.
@@ -327,7 +327,7 @@ namespace GalleLix
                     {
                         Object value = null;
                         // Only contacts with a non-null primary key are converted here.
-                        if (((Dictionary<string, object>) person.DataList).TryGetValue("PrimaryKey", out value) && value != null)
+                        if (person.DataList.TryGetValue("PrimaryKey", out value) && value != null)
                         {
                             XmlElement personElement = personConverter.ConvertPerson(person, document);
                             peopleElement.AppendChild(personElement);
