@@ -310,13 +310,13 @@ namespace GalleLix
 
 
                 // people
-                var o1 = Utilities.GetNamedValue("Contact", erpData.DataList);
+                var contacts = Utilities.GetNamedValue("Contact", erpData.DataList);
 
                 // The people element is written only when Contact holds an ArrayList. Any other
                 // value, including null, leaves it out entirely.
-                if (o1 is ArrayList)
+                if (contacts is ArrayList)
                 {
-                    var people = o1 as ArrayList;
+                    var people = contacts as ArrayList;
                     var peopleElement = document.CreateElement(FIELD_PEOPLE);
                     element.AppendChild(peopleElement);
 
