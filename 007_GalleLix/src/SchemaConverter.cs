@@ -122,20 +122,20 @@ public class SchemaConverter
                 objCompiledSchema = schema;
             }
 
-            XmlNamespaceManager manager1 = new XmlNamespaceManager(new NameTable());
-            manager1.AddNamespace("xsd", "http://www.w3.org/2001/XMLSchema");
+            XmlNamespaceManager schemaNamespace = new XmlNamespaceManager(new NameTable());
+            schemaNamespace.AddNamespace("xsd", "http://www.w3.org/2001/XMLSchema");
 
             // The schema is written to a UTF-8 stream and loaded back so that it can be returned
             // as a DOM element.
-            MemoryStream stream1 = new MemoryStream();
-            XmlTextWriter writer1 = new XmlTextWriter(stream1, Encoding.UTF8);
-            objCompiledSchema.Write(writer1, manager1);
-            writer1.Flush();
+            MemoryStream stream = new MemoryStream();
+            XmlTextWriter writer = new XmlTextWriter(stream, Encoding.UTF8);
+            objCompiledSchema.Write(writer, schemaNamespace);
+            writer.Flush();
 
             // Now read the stream back into an XmlDocument
-            stream1.Position = 0;
+            stream.Position = 0;
             XmlDocument oDoc = new XmlDocument();
-            oDoc.Load(stream1);
+            oDoc.Load(stream);
 
             return oDoc.DocumentElement;
         }
