@@ -190,9 +190,9 @@ namespace GalleLix
                 // than failing. A non-numeric value throws.
                 try
                 {
-                    var eti = Convert.ToInt32(o);
-                    eti = eti + 1;
-                    o = eti.ToString();
+                    var paymentTermsBasis = Convert.ToInt32(o);
+                    paymentTermsBasis = paymentTermsBasis + 1;
+                    o = paymentTermsBasis.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -404,9 +404,9 @@ namespace GalleLix
                 case FIELD_PAYMENTTERMSBASISID:
                     try
                     {
-                        var eti = Convert.ToInt32(value);
-                        eti = eti - 1;
-                        value = eti.ToString();
+                        var paymentTermsBasis = Convert.ToInt32(value);
+                        paymentTermsBasis = paymentTermsBasis - 1;
+                        value = paymentTermsBasis.ToString();
                     }
                     catch (Exception ex)
                     {
