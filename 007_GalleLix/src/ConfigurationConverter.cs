@@ -359,14 +359,14 @@ public class ConfigurationConverter
 
         if (sessionAttributes.Count > 0)
         {
-            XmlAttribute[] sessionnUnhandledAttributes = new XmlAttribute[sessionAttributes.Count];
+            XmlAttribute[] sessionUnhandledAttributes = new XmlAttribute[sessionAttributes.Count];
             int c = 0;
             foreach (XmlAttribute sessionAttrib in sessionAttributes)
             {
-                sessionnUnhandledAttributes[c] = sessionAttrib;
+                sessionUnhandledAttributes[c] = sessionAttrib;
                 c++;
             }
-            schemaEntityComplexSequence.UnhandledAttributes = sessionnUnhandledAttributes;
+            schemaEntityComplexSequence.UnhandledAttributes = sessionUnhandledAttributes;
         }
         #endregion
         // Children other than Field or SubEntity are skipped silently. The order of fields in the
