@@ -74,9 +74,7 @@ namespace GalleLix
                 CreateChildElement(element, "familyid", "DEFAULT");
 
                 var multipleOfBaseUnit = erpData.GetDecimal("MultipleOfBaseUnit");
-                // Casting to object picks the object overload of CreateChildElement for the
-                // decimal.
-                CreateChildElement(element, "units", (object)multipleOfBaseUnit);
+                CreateChildElement(element, "units", multipleOfBaseUnit);
 
                 bool defaultValue = erpData.GetBoolean(FIELD_DEFAULTVALUE);
                 // Units use "Y" or "N" flags, unlike the "true" or "false" strings in the settings
