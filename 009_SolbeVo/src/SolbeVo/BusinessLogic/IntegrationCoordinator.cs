@@ -99,8 +99,7 @@ namespace SolbeVo.BusinessLogic
             // GetUpdateList runs outside the try, so a missing or unreadable manifest throws to
             // the caller. A manifest that fails validation returns null, and the loop below then
             // ends in UPDATE_FAILED.
-            CyraliaUpdate cyraliaUpdate = new CyraliaUpdate();
-            cyraliaUpdate = GetUpdateList();
+            CyraliaUpdate cyraliaUpdate = GetUpdateList();
 
             Result result;
             result = new Result();
