@@ -83,8 +83,8 @@ namespace MelviRex.Pages
 			if (startpos_stage >= 0)
 			{
 				//Retrieve the stage being searched for
-				string searchClauseOppoStage = searchClause.Substring(startpos_stage);
-				stageClause = searchClauseOppoStage.Substring(0, ((searchClauseOppoStage.IndexOf("'", searchClauseOppoStage.IndexOf("'") + 1)) + 1));
+				string searchClauseCaseStage = searchClause.Substring(startpos_stage);
+				stageClause = searchClauseCaseStage.Substring(0, ((searchClauseCaseStage.IndexOf("'", searchClauseCaseStage.IndexOf("'") + 1)) + 1));
 				int startpos = stageClause.IndexOf("'") + 1;
 				stage = stageClause.Substring(startpos, stageClause.Length - startpos - 1);
 			}
