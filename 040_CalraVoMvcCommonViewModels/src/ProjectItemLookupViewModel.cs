@@ -84,11 +84,11 @@ namespace CalraVo.Mvc.Common.ViewModels
                     "[ReplacementTokenSelectedItemPath]",
                     string.Format("<input type=\"hidden\" class=\"selectedItemPath\" value=\"{0}\" />", HttpUtility.HtmlEncode(SelectedItemPath)));
             }
-            catch (ApplicationException businessExceptions)
+            catch (ApplicationException businessException)
             {
                 UniqueIdentity   = "-1";
-                SearchedItem     = businessExceptions.Message;
-                SelectedItem     = businessExceptions.Message;
+                SearchedItem     = businessException.Message;
+                SelectedItem     = businessException.Message;
                 SelectedItemPath = string.Empty;
                 MatchType        = -1;
             }
