@@ -198,13 +198,13 @@ namespace MelviRex
         {
             // Maps a table name to its custom_tables id, which the Journal and Notes tables use as
             // their table key. Deleted table definitions are ignored.
-            QuerySelect qsdbchangelog = new QuerySelect();
-            qsdbchangelog.SQLCommand = string.Format("Select [bord_tableid] from [custom_tables] where [bord_Name] = '{0}' AND [bord_deleted] IS NULL",
+            QuerySelect qsTableId = new QuerySelect();
+            qsTableId.SQLCommand = string.Format("Select [bord_tableid] from [custom_tables] where [bord_Name] = '{0}' AND [bord_deleted] IS NULL",
                 SQLHelper.EscapeQuote(tableName));
-            qsdbchangelog.ExecuteReader();
+            qsTableId.ExecuteReader();
             // Reads the first row only. If no row matches, the result depends on what FieldValue
             // returns for an empty reader.
-            return Convert.ToInt64(qsdbchangelog.FieldValue("bord_tableid"));
+            return Convert.ToInt64(qsTableId.FieldValue("bord_tableid"));
         }
 
         /// <summary>
