@@ -304,7 +304,7 @@ namespace MelviRex.Pages
                     if (hasQuotesOrPurchases && syncStatus == SyncStatus.NOT_LINKED)
                     {
                         int currentCRMCurrencyID = account.GetFieldAsInt("Acc_CurrencyID");
-                        List<int> currenciesPresent = AccountHasQuotesInMultipleCurrencies(account);
+                        List<int> currenciesPresent = GetQuoteCurrencies(account);
 
                         //--- If there's only one currency in the quotes and it dont match the one on the Account, automatically change it
                         if (currenciesPresent.Count == 1 &&
@@ -579,7 +579,7 @@ namespace MelviRex.Pages
         /// first seen; an empty list means no quotes. Callers compare the count with 1 to tell a
         /// single mismatch from several.
         /// </summary>
-        private List<int> AccountHasQuotesInMultipleCurrencies(Record account)
+        private List<int> GetQuoteCurrencies(Record account)
         {
             List<int> currenciesPresent = new List<int>();
 
@@ -642,7 +642,7 @@ namespace MelviRex.Pages
 
                 Int32 accountCurrencyID = account.GetFieldAsInt("acc_currencyid");
 
-                List<int> currenciesPresent = AccountHasQuotesInMultipleCurrencies(account);
+                List<int> currenciesPresent = GetQuoteCurrencies(account);
 
                 if (currenciesPresent.Count == 1 && currenciesPresent[0] != accountCurrencyID)
                 {
