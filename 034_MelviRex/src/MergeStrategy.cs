@@ -710,25 +710,25 @@ namespace MelviRex
         /// <param name="entityType"></param>
         protected void RemoveContactEntity(int entityID, long tableID, int linkID, ContactEntityType entityType)
         {
-            // determine the field and table prefixes
+            // determine the field prefix, table and key columns
             string fieldPrefix = ((entityType == ContactEntityType.Phone) ? "Phon" : "Emai");
             // The email link column is spelled "ELink_LinkId" to match the EmailLink table.
             string linkField = ((entityType == ContactEntityType.Phone) ? "PLink_LinkID" : "ELink_LinkId");
-            string tablePrefix = ((entityType == ContactEntityType.Phone) ? PHONE_TABLE_NAME : EMAIL_TABLE_NAME);
-            string phoneField = ((entityType == ContactEntityType.Phone) ? "Phon_PhoneID" : "Emai_EmailID");
+            string tableName = ((entityType == ContactEntityType.Phone) ? PHONE_TABLE_NAME : EMAIL_TABLE_NAME);
+            string idField = ((entityType == ContactEntityType.Phone) ? "Phon_PhoneID" : "Emai_EmailID");
 
             StringBuilder updateSB = new StringBuilder();
             // The phone or email row is soft-deleted, and its integration foreign id is cleared so
             // it is no longer tied to an outside record.
-            updateSB.AppendFormat("UPDATE {0} SET {1}_Deleted = 1, {1}_intforeignID = NULL,  ", tablePrefix, fieldPrefix);
+            updateSB.AppendFormat("UPDATE {0} SET {1}_Deleted = 1, {1}_intforeignID = NULL,  ", tableName, fieldPrefix);
             updateSB.Append(this.GenerateTimestampFields(fieldPrefix));
-            updateSB.AppendFormat(" WHERE {0} = {1}", phoneField, entityID);
+            updateSB.AppendFormat(" WHERE {0} = {1}", idField, entityID);
 
             this.RunNonQuery(updateSB.ToString());
 
             // The link row is deleted outright, unlike the entity row, which is only flagged as
             // deleted.
-            this.RunNonQuery(string.Format("DELETE FROM {0}Link WHERE {1} = {2}", tablePrefix, linkField, linkID));
+            this.RunNonQuery(string.Format("DELETE FROM {0}Link WHERE {1} = {2}", tableName, linkField, linkID));
 
             // Change type 2 is the one MarkSourcePersonAsDeleted also uses for a removed person.
             this.UpdateJournalEntry(2, string.Format(" WHERE Jour_TableID = {0} AND Jour_RecordID = {1}", tableID, entityID));
