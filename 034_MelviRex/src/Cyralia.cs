@@ -392,16 +392,16 @@ namespace MelviRex.Pages
                     {
                         // With no company in the request, the company and account keys are taken
                         // from the order's opportunity when an order id (Key71) is given.
-                        FensaTec.Data.Record quote = base.FindRecord("Orders, vOrderOppo", "orde_orderquoteid = " + key.ToString());
+                        FensaTec.Data.Record order = base.FindRecord("Orders, vOrderOppo", "orde_orderquoteid = " + key.ToString());
 
-                        if (quote != null && quote.RecordCount > 0)
+                        if (order != null && order.RecordCount > 0)
                         {
-                            base.Keys.SetKey(1, quote.GetFieldAsInt("oppo_primarycompanyid"));
+                            base.Keys.SetKey(1, order.GetFieldAsInt("oppo_primarycompanyid"));
 
                             // if we didn't have any details about the 
                             // account, then a lot of the rest of these 
                             // details will be blank
-                            base.Keys.SetKey(24, quote.GetFieldAsInt("oppo_primaryaccountid"));
+                            base.Keys.SetKey(24, order.GetFieldAsInt("oppo_primaryaccountid"));
                             accountFromOrder = true;
                         }
                     }
