@@ -195,13 +195,13 @@ public class FensaTecSyncStatus : FensaTec.WebObject.Web
                 // If ERR_TEXT_LOC1 is absent, IndexOf returns -1, so iStart becomes its length,
                 // 17, and the cut starts mid-message rather than throwing.
                 int iStart = e.Message.IndexOf(ERR_TEXT_LOC1) + ERR_TEXT_LOC1.Length + 1;
-                string s = e.Message.Substring(iStart);
+                string errorDetail = e.Message.Substring(iStart);
                 // The cut ends 4 characters before ERR_TEXT_LOC2. If that marker is absent, the
                 // length becomes -5, Substring throws, and the inner catch shows the whole message
                 // instead.
-                iStart = s.IndexOf(ERR_TEXT_LOC2) - 4;
-                s = s.Substring(0, iStart );
-                AddError(string.Format(ERR_TEXT, s));
+                iStart = errorDetail.IndexOf(ERR_TEXT_LOC2) - 4;
+                errorDetail = errorDetail.Substring(0, iStart );
+                AddError(string.Format(ERR_TEXT, errorDetail));
             }
             catch
             {
