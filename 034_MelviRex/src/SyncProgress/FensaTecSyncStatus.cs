@@ -379,7 +379,7 @@ public class FensaTecSyncStatus : FensaTec.WebObject.Web
         {
 			// The CRM entity name is title-cased with the current culture before it is sent, e.g.
 			// "account" becomes "Account".
-			string crmEntity = string.Format("{0}", System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(erpEntityMappingsRecord.GetFieldAsString("ERPE_CRMEntity")));
+			string crmEntity = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(erpEntityMappingsRecord.GetFieldAsString("ERPE_CRMEntity"));
             string erpToken = erpEntityMappingsRecord.GetFieldAsString("ERPE_ERPToken");
 
             responseEntry[i] = CreateRequestEntry(crmEntity, erpToken);
