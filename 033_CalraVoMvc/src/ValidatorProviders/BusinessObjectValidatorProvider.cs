@@ -42,7 +42,7 @@ namespace CalraVo.Mvc.ValidatorProviders
                         {
                             attr.ErrorMessage = CyraliaConfigurableNameManager.Translate(message);
                         }
-                        yield return new RangeAttributeAdapter(metadata, context, attr as RangeAttribute);
+                        yield return new RangeAttributeAdapter(metadata, context, attr);
                     }
 
                     int maxStringLength = bomd.MaxStringLength;
@@ -55,7 +55,7 @@ namespace CalraVo.Mvc.ValidatorProviders
                         {
                             attr.ErrorMessage = CyraliaConfigurableNameManager.Translate(message);
                         }
-                        yield return new StringLengthAttributeAdapter(metadata, context, attr as StringLengthAttribute);
+                        yield return new StringLengthAttributeAdapter(metadata, context, attr);
                     }
 
                     // A property that its model metadata already marks required gets its required
@@ -68,7 +68,7 @@ namespace CalraVo.Mvc.ValidatorProviders
                         {
                             attr.ErrorMessage = CyraliaConfigurableNameManager.Translate(message);
                         }
-                        yield return new RequiredAttributeAdapter(metadata, context, attr as RequiredAttribute);
+                        yield return new RequiredAttributeAdapter(metadata, context, attr);
                     }
                 }
             }
