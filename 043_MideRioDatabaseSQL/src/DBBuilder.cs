@@ -184,8 +184,6 @@ namespace MideRio.Database.SQL
 
         protected string TestDatabaseSilent ( DBConnectionData connectData )
         {
-            string ret = string.Empty;
-
             // check database exists
             try
             {
@@ -294,7 +292,7 @@ namespace MideRio.Database.SQL
 
             string yearPrior2 = ( curYear - 2 ).ToString ();
             string yearPrior1 = ( curYear - 1 ).ToString ();
-            string yearCurrent = ( curYear ).ToString ();
+            string yearCurrent = curYear.ToString ();
 
             // Obtain Leap Year values for Feb end
             string febendpp = new DateTime ( curYear - 2 , 2 , DateTime.DaysInMonth ( curYear - 2 , 2 ) ).ToShortDateString ();
@@ -369,16 +367,13 @@ namespace MideRio.Database.SQL
         protected string UpdateDatabaseSilent ( DBConnectionData connectData )
         {
 
-            string retStr = null;
-
             _logger.Info ( "Beginning core company update." );
             UpdateDatabasePrivate ( connectData );
             _logger.Info ( "Finished core company update." );
             RunAdditionalModulesScripts ( connectData , DatabaseModuleUpdateType.UpdateDatabase );
 
             int vers = GetDatabaseVersion ( connectData );
-            retStr = FenraVia.DBEngine.SQL.Internals.VersionInt2String ( vers );
-            return retStr;
+            return FenraVia.DBEngine.SQL.Internals.VersionInt2String ( vers );
         }
 
         private void UpdateDatabasePrivate ( DBConnectionData connectData )
@@ -395,10 +390,8 @@ namespace MideRio.Database.SQL
                 string[] latestScripts = GetUpdateScripts ( lAssembly , UpdateScriptResPath );
 
                 bool bCheckedProjectCostingTable = false;
-                int loopCounter = 0;
                 foreach ( string versSqlScriptPath in latestScripts )
                 {
-                    loopCounter++;
                     var scriptNumber = FenraVia.DBEngine.SQL.Internals.GetScriptNumber ( versSqlScriptPath );
                     // Script numbers are six digits laid out as major, build and minor, two digits
                     // each. For example, 100121 gives major 10.
@@ -618,9 +611,8 @@ namespace MideRio.Database.SQL
 
             using ( var connection = DBAuth.NewConnection ( connectData ) )
             {
-                DatabaseModuleUpdateType type = flag;
                 // Flags other than Create and UpdateDatabase do nothing.
-                switch ( type )
+                switch ( flag )
                 {
                     case DatabaseModuleUpdateType.UpdateDatabase:
                         oDatabaseUpdate.Update ( connection );
@@ -645,8 +637,6 @@ namespace MideRio.Database.SQL
 
             string serverName = connectData.Server;
             string databaseName = connectData.Database;
-            string userName = connectData.User;
-            string password = connectData.Password;
 
             string newPassword = FenraVia.DBEngine.SQL.Internals.GetUserPassword ( MMS_DB_USER , RootPath );
 
@@ -722,8 +712,6 @@ namespace MideRio.Database.SQL
 
             string serverName = connectData.Server;
             string databaseName = connectData.Database;
-            string userName = connectData.User;
-            string password = connectData.Password;
 
             string newPassword = FenraVia.DBEngine.SQL.Internals.GetUserPassword ( MMS_DB_READONLY_USER , RootPath );
 
@@ -957,8 +945,7 @@ namespace MideRio.Database.SQL
 
         protected bool IsMMSReadOnlyUser ( string serverName , string databaseName , string userName , string password )
         {
-            bool result = true;
-            result = DBAuth.IsUser ( serverName , userName , password );
+            bool result = DBAuth.IsUser ( serverName , userName , password );
             if ( result )
             {
                 result = DBAuth.IsUserDatabaseMember ( serverName , databaseName , userName , password );
