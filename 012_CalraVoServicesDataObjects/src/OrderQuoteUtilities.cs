@@ -144,7 +144,6 @@ namespace CalraVo.Services.DataObjects
                     oQuote.CustomerDocumentNo = oCustomerDocumentNo.ToString();
                 }
 
-                //#588728.
                 oQuote.DiscountOrSurchargeType = DiscountOrSurchargeTypeEnum.None;
                 object oDocumentDiscountPercent = Utilities.GetNamedValue("DocumentDiscountPercent", erpData.DataList);
                 if (oDocumentDiscountPercent != null)
@@ -286,7 +285,7 @@ namespace CalraVo.Services.DataObjects
                     //Post all the added lines.
                     foreach (SOPOrderReturnLine _line in oLines)
                     {
-                        //#595059. Some line types generate the '0001143' warning...
+                        //Some line types generate the '0001143' warning...
                         Application.AllowableWarnings.Add(_line, typeof(MideRio.Exceptions.QuantityGreaterThanZeroException));
 
                         Logger.GetLogger().Debug("Posting line.");
@@ -340,7 +339,6 @@ namespace CalraVo.Services.DataObjects
                                 promisedDate.Month,
                                 promisedDate.Day);
 
-                            //#591359. 
                             oConversionResult = SOPOrderProcessor.CreateSalesOrderFromQuote(oQuote, requestedDate, pd);
 
                             Logger.GetLogger().Debug(string.Format("Cancelling the Quote after it has been converted to an Order."));
@@ -1029,7 +1027,6 @@ namespace CalraVo.Services.DataObjects
                 oLine = (SOPStandardItemLine)SetFreeTextAndStandardLineItemValues(oLine, oOrderQuoteLine, customer);
                 oLine = (SOPStandardItemLine)SetCommonLineItemInformation(oLine, oOrderQuoteLine);
 
-                //#591350.
                 decimal lineTaxRate = new decimal(0);
                 // A supplied "TaxRate" must equal the tax code's rate exactly as a decimal, e.g.
                 // 20 and 20.00 match but 17.5 against 20 throws. Without a TaxRate the check
@@ -1510,7 +1507,7 @@ namespace CalraVo.Services.DataObjects
                 oLine.UnitDiscountOverridden = true;
                 oLine.DiscountPercentSpecified = false;
 
-                //#598689. Use the price picker to determine the pricing of this line.
+                //Use the price picker to determine the pricing of this line.
                 BestPricePicker oPricePicker = new BestPricePicker();
 
                 // The price picker works in the transaction currency at the sales exchange rate
@@ -1535,7 +1532,7 @@ namespace CalraVo.Services.DataObjects
                 // comes from the request.
                 PriceProfile oProfile = oPricePicker.Evaluate();
 
-                //#595104. Use the item's tax code as the defaul tax code.
+                //Use the item's tax code as the defaul tax code.
                 if (customer.UseTaxCodeAsDefault)
                 {
                     oLine.TaxCode = oPricePicker.Customer.DefaultTaxCode;
@@ -1545,7 +1542,7 @@ namespace CalraVo.Services.DataObjects
                     oLine.TaxCode = oPricePicker.StockItem.TaxCode;
                 }
 
-                //#618581. First check whether the alter layout option (do not reprice) was used.
+                //First check whether the alter layout option (do not reprice) was used.
                 bool bDoNotReprice = Convert.ToBoolean(Utilities.GetNamedValue("DoNotReprice", oOrderQuoteLine.ChangeList));
                 decimal unitPrice = Convert.ToDecimal(Utilities.GetNamedValue("UnitSellingPrice", oOrderQuoteLine.ChangeList).ToString());
                 if (bDoNotReprice)
@@ -1753,7 +1750,6 @@ namespace CalraVo.Services.DataObjects
                     //This is used to determine whether we want to show the unallocated stock items on 
                     if (oOrder.SOPLedger.Setting.ShowUnallocatedOnPickingList && !bSpool)
                     {
-                        //#385352. 
                         //DOCUMENT_LOGIC 1215
                         //If there are any allocatable lines on the order that have not yet been printed then require a Picking 
                         //List Report.
