@@ -123,16 +123,16 @@ namespace CalraVo.Services.BusinessLogic
 
 
             //Services Version
-            XmlNode node2 = xd.SelectSingleNode(@"/mappings/" + entityName);
+            XmlNode entityNode = xd.SelectSingleNode(@"/mappings/" + entityName);
 
             XmlElement xnMapping;
             Mapping mapping;
 
             // Every child element must have "crm" and "erp" attributes. If an extension repeats an
             // ERP name that is already mapped, Hashtable.Add throws and the constructor fails.
-            foreach (XmlNode attribute in node2)
+            foreach (XmlNode mappingNode in entityNode)
             {
-                xnMapping = attribute as XmlElement;
+                xnMapping = mappingNode as XmlElement;
                 if (xnMapping == null)
                 {
                     continue;
