@@ -39,26 +39,26 @@ namespace CalraVo.Services.DataObjects
         {
             ERPData newDataRow = new ERPData(token, ERPChangeTypeEnum.Add);
             // The key is the delivery address's own identifier as a string.
-            newDataRow.DataList.Add("PrimaryKey", ((CustDeliveryAddress)address).CustDeliveryAddress.ToString());
+            newDataRow.DataList.Add("PrimaryKey", address.CustDeliveryAddress.ToString());
             // Every delivery address is sent as a non-primary "Shipping" address.
             newDataRow.DataList.Add("PrimaryAddress", false);
             newDataRow.DataList.Add("Type", "Shipping");
-            newDataRow.DataList.Add("AddressLine1", ((CustDeliveryAddress)address).AddressLine1);
-            newDataRow.DataList.Add("AddressLine2", ((CustDeliveryAddress)address).AddressLine2);
-            newDataRow.DataList.Add("AddressLine3", ((CustDeliveryAddress)address).AddressLine3);
-            newDataRow.DataList.Add("AddressLine4", ((CustDeliveryAddress)address).AddressLine4);
-            newDataRow.DataList.Add("AddressCity", ((CustDeliveryAddress)address).City);
+            newDataRow.DataList.Add("AddressLine1", address.AddressLine1);
+            newDataRow.DataList.Add("AddressLine2", address.AddressLine2);
+            newDataRow.DataList.Add("AddressLine3", address.AddressLine3);
+            newDataRow.DataList.Add("AddressLine4", address.AddressLine4);
+            newDataRow.DataList.Add("AddressCity", address.City);
             // County is sent under AddressState.
-            newDataRow.DataList.Add("AddressState", ((CustDeliveryAddress)address).County);
+            newDataRow.DataList.Add("AddressState", address.County);
             // The country is sent under AddressCountry, not the CHANGE_ADDRESSCOUNTRYCODE key, and
             // a missing country code is sent as null.
             newDataRow.DataList.Add("AddressCountry", address.AddressCountryCode?.Code);
-            newDataRow.DataList.Add("AddressPostalName", ((CustDeliveryAddress)address).PostalName);
-            newDataRow.DataList.Add("AddressPostCode", ((CustDeliveryAddress)address).PostCode);
-            newDataRow.DataList.Add("AddressPostalContact", ((CustDeliveryAddress)address).Contact);
-            newDataRow.DataList.Add("AddressPostalTelephone", ((CustDeliveryAddress)address).TelephoneNo);
-            newDataRow.DataList.Add("AddressPostalFax", ((CustDeliveryAddress)address).FaxNo);
-            newDataRow.DataList.Add("AddressPostalEmail", ((CustDeliveryAddress)address).EmailAddress);
+            newDataRow.DataList.Add("AddressPostalName", address.PostalName);
+            newDataRow.DataList.Add("AddressPostCode", address.PostCode);
+            newDataRow.DataList.Add("AddressPostalContact", address.Contact);
+            newDataRow.DataList.Add("AddressPostalTelephone", address.TelephoneNo);
+            newDataRow.DataList.Add("AddressPostalFax", address.FaxNo);
+            newDataRow.DataList.Add("AddressPostalEmail", address.EmailAddress);
             return newDataRow;
         }
 
