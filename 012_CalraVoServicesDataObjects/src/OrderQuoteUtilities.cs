@@ -1440,7 +1440,7 @@ namespace CalraVo.Services.DataObjects
 
                 #region UOM Trading
                 //Setting UOM Trading
-                unitOfMeasure = (string)CalraVo.Services.Framework.Utilities.GetNamedValue("SellingPriceUnit", oOrderQuoteLine.ChangeList).ToString();
+                unitOfMeasure = CalraVo.Services.Framework.Utilities.GetNamedValue("SellingPriceUnit", oOrderQuoteLine.ChangeList).ToString();
 
                 #region Check TradingUnit - unitOfMeasure - exists
                 if (string.IsNullOrEmpty(unitOfMeasure))
