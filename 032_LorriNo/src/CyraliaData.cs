@@ -28,20 +28,17 @@ namespace LorriNo
         public ArrayList PurchaseTradingPeriods;
 
         /// <summary>
-        /// Project - OSR Stage 4
         /// Additional SOP Analysis information
         /// </summary>
         private ArrayList SOPAnalysisCodeNames;
 
         /// <summary>
-        /// Purchase - OSR Stage 5
         /// Additional POP Analysis information
         /// </summary>
         ArrayList POPAnalysisCodeNames;
 
 
         /// <summary>
-        /// Project - OSR Stage 4.2
         /// Additional Project Category Configurable Terms
         /// </summary>
 
@@ -58,7 +55,6 @@ namespace LorriNo
         private Dictionary<int, IConfigurableTerm> _PCConfigurableTerms = null;
 
         /// <summary>
-        /// Retail - OSR Stage 5.2
         /// Additional Cash Register Configurable Terms
         /// /// </summary>
 
@@ -87,7 +83,6 @@ namespace LorriNo
         }
 
         /// <summary>
-        /// Project - OSR Stage 4.3
         /// Additional Project Analysis Information
         /// </summary>
         public List<ProjectAdditionalInformation> PAAdditionalInfos
@@ -96,7 +91,6 @@ namespace LorriNo
         }
 
         /// <summary>
-        /// Project - OSR Stage 4.2
         /// Returns a dictionary with key as the ID of the Sage canned Project Category
         /// configurable terms and value as the CongifurableTerm object itself.
         /// </summary>
@@ -106,7 +100,6 @@ namespace LorriNo
         }
 
         /// <summary>
-        /// Retail - OSR Stage 5.2
         /// Returns a dictionary with key as the ID of the Sage canned Cash Register
         /// Payment Type configurable terms and value as the CongifurableTerm object itself.
         /// </summary>
@@ -216,19 +209,16 @@ namespace LorriNo
             GetSOPAnalysisCodeNames(oBISettings);
             GetPOPAnalysisCodeNames(oBISettings);
 
-            // Project - OSR Stage 4.2/4.3
             // Retrieve additional information from Sage 200 that is used 
             // to validate the use of configurable terms and 
             // additional analysis mapping.
             _PCConfigurableTerms = GetConfigurableTerms<PCConfigurableTerm>();
 
-            // Retail - OSR Stage 5.2
             // Retrieve Cash Register Payment Types as Canned Configurable Terms
             // that will be used to validate the use of Configurable Terms
             _TSConfigurableTerms = GetConfigurableTerms<TSConfigurableTerm>();
 
 
-            // Project - OSR Stage 4.3
             // Retrieve all Project Additional Information fields
             // to be used to validate Additional Line Data of 
             // Timesheets
@@ -359,7 +349,6 @@ namespace LorriNo
 
         void GetSOPAnalysisCodeNames(BISettings oBISettings)
         {
-            // Project - OSR Stage 4.2.2
             // Sage fills in blank analysis code names with default names - this feature can be toggled on / off per CUBE build
             string oSQL = "SELECT  AnalysisCodeName = CASE WHEN FriendlyPropertyName = '' THEN 'Analysis Code ' + CAST(SlotIndex as varchar(2)) ELSE FriendlyPropertyName END FROM AnalysisCodeMapping WHERE FriendlyClassName = 'SOP Document' ORDER BY SlotIndex";
 
@@ -442,7 +431,6 @@ namespace LorriNo
         /// </summary>
         void GetSalesAnalysisCodes(BISettings oBISettings)
         {
-            // Project - OSR Stage 4.2.2
             // Sage fills in blank analysis code names with default names - this feature can be toggled on / off per CUBE build
             string oSQL = "SELECT  AnalysisCodeName = CASE WHEN FriendlyPropertyName = '' THEN 'Analysis Code ' + CAST(SlotIndex as varchar(2)) ELSE FriendlyPropertyName END FROM AnalysisCodeMapping WHERE FriendlyClassName = 'Customer' ORDER BY SlotIndex";
 
@@ -743,7 +731,6 @@ namespace LorriNo
         #endregion
 
         /// <summary>
-        /// Project - OSR Stage 4.2
         /// Retrieve canned configurable terms based on the type of generic 
         /// term specified and key it by its ID.
         /// </summary>
@@ -810,7 +797,6 @@ namespace LorriNo
         }
 
         /// <summary>
-        /// Project - OSR Stage 4.3
         /// Retrieve additional information fields from various
         /// modules
         /// </summary>
@@ -867,7 +853,6 @@ namespace LorriNo
     #endregion
 
     /// <summary>
-    /// Project - OSR Stage 5.2
     /// Implements Retail Payment Types
     /// </summary>
     public class TSConfigurableTerm : IConfigurableTerm
@@ -932,7 +917,6 @@ namespace LorriNo
     }
 
     /// <summary>
-    /// Project - OSR Stage 4.2 + Retail - OSR Stage 5.2
     /// A common interface for less specific object referencing  for
     /// Configurable Term Type 
     /// </summary>
