@@ -77,7 +77,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
         /// <returns>Quantity adjusted.</returns>
         private decimal AdjustWOPPreReceiptAllocations(decimal dfQuantityToAdjust, AllocationBalance oAllocationBalance)
         {
-			decimal dfQuantityOutstanding = 0.0M;
+			decimal dfQuantityAdjusted = 0.0M;
             WopAllocationBalanceCollection oWopAllocationBalanceCollection = WopAllocationBalanceCollectionFactory.Factory.CreateNew();
             oWopAllocationBalanceCollection.Query.Filters.Add(new Filter("AllocationBalance", oAllocationBalance.PrimaryKey.GetDbKey()));
             oWopAllocationBalanceCollection.Find();
@@ -90,9 +90,9 @@ namespace Sage.Manufacturing.Integration.Cyralia
                 oWopAllocationLine.SecondReference = oWopAllocationBalance.AllocationBalanceObject.SecondRef;
                 
                 // Returns the quantity by which the pre-receipt allocations are reduced.
-                dfQuantityOutstanding = oWopAllocationLine.ReducePreReceiptAllocations(oWopAllocationBalance, dfUnAllocatedQuantity);
+                dfQuantityAdjusted = oWopAllocationLine.ReducePreReceiptAllocations(oWopAllocationBalance, dfUnAllocatedQuantity);
 
-                dfUnAllocatedQuantity = dfQuantityOutstanding;
+                dfUnAllocatedQuantity = dfQuantityAdjusted;
                 // That quantity is posted as a traceable allocation adjustment against the same bin
                 // item.
                 if (dfUnAllocatedQuantity != 0.0M)
@@ -109,7 +109,7 @@ namespace Sage.Manufacturing.Integration.Cyralia
             }
             
             // This is 0 when the allocation balance has no works-order link.
-            return dfQuantityOutstanding;
+            return dfQuantityAdjusted;
         }
 
 		/// <summary>
