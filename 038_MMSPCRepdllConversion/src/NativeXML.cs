@@ -50,7 +50,7 @@ namespace MMSPCRep.dll.Conversion
 			switch (criterion.ID)
 			{
 				// Only criterion 905 is renamed; all other criteria pass through unchanged.
-				case 905: //RPBILLNO
+				case REPCRITERIA_BLBill_DocumentNo: //RPBILLNO
 					criterion.VariableName = "BillNumber";
 					break;
 			}
