@@ -158,8 +158,6 @@ namespace ScheduledUpdateCubes
                 LorriNo.Utility.Log.WriteTrace("BEGIN logging:" + DateTime.Now + "--------");
                 LorriNo.Utility.Log.WriteTrace(string.Format("Log file for company [{0}].", sCompanyName));
 
-                LorriNo.MMSAPICls delMMSAPIHelper = new LorriNo.MMSAPICls();
-
                 LorriNo.clsDataTable dataTable = new LorriNo.clsDataTable();
                 LorriNo.UpdateDataCls delUpdateDataHelper = new LorriNo.UpdateDataCls(dataTable);
 
