@@ -159,7 +159,7 @@ namespace ScheduledUpdateCubes
                 LorriNo.Utility.Log.WriteTrace(string.Format("Log file for company [{0}].", sCompanyName));
 
                 LorriNo.clsDataTable dataTable = new LorriNo.clsDataTable();
-                LorriNo.UpdateDataCls delUpdateDataHelper = new LorriNo.UpdateDataCls(dataTable);
+                LorriNo.UpdateDataCls updateDataHelper = new LorriNo.UpdateDataCls(dataTable);
 
                 // "ALL" matches in any case. The companies come from dataTable's list, where
                 // column 0 is the name and column 1 is the number, not from the principal's list.
@@ -172,17 +172,17 @@ namespace ScheduledUpdateCubes
                         string sCurCompanyNumber = dataTable.sSageCompanyList[iCompanyCount, 1];
                         // A company is updated only if its renaming check does not report errors.
                         // One company failing does not stop the loop.
-                        if (BIRenaming(dataTable, delUpdateDataHelper, sCurCompanyName, sCurCompanyNumber, false))
+                        if (BIRenaming(dataTable, updateDataHelper, sCurCompanyName, sCurCompanyNumber, false))
                         {
-                            UpdateCompanyCubes(delUpdateDataHelper, sCurCompanyName, sCurCompanyNumber, false);
+                            UpdateCompanyCubes(updateDataHelper, sCurCompanyName, sCurCompanyNumber, false);
                         }
                     }
                 }
                 else if (((sCompanyNumber.Length > 0) || (sCompanyName.Length > 0)))
                 {
-                    if (BIRenaming(dataTable, delUpdateDataHelper, sCompanyName, sCompanyNumber, false))
+                    if (BIRenaming(dataTable, updateDataHelper, sCompanyName, sCompanyNumber, false))
                     {
-                        UpdateCompanyCubes(delUpdateDataHelper, sCompanyName, sCompanyNumber, false);
+                        UpdateCompanyCubes(updateDataHelper, sCompanyName, sCompanyNumber, false);
                     }
                 }
 
