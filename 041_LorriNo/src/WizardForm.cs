@@ -645,8 +645,7 @@ namespace LorriNo
 
             ArrayList workList = new ArrayList();
             Dictionary<string, string> DWCubePair = new Dictionary<string,string>();
-            DataGridView dataGridView_Debug = this.dataGridView_DataWarehouseConfiguration;
-            foreach (DataGridViewRow item in dataGridView_Debug.SelectedRows)
+            foreach (DataGridViewRow item in dataGridView_DataWarehouseConfiguration.SelectedRows)
             {
                 try
                 {
@@ -673,10 +672,9 @@ namespace LorriNo
         private void RefreshCubes()
         {
             Dictionary<string, string> DWCubePair = new Dictionary<string,string>();
-            DataGridView dataGridView_Debug = dataGridView_DataWarehouseConfiguration;
 
             List<int> indexCollection = new List<int>();
-            foreach (DataGridViewRow item in dataGridView_Debug.SelectedRows)
+            foreach (DataGridViewRow item in dataGridView_DataWarehouseConfiguration.SelectedRows)
             {
                 // Add throws ArgumentException if two selected rows carry the same company name.
                 // That exception reaches the caller's catch before anything is refreshed.
@@ -694,12 +692,12 @@ namespace LorriNo
                 // The indexes were taken before the grid was rebuilt, so the reselection assumes
                 // the rebuilt table keeps the same row order. CurrentCell ends on the last index
                 // in the list.
-                dataGridView_Debug.ClearSelection();
+                dataGridView_DataWarehouseConfiguration.ClearSelection();
                 foreach (int row in indexCollection)
                 {
-                    DataGridViewRow dataGridViewRow = dataGridView_Debug.Rows[row];
+                    DataGridViewRow dataGridViewRow = dataGridView_DataWarehouseConfiguration.Rows[row];
                     dataGridViewRow.Selected = true;
-                    dataGridView_Debug.CurrentCell = dataGridView_Debug[0, row];
+                    dataGridView_DataWarehouseConfiguration.CurrentCell = dataGridView_DataWarehouseConfiguration[0, row];
                 }
             }
         }
