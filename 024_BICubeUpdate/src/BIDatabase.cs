@@ -150,10 +150,10 @@ namespace BICubeUpdate
                         {
                             bidimhier = bidim.Hierarchys[i];
 
-                            if (((BIRenameBase)bidimhier).RenameTo(sName, NonWordCharacterPattern, "_", BI.SSASRenameType.AnalysisCode) ||
-                                ((BIRenameBase)bidimhier).ResolvedTargetName == NonWordCharacterPattern.Replace(sName, "_"))
+                            if (bidimhier.RenameTo(sName, NonWordCharacterPattern, "_", BI.SSASRenameType.AnalysisCode) ||
+                                bidimhier.ResolvedTargetName == NonWordCharacterPattern.Replace(sName, "_"))
                             {
-                                ((BIRenameBase)bidimhier).Deleted = false;
+                                bidimhier.Deleted = false;
                             }
                         }
                     }
