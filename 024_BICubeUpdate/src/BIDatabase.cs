@@ -558,7 +558,7 @@ namespace BICubeUpdate
                         {
                             string newAttribName;
                             string oldAttributeName;
-                            string oldHierarchyName2;
+                            string oldHierarchyName;
 
                             // Rename dimension name, attributes and hierarchies if required
 
@@ -603,12 +603,12 @@ namespace BICubeUpdate
                                             // Rename the hierarchy to the same name
                                             if (hierarchyToRename != null)
                                             {
-                                                oldHierarchyName2 = hierarchyToRename.ResolvedTargetName;
+                                                oldHierarchyName = hierarchyToRename.ResolvedTargetName;
 
-                                                if ((oldHierarchyName2.ToLower() != newAttribName.ToLower()) &&
+                                                if ((oldHierarchyName.ToLower() != newAttribName.ToLower()) &&
                                                     hierarchyToRename.RenameTo(newAttribName, BI.SSASRenameType.ProjectConfigurableTerms))
                                                 {
-                                                    analysisHierarchy = analysisDimension.Hierarchies.FindByName(oldHierarchyName2);
+                                                    analysisHierarchy = analysisDimension.Hierarchies.FindByName(oldHierarchyName);
 
                                                     if (analysisHierarchy != null)
                                                     {
@@ -649,9 +649,9 @@ namespace BICubeUpdate
 
         public void SetConfigurableTerm(CyraliaData Cyraliadata)
         {
-            var eh = Cyraliadata.ConfigurableTermMapping;
+            var configTermMap = Cyraliadata.ConfigurableTermMapping;
 
-            if (eh == null)
+            if (configTermMap == null)
             {
                 return;
             }
@@ -661,55 +661,55 @@ namespace BICubeUpdate
 
             try
             {
-                Dictionary<string, IConfigurableTerm> kvp = new Dictionary<string, IConfigurableTerm>();
+                Dictionary<string, IConfigurableTerm> mappingTerms = new Dictionary<string, IConfigurableTerm>();
                 
                 // Do the Dimension Attributes, Dimension Name and Dimension Hierarchies first
-                foreach (DimensionHierarchyAttributeRename dim in eh.HierarchyAttributeRename.Dimensions)
+                foreach (DimensionHierarchyAttributeRename dim in configTermMap.HierarchyAttributeRename.Dimensions)
                 {
                     Trace.WriteLine(string.Format("Processing attribute/hierarchy rename for dimension {0}.", dim.DimensionName));
 
                     // Each renaming entry is local to a dimension
                     foreach (RenamingEntry ren in dim.RenamingEntries)
                     {
-                        kvp.Clear();
+                        mappingTerms.Clear();
 
                         switch (ren.MappingSource)
                         {
                             case "PCConfigurableTerms":
-                                kvp.Add(ren.XmlaDefaultName, PcConfigurableTerms[ren.MappingID]);
+                                mappingTerms.Add(ren.XmlaDefaultName, PcConfigurableTerms[ren.MappingID]);
                                 break;
 
                             case "TSConfigurableTerms":
-                                kvp.Add(ren.XmlaDefaultName, TsConfigurableTerms[ren.MappingID]);
+                                mappingTerms.Add(ren.XmlaDefaultName, TsConfigurableTerms[ren.MappingID]);
                                 break;
                         }
                         // rename the hierarchy and attribute
-                        SetConfigurableTerm(dim.DimensionName, ren.MatchString, kvp);
+                        SetConfigurableTerm(dim.DimensionName, ren.MatchString, mappingTerms);
                     }
                 }
 
                 // Now do cube dimension names that need to be renamed
-                foreach (CubeDimensionAttributeRename cuben in eh.CubeDimensionRename.Cubes)
+                foreach (CubeDimensionAttributeRename cubeNode in configTermMap.CubeDimensionRename.Cubes)
                 {
-                    Trace.WriteLine(string.Format("Processing cube dimension rename for cube {0}.", cuben.CubeName));
+                    Trace.WriteLine(string.Format("Processing cube dimension rename for cube {0}.", cubeNode.CubeName));
 
                     // each renaming keeps track of the dimension being renamed
-                    foreach (RenamingEntry ren in cuben.RenamingEntries)
+                    foreach (RenamingEntry ren in cubeNode.RenamingEntries)
                     {
-                        kvp.Clear();
+                        mappingTerms.Clear();
 
                         switch (ren.MappingSource)
                         {
                             case "PCConfigurableTerms":
-                                kvp.Add(ren.XmlaDefaultName, PcConfigurableTerms[ren.MappingID]);
+                                mappingTerms.Add(ren.XmlaDefaultName, PcConfigurableTerms[ren.MappingID]);
                                 break;
 
                             case "TSConfigurableTerms":
-                                kvp.Add(ren.XmlaDefaultName, TsConfigurableTerms[ren.MappingID]);
+                                mappingTerms.Add(ren.XmlaDefaultName, TsConfigurableTerms[ren.MappingID]);
                                 break;
                         }
 
-                        SetConfigurableTerm(cuben.CubeName, ren.DimensionName, ren.MatchString, kvp);
+                        SetConfigurableTerm(cubeNode.CubeName, ren.DimensionName, ren.MatchString, mappingTerms);
                     }
                 }
             }
