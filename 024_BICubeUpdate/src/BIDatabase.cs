@@ -573,7 +573,6 @@ namespace BICubeUpdate
                                     foreach (KeyValuePair<string, IConfigurableTerm> kvp in mappingTerms)
                                     {
                                         string configuredTerm = kvp.Value.ConfiguredTerm;
-                                        string oldAttribName = kvp.Key;
 
                                         if (matchString != configuredTerm)
                                         {
