@@ -72,32 +72,32 @@ namespace Sage.BI.RenamingService
         {
             var valid = true;
 
-            var d = this.Parent as BIDimension;
+            var dimension = this.Parent as BIDimension;
             
             // With no BIDimension parent there is nothing to compare against, and the rename
             // counts as valid.
-            if (d != null)
+            if (dimension != null)
             {
                 //check hierarchy foo
-                var hs = ValidateDimension<BIDimensionHierarchy>(d, autofittedNewName);
-                if (hs.Count >= 1)
+                var hierarchies = ValidateDimension<BIDimensionHierarchy>(dimension, autofittedNewName);
+                if (hierarchies.Count >= 1)
                 {
                     valid = false;
-                    foreach (var h in hs)
+                    foreach (var hierarchy in hierarchies)
                     {
-                        var err = new BIRenameValidationError(newNameRaw, autofittedNewName, this, h, string.Empty);
+                        var err = new BIRenameValidationError(newNameRaw, autofittedNewName, this, hierarchy, string.Empty);
                         CubeSession.RenamingError.Add(err);
                     }
                 }
 
                 //check attribute foo
-                var hAttribs = ValidateDimension<BIDimensionAttribute>(d, autofittedNewName);
-                if (hAttribs.Count >= 1)
+                var attributes = ValidateDimension<BIDimensionAttribute>(dimension, autofittedNewName);
+                if (attributes.Count >= 1)
                 {
                     valid = false;
-                    foreach (var h in hAttribs)
+                    foreach (var attribute in attributes)
                     {
-                        var err = new BIRenameValidationError(newNameRaw, autofittedNewName, this, h, string.Empty);
+                        var err = new BIRenameValidationError(newNameRaw, autofittedNewName, this, attribute, string.Empty);
                         CubeSession.RenamingError.Add(err);
                     }
                 }
