@@ -74,8 +74,7 @@ namespace Sage.BI.RenamingService
 
         public static BICubeSession LoadCubeSession(string xml)
         {
-            var session = BICubeSession.LoadFromXMLPreserveReference(xml);
-            return session;
+            return BICubeSession.LoadFromXMLPreserveReference(xml);
         }
 
         /// <summary>
@@ -167,7 +166,7 @@ namespace Sage.BI.RenamingService
                         if (cubHierarchy.Hierarchy != null)
                         {
                             var dimHierarchy = cubHierarchy.Hierarchy;
-                            var biHierarchy = cubeDim.Dimension.Hierarchys.Find(biHierarchyAttrib => biHierarchyAttrib.ResolvedTargetName.ToLower() == dimHierarchy.Name.ToLower());
+                            var biHierarchy = cubeDim.Dimension.Hierarchys.Find(biDimHierarchy => biDimHierarchy.ResolvedTargetName.ToLower() == dimHierarchy.Name.ToLower());
                             cubeDim.Hierarchys.Add(biHierarchy);
                         }
                     }
@@ -427,7 +426,7 @@ namespace Sage.BI.RenamingService
             var resName = string.Empty;
             // The resource name is the assembly name followed by ".Meta.DefaultSSASMeta.xml". A
             // missing resource gives an empty string, not an error.
-            resName = assem.GetName().Name + ".Meta.DefaultSSASMeta.xml";
+            resName = assem.GetName().Name + ".Meta." + DEFAULTSSASMETA;
 
             string metastr = string.Empty;
             Trace.WriteLine("Loading " + resName);
