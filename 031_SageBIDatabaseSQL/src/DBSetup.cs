@@ -282,7 +282,7 @@ namespace Sage.BI.Database.SQL
 
                     string[] strAllResources = assemb.GetManifestResourceNames();
 
-                    string[] strAllUpadateResources = new string[strAllResources.Length];
+                    string[] strAllUpdateResources = new string[strAllResources.Length];
 
                     int iIndex = 0;
                     // Seperate out all update scripts from other resources
@@ -292,7 +292,7 @@ namespace Sage.BI.Database.SQL
                         // plain numeric name, so they are kept out of the numbered list.
                         if (strResource.StartsWith(strPartialPath) && (!strResource.Contains("WorkInProgress")) && !strResource.Contains("Upgrade DWH 12.1 to 13.0"))
                         {
-                            strAllUpadateResources[iIndex] = strResource;
+                            strAllUpdateResources[iIndex] = strResource;
                             iIndex++;
                         }
                     }
@@ -301,7 +301,7 @@ namespace Sage.BI.Database.SQL
                     // scripts.
                     string[] arrUpdateScripts = new string[iIndex];
 
-                    Array.Copy(strAllUpadateResources, 0, arrUpdateScripts, 0, iIndex);
+                    Array.Copy(strAllUpdateResources, 0, arrUpdateScripts, 0, iIndex);
 
                     // Sort the update scripts numerically
                     Array.Sort(arrUpdateScripts,new NumericCompare());
@@ -485,10 +485,10 @@ namespace Sage.BI.Database.SQL
             }
             catch
             {
-                SqlCommand command3 = sqlConnection.CreateCommand();
-                command3.CommandType = CommandType.Text;
-                command3.CommandText = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'Globals'";
-                int result = (int)command3.ExecuteScalar();              
+                SqlCommand globalsCountCommand = sqlConnection.CreateCommand();
+                globalsCountCommand.CommandType = CommandType.Text;
+                globalsCountCommand.CommandText = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'Globals'";
+                int result = (int)globalsCountCommand.ExecuteScalar();              
 
                 if (result != 0)
                 {
@@ -537,10 +537,10 @@ namespace Sage.BI.Database.SQL
 			return RunSQLScript(command, strSql);
 		}
 
-		private bool RunMmsSqlScript(BISqlScriptsEnum eSqlScript, SqlCommand command, string strPlaceholder, string strPlaceolderValue)
+		private bool RunMmsSqlScript(BISqlScriptsEnum eSqlScript, SqlCommand command, string strPlaceholder, string strPlaceholderValue)
 		{
 			string strSql = ReadMmsSqlScript(eSqlScript);
-			strSql = strSql.Replace(strPlaceholder, strPlaceolderValue);
+			strSql = strSql.Replace(strPlaceholder, strPlaceholderValue);
 			return RunSQLScript(command, strSql);
 		}
 
