@@ -782,7 +782,7 @@ namespace Sage.BI.Database.SQL
                     string oEnumValue = Enum.GetName(oType, oEnum);
                     FieldInfo field = oType.GetField(oEnumValue);
 
-                    Object[] attributes = (Object[])field.GetCustomAttributes(oAttributeType, false);
+                    Object[] attributes = field.GetCustomAttributes(oAttributeType, false);
                     // Requires the exact attribute type. A subclass of the requested type does not
                     // match.
                     if ((attributes.Length > 0) &&
