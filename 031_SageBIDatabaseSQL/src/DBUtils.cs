@@ -99,7 +99,6 @@ namespace Sage.BI.Database.SQL
             // split into command sets at each GO line
             try
             {
-                int iPos = 0;
                 string sc ="";
                 // 0 means no timeout for every batch that follows.
                 cmd.CommandTimeout = 0;  // really big script - suppress timeouts
@@ -135,9 +134,6 @@ namespace Sage.BI.Database.SQL
                         cmd.CommandText = sc;
                         cmd.ExecuteNonQuery();
                     }
-
-                    // iPos only counts how much has been consumed and is not read anywhere.
-                    iPos += imarker + 6;
                 }
                 // The final batch after the last separator still runs. The marker lines below
                 // catch a script ending in "\r\nGO" with no newline.
