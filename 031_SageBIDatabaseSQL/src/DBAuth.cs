@@ -285,8 +285,8 @@ namespace Sage.BI.Database.SQL
 
                     try
                     {
-                        int iSucess = (int) cmd.ExecuteScalar();
-                        if (iSucess == 1)
+                        int iSuccess = (int) cmd.ExecuteScalar();
+                        if (iSuccess == 1)
                             bSuccess = true;
                     }
                     catch (Exception)
