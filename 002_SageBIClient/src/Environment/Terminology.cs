@@ -36,10 +36,10 @@ namespace Sage.BI.Client.Environment
 
         private static void SetTerminologyEnabledRegistry(bool bTerminologyEnabled)
         {
-            Object oLanguageIndex = (Object)bTerminologyEnabled;
+            Object oTerminologyEnabled = bTerminologyEnabled;
 
             //Setting the ValueName
-            WinRegistryHelper.fWriteValue("HKCU", Registry.ReporterTopRegKey, "TerminologyEnabled", ref oLanguageIndex);
+            WinRegistryHelper.fWriteValue("HKCU", Registry.ReporterTopRegKey, "TerminologyEnabled", ref oTerminologyEnabled);
         }
     }
 }
