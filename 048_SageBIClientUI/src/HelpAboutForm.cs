@@ -55,8 +55,6 @@ namespace Sage.BI.Client.UI
         {
             base.OnLoad(e);
 
-            Assembly executingAssembly = Assembly.GetExecutingAssembly();
-
             lblVer.Text = BrandingManager.IAProductName + TerminologyManager._MSG_(TerminologyManager.TextType.eMessage, " Release ");
 
             foreach (AddInBase addIn in AddIns.LoadedAddIns)
