@@ -290,28 +290,28 @@ namespace ElleLin {
     protected void InsertPrimaryCalendarException(int resourceId, int stateId, DateTime fromDate, DateTime toDate, string SQLConnectionString) {
       try {
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
         DateTime refDate = new DateTime(2000, 01, 01);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.InsertPrimaryCalendarPeriod", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.InsertPrimaryCalendarPeriod", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
 
-        tmp_sqlCommand.Parameters.AddWithValue("@resourceId", resourceId);
-        tmp_sqlCommand.Parameters.AddWithValue("@templateId", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@stateId", stateId);
-        tmp_sqlCommand.Parameters.AddWithValue("@isException", 1);
-        tmp_sqlCommand.Parameters.AddWithValue("@fromDate", fromDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@toDate", toDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@referenceDate", refDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@referenceDateType", 0);
-        tmp_sqlCommand.Parameters.AddWithValue("@efficiency", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@costFactor", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@resourceId", resourceId);
+        sqlCommand.Parameters.AddWithValue("@templateId", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@stateId", stateId);
+        sqlCommand.Parameters.AddWithValue("@isException", 1);
+        sqlCommand.Parameters.AddWithValue("@fromDate", fromDate);
+        sqlCommand.Parameters.AddWithValue("@toDate", toDate);
+        sqlCommand.Parameters.AddWithValue("@referenceDate", refDate);
+        sqlCommand.Parameters.AddWithValue("@referenceDateType", 0);
+        sqlCommand.Parameters.AddWithValue("@efficiency", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@costFactor", System.DBNull.Value);
 
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -328,27 +328,27 @@ namespace ElleLin {
                                                     string SQLConnectionString) {
       try {
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
         DateTime refDate = new DateTime(2000, 01, 01);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.InsertSecondaryCalendarPeriod", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.InsertSecondaryCalendarPeriod", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
 
-        tmp_sqlCommand.Parameters.AddWithValue("@resourceId", resourceId);
-        tmp_sqlCommand.Parameters.AddWithValue("@templateId", templateId);
-        tmp_sqlCommand.Parameters.AddWithValue("@isException", 1);
-        tmp_sqlCommand.Parameters.AddWithValue("@fromDate", fromDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@toDate", toDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@referenceDate", fromDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@referenceDateType", 2);
-        tmp_sqlCommand.Parameters.AddWithValue("@minValue", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@maxValue", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@resourceId", resourceId);
+        sqlCommand.Parameters.AddWithValue("@templateId", templateId);
+        sqlCommand.Parameters.AddWithValue("@isException", 1);
+        sqlCommand.Parameters.AddWithValue("@fromDate", fromDate);
+        sqlCommand.Parameters.AddWithValue("@toDate", toDate);
+        sqlCommand.Parameters.AddWithValue("@referenceDate", fromDate);
+        sqlCommand.Parameters.AddWithValue("@referenceDateType", 2);
+        sqlCommand.Parameters.AddWithValue("@minValue", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@maxValue", System.DBNull.Value);
 
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -413,28 +413,28 @@ namespace ElleLin {
     protected void InsertResourceCalendarPeriods(int resourceId, int templateId, string SQLConnectionString) {
       try {
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
         DateTime refDate = new DateTime(2000, 01, 01);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.InsertPrimaryCalendarPeriod", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.InsertPrimaryCalendarPeriod", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
 
-        tmp_sqlCommand.Parameters.AddWithValue("@resourceId", resourceId);
-        tmp_sqlCommand.Parameters.AddWithValue("@templateId", templateId);
-        tmp_sqlCommand.Parameters.AddWithValue("@stateId", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@isException", 0);
-        tmp_sqlCommand.Parameters.AddWithValue("@fromDate", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@toDate", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@referenceDate", refDate);
-        tmp_sqlCommand.Parameters.AddWithValue("@referenceDateType", 0);
-        tmp_sqlCommand.Parameters.AddWithValue("@efficiency", System.DBNull.Value);
-        tmp_sqlCommand.Parameters.AddWithValue("@costFactor", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@resourceId", resourceId);
+        sqlCommand.Parameters.AddWithValue("@templateId", templateId);
+        sqlCommand.Parameters.AddWithValue("@stateId", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@isException", 0);
+        sqlCommand.Parameters.AddWithValue("@fromDate", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@toDate", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@referenceDate", refDate);
+        sqlCommand.Parameters.AddWithValue("@referenceDateType", 0);
+        sqlCommand.Parameters.AddWithValue("@efficiency", System.DBNull.Value);
+        sqlCommand.Parameters.AddWithValue("@costFactor", System.DBNull.Value);
 
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -443,19 +443,19 @@ namespace ElleLin {
     protected void DeletePrimaryCalendarExceptions(string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
+        DataTable dataTable = new DataTable();
 
         // Every exception row is removed here, for all resources, before the import writes the new
         // set.
-        var tmp_string_variable = "DELETE from Calendar.PrimaryCalendarPeriods WHERE IsException = '1'";
+        var sql = "DELETE from Calendar.PrimaryCalendarPeriods WHERE IsException = '1'";
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand(tmp_string_variable, tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand(sql, sqlConnection);
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -463,17 +463,17 @@ namespace ElleLin {
     protected void DeleteSecondaryCalendarExceptions(string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
+        DataTable dataTable = new DataTable();
 
-        var tmp_string_variable = "DELETE from Calendar.SecondaryCalendarPeriods WHERE IsException = '1'";
+        var sql = "DELETE from Calendar.SecondaryCalendarPeriods WHERE IsException = '1'";
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand(tmp_string_variable, tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand(sql, sqlConnection);
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -482,16 +482,16 @@ namespace ElleLin {
     protected void DeleteResourceCalendarPeriods(int Id, string SQLConnectionString) {
       try {
 
-        var tmp_string_variable = "DELETE from Calendar.PrimaryCalendarPeriods WHERE ResourceId = @resourceId AND IsException = '0'";
+        var sql = "DELETE from Calendar.PrimaryCalendarPeriods WHERE ResourceId = @resourceId AND IsException = '0'";
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand(tmp_string_variable, tmp_sqlConnection);
-        tmp_sqlCommand.Parameters.AddWithValue("@resourceId", Id);
+        SqlCommand sqlCommand = new SqlCommand(sql, sqlConnection);
+        sqlCommand.Parameters.AddWithValue("@resourceId", Id);
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -499,20 +499,20 @@ namespace ElleLin {
     protected void InsertPrimaryResource(int id, string resource, string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
+        DataTable dataTable = new DataTable();
 
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.InsertPrimaryResource", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.InsertPrimaryResource", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
 
-        tmp_sqlCommand.Parameters.AddWithValue("@id", id);
-        tmp_sqlCommand.Parameters.AddWithValue("@name", resource);
+        sqlCommand.Parameters.AddWithValue("@id", id);
+        sqlCommand.Parameters.AddWithValue("@name", resource);
 
-        tmp_sqlConnection.Open();
-        tmp_sqlCommand.ExecuteNonQuery();
-        tmp_sqlConnection.Close();
+        sqlConnection.Open();
+        sqlCommand.ExecuteNonQuery();
+        sqlConnection.Close();
 
       }
       catch (Exception) { }
@@ -525,27 +525,27 @@ namespace ElleLin {
     protected int GetCalendarTemplateID(string CalendarTemplateName, string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        DataTable dataTable = new DataTable();
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.ReadPrimaryTemplates", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.ReadPrimaryTemplates", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
 
-        SqlDataAdapter tmp_DataAdapter = new SqlDataAdapter();
-        tmp_DataAdapter.SelectCommand = tmp_sqlCommand;
-        tmp_DataAdapter.Fill(tmp_DataTable);
+        SqlDataAdapter dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
+        dataAdapter.Fill(dataTable);
 
         int id_value;
-        foreach (DataRow dataRow in tmp_DataTable.Rows) {
-          string tmpName = (string)dataRow["Name"];
-          int tmpId = (int)dataRow["Id"];
-          if (tmpName.StartsWith(CalendarTemplateName + "-Day")) {
-            id_value = tmpId;
+        foreach (DataRow dataRow in dataTable.Rows) {
+          string rowName = (string)dataRow["Name"];
+          int rowId = (int)dataRow["Id"];
+          if (rowName.StartsWith(CalendarTemplateName + "-Day")) {
+            id_value = rowId;
             return id_value;
           }
         }
-        id_value = (int)tmp_DataTable.Rows[0]["Id"];
+        id_value = (int)dataTable.Rows[0]["Id"];
         return id_value;
       }
       catch (Exception) {
@@ -561,10 +561,10 @@ namespace ElleLin {
       try {
         int id_value = 0;
         foreach (DataRow dataRow in CalendarResources.Rows) {
-          string tmpName = (string)dataRow["Name"];
-          int tmpId = (int)dataRow["Id"];
-          if (tmpName == ResourceName) {
-            id_value = tmpId;
+          string rowName = (string)dataRow["Name"];
+          int rowId = (int)dataRow["Id"];
+          if (rowName == ResourceName) {
+            id_value = rowId;
             break;
           }
         }
@@ -583,21 +583,21 @@ namespace ElleLin {
       TemplateID, string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        DataTable dataTable = new DataTable();
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.ReadPrimaryCalendarDefaultPeriods", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.ReadPrimaryCalendarDefaultPeriods", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
 
-        tmp_sqlCommand.Parameters.AddWithValue("@resourceId", ResourceID);
+        sqlCommand.Parameters.AddWithValue("@resourceId", ResourceID);
 
-        SqlDataAdapter tmp_DataAdapter = new SqlDataAdapter();
-        tmp_DataAdapter.SelectCommand = tmp_sqlCommand;
-        tmp_DataAdapter.Fill(tmp_DataTable);
+        SqlDataAdapter dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
+        dataAdapter.Fill(dataTable);
 
-        if (tmp_DataTable.Rows.Count > 0) {
-          DataRow dataRow = tmp_DataTable.Rows[0];
+        if (dataTable.Rows.Count > 0) {
+          DataRow dataRow = dataTable.Rows[0];
           int id_value = (int)dataRow["Id"];
           return id_value;
         }
@@ -633,19 +633,19 @@ namespace ElleLin {
     protected DataTable GetCalendarStates(string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        DataTable dataTable = new DataTable();
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.ReadCalendarStates", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.ReadCalendarStates", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
-        tmp_sqlCommand.Connection = tmp_sqlConnection;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.Connection = sqlConnection;
 
-        SqlDataAdapter tmp_DataAdapter = new SqlDataAdapter();
-        tmp_DataAdapter.SelectCommand = tmp_sqlCommand;
-        tmp_DataAdapter.Fill(tmp_DataTable);
+        SqlDataAdapter dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
+        dataAdapter.Fill(dataTable);
 
-        return tmp_DataTable;
+        return dataTable;
 
       }
       catch (Exception) {
@@ -672,19 +672,19 @@ namespace ElleLin {
     protected DataTable GetSecondaryResources(string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        DataTable dataTable = new DataTable();
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.ReadSecondaryResources", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.ReadSecondaryResources", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
-        tmp_sqlCommand.Connection = tmp_sqlConnection;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.Connection = sqlConnection;
 
-        SqlDataAdapter tmp_DataAdapter = new SqlDataAdapter();
-        tmp_DataAdapter.SelectCommand = tmp_sqlCommand;
-        tmp_DataAdapter.Fill(tmp_DataTable);
+        SqlDataAdapter dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
+        dataAdapter.Fill(dataTable);
 
-        return tmp_DataTable;
+        return dataTable;
 
       }
       catch (Exception) {
@@ -694,19 +694,19 @@ namespace ElleLin {
     protected DataTable GetSecondaryResourceTemplates(string SQLConnectionString) {
       try {
 
-        DataTable tmp_DataTable = new DataTable();
-        SqlConnection tmp_sqlConnection = new SqlConnection(SQLConnectionString);
+        DataTable dataTable = new DataTable();
+        SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
-        SqlCommand tmp_sqlCommand = new SqlCommand("Calendar.ReadSecondaryTemplates", tmp_sqlConnection);
+        SqlCommand sqlCommand = new SqlCommand("Calendar.ReadSecondaryTemplates", sqlConnection);
 
-        tmp_sqlCommand.CommandType = CommandType.StoredProcedure;
-        tmp_sqlCommand.Connection = tmp_sqlConnection;
+        sqlCommand.CommandType = CommandType.StoredProcedure;
+        sqlCommand.Connection = sqlConnection;
 
-        SqlDataAdapter tmp_DataAdapter = new SqlDataAdapter();
-        tmp_DataAdapter.SelectCommand = tmp_sqlCommand;
-        tmp_DataAdapter.Fill(tmp_DataTable);
+        SqlDataAdapter dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
+        dataAdapter.Fill(dataTable);
 
-        return tmp_DataTable;
+        return dataTable;
 
       }
       catch (Exception) {
