@@ -443,8 +443,6 @@ namespace ElleLin {
     protected void DeletePrimaryCalendarExceptions(string SQLConnectionString) {
       try {
 
-        DataTable dataTable = new DataTable();
-
         // Every exception row is removed here, for all resources, before the import writes the new
         // set.
         var sql = "DELETE from Calendar.PrimaryCalendarPeriods WHERE IsException = '1'";
@@ -462,8 +460,6 @@ namespace ElleLin {
     }
     protected void DeleteSecondaryCalendarExceptions(string SQLConnectionString) {
       try {
-
-        DataTable dataTable = new DataTable();
 
         var sql = "DELETE from Calendar.SecondaryCalendarPeriods WHERE IsException = '1'";
 
@@ -498,8 +494,6 @@ namespace ElleLin {
     }
     protected void InsertPrimaryResource(int id, string resource, string SQLConnectionString) {
       try {
-
-        DataTable dataTable = new DataTable();
 
         SqlConnection sqlConnection = new SqlConnection(SQLConnectionString);
 
