@@ -187,29 +187,29 @@ namespace ElleLin {
           welsator.UpdateStatus(counter, totalRecords);
 
           // The following are preset variables
-          string resource_variable = "";
-          string state_variable = "";
-          DateTime fromDate_variable;
-          DateTime toDate_variable;
-          string type_variable = "";
+          string resourceName = "";
+          string stateName = "";
+          DateTime fromDate;
+          DateTime toDate;
+          string rowType = "";
           int resource_id = 0;
           int state_id = 0;
 
           // Read the Welsator Data into the variables
-          resource_variable = welsator.ReadFieldString(formatCalendar, "Resource Name", counter);
-          state_variable = welsator.ReadFieldString(formatCalendar, "State", counter);
-          fromDate_variable = welsator.ReadFieldDateTime(formatCalendar, "Start Time", counter);
-          toDate_variable = welsator.ReadFieldDateTime(formatCalendar, "End Time", counter);
-          type_variable = welsator.ReadFieldString(formatCalendar, "Type", counter);
+          resourceName = welsator.ReadFieldString(formatCalendar, "Resource Name", counter);
+          stateName = welsator.ReadFieldString(formatCalendar, "State", counter);
+          fromDate = welsator.ReadFieldDateTime(formatCalendar, "Start Time", counter);
+          toDate = welsator.ReadFieldDateTime(formatCalendar, "End Time", counter);
+          rowType = welsator.ReadFieldString(formatCalendar, "Type", counter);
 
           // A zero-length period is widened to one whole day. For example, a start and end of
           // 05:00 on the 3rd become 05:00 on the 3rd to 05:00 on the 4th.
-          if (fromDate_variable == toDate_variable)
-            toDate_variable = fromDate_variable.AddDays(1);
+          if (fromDate == toDate)
+            toDate = fromDate.AddDays(1);
           // Identify the State ID
           foreach (DataRow dataRow in currentState.Rows) {
             string curStateName = dataRow["Name"].ToString();
-            if (curStateName == state_variable) {
+            if (curStateName == stateName) {
               state_id = (int)dataRow["Id"];
               break;
             }
@@ -217,33 +217,33 @@ namespace ElleLin {
 
           // Primary rows whose State matches no calendar state keep state_id at 0 and are skipped;
           // secondary rows never use state_id.
-          if (state_id > 0 || type_variable == "Secondary") {
+          if (state_id > 0 || rowType == "Secondary") {
 
-            if (type_variable == "Primary") {
+            if (rowType == "Primary") {
 
-              if (resource_variable == "All") {
+              if (resourceName == "All") {
                 foreach (DataRow dataRow in welsatorResources.Rows) {
                   resource_id = (int)dataRow["ResourcesId"];
-                  InsertPrimaryCalendarException(resource_id, state_id, fromDate_variable, toDate_variable, sqlConnectionString);
+                  InsertPrimaryCalendarException(resource_id, state_id, fromDate, toDate, sqlConnectionString);
                 }
               }
               else {
                 foreach (DataRow dataRow in welsatorResources.Rows) {
                   string curResourceName = dataRow["Name"].ToString();
-                  if (curResourceName == resource_variable) {
+                  if (curResourceName == resourceName) {
                     resource_id = (int)dataRow["ResourcesId"];
-                    InsertPrimaryCalendarException(resource_id, state_id, fromDate_variable, toDate_variable, sqlConnectionString);
+                    InsertPrimaryCalendarException(resource_id, state_id, fromDate, toDate, sqlConnectionString);
                   }
                 }
               }
             }
-            if (type_variable == "Secondary") {
+            if (rowType == "Secondary") {
               int templateID = 0;
               // For secondary resources the State column names a secondary template instead of a
               // state. If no template matches, templateID stays 0 and is passed as is.
               foreach (DataRow dataRow in templateResource.Rows) {
                 string curTemplateName = dataRow["Name"].ToString();
-                if (curTemplateName == state_variable) {
+                if (curTemplateName == stateName) {
                   templateID = (int)dataRow["Id"];
                   break;
                 }
@@ -251,18 +251,18 @@ namespace ElleLin {
               // "All" applies the period to every secondary resource. Otherwise it applies to each
               // resource with an exactly matching name, which is case-sensitive, so duplicates get
               // one insert each.
-              if (resource_variable == "All") {
+              if (resourceName == "All") {
                 foreach (DataRow dataRow in pesecondaryResources.Rows) {
                   resource_id = (int)dataRow["Id"];
-                  InsertSecondaryCalendarException(resource_id, templateID, fromDate_variable, toDate_variable, sqlConnectionString);
+                  InsertSecondaryCalendarException(resource_id, templateID, fromDate, toDate, sqlConnectionString);
                 }
               }
               else {
                 foreach (DataRow dataRow in pesecondaryResources.Rows) {
                   string curResourceName = dataRow["Name"].ToString();
-                  if (curResourceName == resource_variable) {
+                  if (curResourceName == resourceName) {
                     resource_id = (int)dataRow["Id"];
-                    InsertSecondaryCalendarException(resource_id, templateID, fromDate_variable, toDate_variable, sqlConnectionString);
+                    InsertSecondaryCalendarException(resource_id, templateID, fromDate, toDate, sqlConnectionString);
                   }
                 }
               }
