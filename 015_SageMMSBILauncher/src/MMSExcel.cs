@@ -91,7 +91,7 @@ namespace Sage.MMS.BILauncher
       }
       catch
       {
-        this.workbook = (Workbook) null;
+        this.workbook = null;
         Thread.Sleep(50);
         this.process.Kill();
         num = 0;
@@ -128,7 +128,7 @@ namespace Sage.MMS.BILauncher
         Console.WriteLine(ex.Message);
         Console.WriteLine(ex.StackTrace);
       }
-      if (this.excel == (Microsoft.Office.Interop.Excel._Application) null)
+      if (this.excel == null)
       {
         this.excel = new ApplicationClass();
         this.excel.Visible = true;
@@ -138,7 +138,7 @@ namespace Sage.MMS.BILauncher
         this.excel.Application.Cursor = XlMousePointer.xlWait;
         // If this open fails, a blank workbook is added first so workbook is never left referring
         // to the closed one.
-        this.workbook = this.excel.Workbooks._Open(fileName, (object) 0, (object) false, (object) 5, (object) "", (object) "", (object) false, (object) XlPlatform.xlWindows, (object) "", (object) true, (object) false, (object) 0, (object) true);
+        this.workbook = this.excel.Workbooks._Open(fileName, 0, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, 0, true);
       }
       catch
       {
@@ -201,9 +201,9 @@ namespace Sage.MMS.BILauncher
         // Shapes are indexed from 1 in the interop collection.
         for (int index = 1; index <= sheet.Shapes.Count; ++index)
         {
-          if (sheet.Shapes.Item((object) index).Name == shapeName)
+          if (sheet.Shapes.Item(index).Name == shapeName)
           {
-            ((Microsoft.Office.Interop.Excel.TextBox) sheet.Shapes.Item((object) index).DrawingObject).Caption = caption;
+            ((Microsoft.Office.Interop.Excel.TextBox) sheet.Shapes.Item(index).DrawingObject).Caption = caption;
             flag = true;
             break;
           }

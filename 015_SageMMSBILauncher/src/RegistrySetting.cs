@@ -17,25 +17,25 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     private static string _SOFTWARE_SAGE_MMS_PATH = "Software\\\\Sage\\\\MMS";
     private static string _SOFTWARE_BRIDATIX_EXCEL_PATH = "Software\\\\BridaTix\\\\Excel Edition\\\\4.0";
-    private static string _MMSClientInstallPath = (string) null;
-    private static RegistryKey _CurrentUser_rk_BridaTix_ExcelV4 = (RegistryKey) null;
-    private static string _sMenus = (string) null;
-    private static string _sAllowCopy = (string) null;
-    private static string _sAutoFit = (string) null;
-    private static string _sDrillDown = (string) null;
-    private static string _sFileRoot = (string) null;
-    private static string _sLastCubFile = (string) null;
-    private static string _sLastLocation = (string) null;
-    private static string _sLastServer = (string) null;
-    private static string _sNumServer = (string) null;
-    private static string _sOutputDir = (string) null;
-    private static string _sLastProvider = (string) null;
-    private static string _sQuerySizeDontShow = (string) null;
+    private static string _MMSClientInstallPath = null;
+    private static RegistryKey _CurrentUser_rk_BridaTix_ExcelV4 = null;
+    private static string _sMenus = null;
+    private static string _sAllowCopy = null;
+    private static string _sAutoFit = null;
+    private static string _sDrillDown = null;
+    private static string _sFileRoot = null;
+    private static string _sLastCubFile = null;
+    private static string _sLastLocation = null;
+    private static string _sLastServer = null;
+    private static string _sNumServer = null;
+    private static string _sOutputDir = null;
+    private static string _sLastProvider = null;
+    private static string _sQuerySizeDontShow = null;
     private static int _iQuerySizeWarn = -1;
     private static int _iReceiptCount = -1;
-    private static string _sRedraw = (string) null;
-    private static string _sServer1 = (string) null;
-    private static string _sNewFormStyle = (string) null;
+    private static string _sRedraw = null;
+    private static string _sServer1 = null;
+    private static string _sNewFormStyle = null;
     private static string _commonApplicationDataPath;
 
     public static string MMSClientInstallPath
@@ -471,14 +471,14 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public static string GetStringKeyValue(RegistryKey key, string fieldName)
     {
-      string str = (string) null;
+      string str = null;
       try
       {
         str = key.GetValue(fieldName) as string;
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to get registry key value of [{0}]{1}Message: {2}", (object) fieldName, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to get registry key value of [{0}]{1}Message: {2}", fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       return str;
@@ -490,14 +490,14 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public static string SetStringKeyValue(RegistryKey key, string fieldName, string value)
     {
-      string str = (string) null;
+      string str = null;
       try
       {
-        key.SetValue(fieldName, (object) value, RegistryValueKind.String);
+        key.SetValue(fieldName, value, RegistryValueKind.String);
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to set registry key value of [{0}] on {1} {2}Message: {3}", (object) value, (object) fieldName, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to set registry key value of [{0}] on {1} {2}Message: {3}", value, fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       try
@@ -520,7 +520,7 @@ namespace Sage.MMS.BILauncher
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to get registry key value of [{0}]{1}Message: {2}", (object) fieldName, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to get registry key value of [{0}]{1}Message: {2}", fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       return num;
@@ -531,11 +531,11 @@ namespace Sage.MMS.BILauncher
       int num = -1;
       try
       {
-        key.SetValue(fieldName, (object) value, RegistryValueKind.DWord);
+        key.SetValue(fieldName, value, RegistryValueKind.DWord);
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to set registry key value of [{0}] on [{1}]{2}Message: {3}", (object) value.ToString(), (object) fieldName, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to set registry key value of [{0}] on [{1}]{2}Message: {3}", value.ToString(), fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       try
@@ -544,7 +544,7 @@ namespace Sage.MMS.BILauncher
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to retrieve registry key value of [{0}] on [{1}]{2}Message: {3}", (object) value.ToString(), (object) fieldName, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to retrieve registry key value of [{0}] on [{1}]{2}Message: {3}", value.ToString(), fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       return num;
@@ -552,7 +552,7 @@ namespace Sage.MMS.BILauncher
 
     private static RegistryKey GetSubKey(RegistryKey root, string path, bool bReadOnly)
     {
-      RegistryKey registryKey = (RegistryKey) null;
+      RegistryKey registryKey = null;
       try
       {
         // bReadOnly false opens the key writable, which the setters need.
@@ -560,7 +560,7 @@ namespace Sage.MMS.BILauncher
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to retrieve sub key at {0}\\{1}{2}Message: {3}", (object) root.Name, (object) path, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to retrieve sub key at {0}\\{1}{2}Message: {3}", root.Name, path, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       return registryKey;
@@ -568,14 +568,14 @@ namespace Sage.MMS.BILauncher
 
     private static RegistryKey CreateSubKey(RegistryKey root, string path)
     {
-      RegistryKey registryKey = (RegistryKey) null;
+      RegistryKey registryKey = null;
       try
       {
         registryKey = root.CreateSubKey(path);
       }
       catch (Exception ex)
       {
-        string message = string.Format("Unable to create sub key at {0}\\{1}{2}Message: {3}", (object) root.Name, (object) path, (object) Environment.NewLine, (object) ex.Message);
+        string message = string.Format("Unable to create sub key at {0}\\{1}{2}Message: {3}", root.Name, path, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
       return registryKey;

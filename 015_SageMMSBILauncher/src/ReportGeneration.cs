@@ -40,7 +40,7 @@ namespace Sage.MMS.BILauncher
       {
         // Runs the report's startup macro explicitly; failures are ignored so labelling still
         // proceeds when the macro is absent.
-        this.oBook.Application.Run((object) "Auto_Open", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+        this.oBook.Application.Run("Auto_Open", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
       }
       catch
       {
@@ -138,9 +138,9 @@ namespace Sage.MMS.BILauncher
         {
           for (int index = 1; index <= sheet.Shapes.Count; ++index)
           {
-            if (sheet.Shapes.Item((object) index).Name == shapeName)
+            if (sheet.Shapes.Item(index).Name == shapeName)
             {
-              ((TextBox) sheet.Shapes.Item((object) index).DrawingObject).Caption = caption;
+              ((TextBox) sheet.Shapes.Item(index).DrawingObject).Caption = caption;
               flag = true;
               break;
             }
