@@ -15,7 +15,7 @@ namespace Sage.MMS.BILauncher
   /// </summary>
   public class MMSExcel
   {
-    private object obj = Missing.Value;
+    private object missingValue = Missing.Value;
     public string[,] aMMSExcelOpenReportList;
     private Microsoft.Office.Interop.Excel._Application excel;
     private Workbook workbook;
@@ -74,7 +74,7 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public int init(string fileName)
     {
-      int num = 0;
+      int processId = 0;
       this.psi = new ProcessStartInfo("excel.exe");
       this.psi.WindowStyle = ProcessWindowStyle.Normal;
       this.process = Process.Start(this.psi);
@@ -87,16 +87,16 @@ namespace Sage.MMS.BILauncher
         // spreadsheet instance that holds it.
         this.workbook = (Workbook) Marshal.BindToMoniker(fileName);
         this.excel = this.workbook.Application;
-        num = this.process.Id;
+        processId = this.process.Id;
       }
       catch
       {
         this.workbook = null;
         Thread.Sleep(50);
         this.process.Kill();
-        num = 0;
+        processId = 0;
       }
-      return num;
+      return processId;
     }
 
     public void clean()
@@ -112,7 +112,7 @@ namespace Sage.MMS.BILauncher
     {
       try
       {
-        this.workbook.Close(this.obj, this.obj, this.obj);
+        this.workbook.Close(this.missingValue, this.missingValue, this.missingValue);
       }
       catch (Exception ex)
       {
@@ -142,10 +142,10 @@ namespace Sage.MMS.BILauncher
       }
       catch
       {
-        this.workbook = this.excel.Workbooks.Add(this.obj);
+        this.workbook = this.excel.Workbooks.Add(this.missingValue);
         try
         {
-          this.excel.Workbooks.Open(fileName, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj, this.obj);
+          this.excel.Workbooks.Open(fileName, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue, this.missingValue);
         }
         catch (Exception ex)
         {
@@ -195,7 +195,7 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public void updateShape(string shapeName, string caption)
     {
-      bool flag = false;
+      bool found = false;
       foreach (Worksheet sheet in this.excel.ActiveWorkbook.Sheets)
       {
         // Shapes are indexed from 1 in the interop collection.
@@ -204,11 +204,11 @@ namespace Sage.MMS.BILauncher
           if (sheet.Shapes.Item(index).Name == shapeName)
           {
             ((Microsoft.Office.Interop.Excel.TextBox) sheet.Shapes.Item(index).DrawingObject).Caption = caption;
-            flag = true;
+            found = true;
             break;
           }
         }
-        if (flag)
+        if (found)
           break;
       }
     }

@@ -471,17 +471,17 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public static string GetStringKeyValue(RegistryKey key, string fieldName)
     {
-      string str = null;
+      string keyValue = null;
       try
       {
-        str = key.GetValue(fieldName) as string;
+        keyValue = key.GetValue(fieldName) as string;
       }
       catch (Exception ex)
       {
         string message = string.Format("Unable to get registry key value of [{0}]{1}Message: {2}", fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
-      return str;
+      return keyValue;
     }
 
     /// <summary>
@@ -490,7 +490,7 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public static string SetStringKeyValue(RegistryKey key, string fieldName, string value)
     {
-      string str = null;
+      string storedValue = null;
       try
       {
         key.SetValue(fieldName, value, RegistryValueKind.String);
@@ -502,33 +502,33 @@ namespace Sage.MMS.BILauncher
       }
       try
       {
-        str = key.GetValue(fieldName) as string;
+        storedValue = key.GetValue(fieldName) as string;
       }
       catch
       {
       }
-      return str;
+      return storedValue;
     }
 
     public static int GetIntKeyValue(RegistryKey key, string fieldName)
     {
-      int num = -1;
+      int keyValue = -1;
       try
       {
         // The unboxing cast throws for a missing or non-DWord value, leaving -1.
-        num = (int) key.GetValue(fieldName);
+        keyValue = (int) key.GetValue(fieldName);
       }
       catch (Exception ex)
       {
         string message = string.Format("Unable to get registry key value of [{0}]{1}Message: {2}", fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
-      return num;
+      return keyValue;
     }
 
     public static int SetIntKeyValue(RegistryKey key, string fieldName, int value)
     {
-      int num = -1;
+      int storedValue = -1;
       try
       {
         key.SetValue(fieldName, value, RegistryValueKind.DWord);
@@ -540,14 +540,14 @@ namespace Sage.MMS.BILauncher
       }
       try
       {
-        num = (int) key.GetValue(fieldName);
+        storedValue = (int) key.GetValue(fieldName);
       }
       catch (Exception ex)
       {
         string message = string.Format("Unable to retrieve registry key value of [{0}] on [{1}]{2}Message: {3}", value.ToString(), fieldName, Environment.NewLine, ex.Message);
         Trace.WriteLine(message);
       }
-      return num;
+      return storedValue;
     }
 
     private static RegistryKey GetSubKey(RegistryKey root, string path, bool bReadOnly)

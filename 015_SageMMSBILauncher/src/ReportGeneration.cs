@@ -19,7 +19,7 @@ namespace Sage.MMS.BILauncher
     public ReportGeneration(string reportName, string companyName, string[] timeversion, string[,] _aOpenReportList)
     {
       this.aMMSExcelOpenReportList = _aOpenReportList;
-      string str = "SBIEEXLAutomation.XLLFunctions";
+      string addInProgId = "SBIEEXLAutomation.XLLFunctions";
       // Snapshot of existing spreadsheet processes taken before this instance starts, used later
       // to pick out the new one.
       Process[] processesByName1 = Process.GetProcessesByName("EXCEL");
@@ -27,7 +27,7 @@ namespace Sage.MMS.BILauncher
       this.oXL = new ApplicationClass();
       foreach (AddIn addIn in this.oXL.AddIns)
       {
-        if (addIn.progID == str)
+        if (addIn.progID == addInProgId)
         {
           // Toggling Installed off and on reloads the add-in in this instance.
           addIn.Installed = false;
@@ -131,7 +131,7 @@ namespace Sage.MMS.BILauncher
     /// </summary>
     public void updateShape(string shapeName, string caption)
     {
-      bool flag = false;
+      bool found = false;
       try
       {
         foreach (Worksheet sheet in this.oXL.ActiveWorkbook.Sheets)
@@ -141,11 +141,11 @@ namespace Sage.MMS.BILauncher
             if (sheet.Shapes.Item(index).Name == shapeName)
             {
               ((TextBox) sheet.Shapes.Item(index).DrawingObject).Caption = caption;
-              flag = true;
+              found = true;
               break;
             }
           }
-          if (flag)
+          if (found)
             break;
         }
       }
