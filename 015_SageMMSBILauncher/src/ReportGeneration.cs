@@ -22,7 +22,7 @@ namespace Sage.MMS.BILauncher
       string addInProgId = "SBIEEXLAutomation.XLLFunctions";
       // Snapshot of existing spreadsheet processes taken before this instance starts, used later
       // to pick out the new one.
-      Process[] processesByName1 = Process.GetProcessesByName("EXCEL");
+      Process[] excelProcessesBefore = Process.GetProcessesByName("EXCEL");
       this._reportName = reportName;
       this.oXL = new ApplicationClass();
       foreach (AddIn addIn in this.oXL.AddIns)
@@ -48,23 +48,23 @@ namespace Sage.MMS.BILauncher
       this.updateShape("companyName", companyName);
       this.updateShape("time", "Reporting data was last updated on " + timeversion[0]);
       this.updateShape("version", timeversion[1]);
-      Process[] processesByName2 = Process.GetProcessesByName("EXCEL");
+      Process[] excelProcessesAfter = Process.GetProcessesByName("EXCEL");
       int processID = 0;
-      foreach (Process process1 in processesByName2)
+      foreach (Process excelProcess in excelProcessesAfter)
       {
         // Processes without a window title have their list rows cleared.
-        if (process1.MainWindowTitle == "")
+        if (excelProcess.MainWindowTitle == "")
         {
-          this.removeReportListByProcessID(process1.Id);
+          this.removeReportListByProcessID(excelProcess.Id);
         }
         else
         {
           processID = 0;
-          foreach (Process process2 in processesByName1)
+          foreach (Process earlierProcess in excelProcessesBefore)
           {
-            if (process2.Id == process1.Id)
+            if (earlierProcess.Id == excelProcess.Id)
             {
-              processID = process2.Id;
+              processID = earlierProcess.Id;
               break;
             }
           }
@@ -72,7 +72,7 @@ namespace Sage.MMS.BILauncher
           // instance; if none is found, nothing is recorded.
           if (processID == 0)
           {
-            processID = process1.Id;
+            processID = excelProcess.Id;
             break;
           }
           // A titled instance from before the launch is not this report's.
