@@ -47,10 +47,10 @@ namespace FileServerCustomActions
             if (spoolPath.Substring(0, 2) != @"\\" && spoolPath.StartsWith(session["SERVERPATH"], StringComparison.OrdinalIgnoreCase))
             {
                 // Non-unc path
-                string unc2 = @"\\" + Environment.MachineName;
-                unc2 = unc2 + @"\Sage";
-                string relativePath2 = spoolPath.Substring(session["SERVERPATH"].Length);
-                session["SPOOLPATH_UNC"] = unc2 + @"\" + relativePath2;
+                string spoolUnc = @"\\" + Environment.MachineName;
+                spoolUnc = spoolUnc + @"\Sage";
+                string spoolRelativePath = spoolPath.Substring(session["SERVERPATH"].Length);
+                session["SPOOLPATH_UNC"] = spoolUnc + @"\" + spoolRelativePath;
                 // MACHINENAME is only set when at least one path was converted. If neither was, it
                 // keeps whatever value it had before.
                 session["MACHINENAME"] = Environment.MachineName;
