@@ -768,9 +768,9 @@ namespace Sage.Manufacturing.Database.Sql
         {
           string msg = DBSetup.GetExceptionMessage(exception);
 
-          string str = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", resourceName, command.Connection.Database, command.Connection.DataSource, msg);
-          DBSetup.WriteToTrace(str);
-          throw new DBSetupException(str);
+          string errorMessage = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", resourceName, command.Connection.Database, command.Connection.DataSource, msg);
+          DBSetup.WriteToTrace(errorMessage);
+          throw new DBSetupException(errorMessage);
         }
 
         string assemblyName = currentAssembly.GetName().Name;
@@ -790,9 +790,9 @@ namespace Sage.Manufacturing.Database.Sql
           {
             string msg = DBSetup.GetExceptionMessage(exception);
 
-            string str = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", resourceName, command.Connection.Database, command.Connection.DataSource, msg);
-            DBSetup.WriteToTrace(str);
-            throw new DBSetupException(str);
+            string errorMessage = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", resourceName, command.Connection.Database, command.Connection.DataSource, msg);
+            DBSetup.WriteToTrace(errorMessage);
+            throw new DBSetupException(errorMessage);
           }
         }
       }
@@ -830,9 +830,9 @@ namespace Sage.Manufacturing.Database.Sql
         {
           string msg = DBSetup.GetExceptionMessage(exception);
 
-          string str = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", mfgSqlScript.ToString(), (object)command.Connection.Database, (object)command.Connection.DataSource, msg);
-          DBSetup.WriteToTrace(str);
-          throw new DBSetupException(str);
+          string errorMessage = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", mfgSqlScript.ToString(), command.Connection.Database, command.Connection.DataSource, msg);
+          DBSetup.WriteToTrace(errorMessage);
+          throw new DBSetupException(errorMessage);
         }
       }
 
@@ -853,9 +853,9 @@ namespace Sage.Manufacturing.Database.Sql
           {
             string msg = DBSetup.GetExceptionMessage(exception);
 
-            string str = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", mfgSqlScript.ToString(), (object)command.Connection.Database, (object)command.Connection.DataSource, msg);
-            DBSetup.WriteToTrace(str);
-            throw new DBSetupException(str);
+            string errorMessage = string.Format("Failed to run SQL script '{0}' against company dataset '{1}' on server '{2}'.\n\n{3}", mfgSqlScript.ToString(), command.Connection.Database, command.Connection.DataSource, msg);
+            DBSetup.WriteToTrace(errorMessage);
+            throw new DBSetupException(errorMessage);
           }
         }
       }
