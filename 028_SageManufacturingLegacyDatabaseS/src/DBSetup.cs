@@ -235,31 +235,31 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                     Assembly currentAssembly = this.GetType().Assembly;
                     string cstrDbScriptMask = currentAssembly.GetName().Name + ".UpdateScripts";
 
-                    string[] ResourceNameArray = currentAssembly.GetManifestResourceNames();
-                    string[] ResourceNameArray1 = new string[ResourceNameArray.Length];
+                    string[] resourceNames = currentAssembly.GetManifestResourceNames();
+                    string[] possibleScriptNames = new string[resourceNames.Length];
                     int nIndex = 0;
-                    foreach (string referencedAssembly in ResourceNameArray)
+                    foreach (string resourceName in resourceNames)
                     {
                         // WorkInProgress.sql also sits under the UpdateScripts prefix but has no
                         // numeric script number, so it is excluded here; it is run separately
                         // through the enum after the numbered scripts.
-                        if (referencedAssembly.StartsWith(cstrDbScriptMask) && !referencedAssembly.Contains("WorkInProgress.sql"))
+                        if (resourceName.StartsWith(cstrDbScriptMask) && !resourceName.Contains("WorkInProgress.sql"))
                         {
-                            ResourceNameArray1[nIndex] = referencedAssembly;
+                            possibleScriptNames[nIndex] = resourceName;
                             nIndex++;
                         }
                     }
-                    string[] ResourceNameArray2 = new string[nIndex];
-                    Array.Copy(ResourceNameArray1, 0, ResourceNameArray2, 0, nIndex);
+                    string[] updateScripts = new string[nIndex];
+                    Array.Copy(possibleScriptNames, 0, updateScripts, 0, nIndex);
                     //
                     // Sort the script names in order of script number
                     //
-                    Array.Sort(ResourceNameArray2, new NumericCompare());
+                    Array.Sort(updateScripts, new NumericCompare());
                     //
                     // Run each script that has not been run for this version
                     //
                     int nScriptCount = 0;
-                    foreach (string cstrScriptFile in ResourceNameArray2)
+                    foreach (string cstrScriptFile in updateScripts)
                     {
                         nScriptCount++;
                         WriteToTrace("Found script :" + cstrScriptFile);
@@ -335,7 +335,7 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
                         // database that missed an earlier step.
                         if (!blnSuccess)
                             break;
-                    }; //endforeach (string cstrScriptFile in ResourceNameArray)
+                    }; //endforeach (string cstrScriptFile in updateScripts)
 
                     //
                     // Create a new sql comand for all remaining updates
@@ -440,14 +440,14 @@ namespace Sage.Manufacturing.Legacy.Database.SQL
         {
             int IComparer.Compare(object x, object y)
             {
-                string str1 = (string)x;
-                string str2 = (string)y;
+                string scriptNameX = (string)x;
+                string scriptNameY = (string)y;
 
                 //
                 // get the script numbers from the resource names
                 //
-                int nVal1 = GetScriptNumber(str1);
-                int nVal2 = GetScriptNumber(str2);
+                int nVal1 = GetScriptNumber(scriptNameX);
+                int nVal2 = GetScriptNumber(scriptNameY);
                 //
                 // set comparing condition
                 //
