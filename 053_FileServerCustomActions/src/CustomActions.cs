@@ -127,14 +127,14 @@ namespace FileServerCustomActions
             // This is a buffer of 1024 characters. If the component cannot be resolved, the result
             // is empty and is returned as it is. Otherwise the folder of the key path is returned.
             int size = 1024;
-            System.Text.StringBuilder str = new System.Text.StringBuilder(size);
-            MsiGetComponentPath(product, component, str, ref size);
-            string s = str.ToString();
-            if (s.Length > 0)
+            System.Text.StringBuilder pathBuffer = new System.Text.StringBuilder(size);
+            MsiGetComponentPath(product, component, pathBuffer, ref size);
+            string componentPath = pathBuffer.ToString();
+            if (componentPath.Length > 0)
             {
-                s = Path.GetDirectoryName(s);
+                componentPath = Path.GetDirectoryName(componentPath);
             }
-            return s;
+            return componentPath;
         }
 
         /// <summary>
