@@ -32,16 +32,16 @@ namespace ClientDeveloperCustomActions
             string fourjpath = @"HKEY_LOCAL_MACHINE\Software\Sage\MMS";
             string fourjval  = "ClientInstallLocation";
 
-            object Res1 = Microsoft.Win32.Registry.GetValue(fourjpath, fourjval, string.Empty);
-            if ((Res1 == null) || (Res1.ToString() == string.Empty))
+            object installLocationValue = Microsoft.Win32.Registry.GetValue(fourjpath, fourjval, string.Empty);
+            if ((installLocationValue == null) || (installLocationValue.ToString() == string.Empty))
             {
                 string ThirtytwoBitPath = @"HKEY_LOCAL_MACHINE\Software\Wow6432Node\Sage\MMS";
-                Res1 = Microsoft.Win32.Registry.GetValue(ThirtytwoBitPath, fourjval, string.Empty);
+                installLocationValue = Microsoft.Win32.Registry.GetValue(ThirtytwoBitPath, fourjval, string.Empty);
             }
 
-            if ((Res1 != null) && (Res1.ToString() != string.Empty))
+            if ((installLocationValue != null) && (installLocationValue.ToString() != string.Empty))
             {
-                clientInstallLocation = Res1.ToString();
+                clientInstallLocation = installLocationValue.ToString();
                 string svndir = CustomActions.ReadSvn4WinIniFile(SVN4WINENVSECTION, SVN4WINSVNDIRKEY, clientInstallLocation);
                 // The value is a comma-separated list: field 0 is the logon folder and field 2 the
                 // spool folder. Values of four characters or fewer are ignored, leaving the
