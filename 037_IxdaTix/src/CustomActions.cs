@@ -21,7 +21,7 @@ namespace IxdaTix
         private const string ROOT_CERT_FILENAME = "S200ASServerRootCA.cer";
         private const string UTILITY_DIRECTORY = "Certificate Utility";
         private const string UTILITY_FILENAME = "SSLCertificateUtil.exe";
-        private const string UTILITY_FILENAME2 = "AppContainer.Utilities.BouncyCastle.dll";
+        private const string BOUNCY_CASTLE_FILENAME = "AppContainer.Utilities.BouncyCastle.dll";
 
         private const int LOGON32_LOGON_NETWORK = 3;
         private const int LOGON32_PROVIDER_DEFAULT = 0;
@@ -289,10 +289,10 @@ namespace IxdaTix
                 {
                     // See also has the bouncy castle and main utility file
                     string utilityFile = Path.Combine(utilityPath, UTILITY_FILENAME);
-                    string utilityFile2 = Path.Combine(utilityPath, UTILITY_FILENAME2);
+                    string bouncyCastleFile = Path.Combine(utilityPath, BOUNCY_CASTLE_FILENAME);
 
                     if (File.Exists(utilityFile) &&
-                        File.Exists(utilityFile2))
+                        File.Exists(bouncyCastleFile))
                     {
                         isValid = true;
                     }
