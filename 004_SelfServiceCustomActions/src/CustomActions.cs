@@ -58,18 +58,18 @@ namespace SelfServiceCustomActions
         {
             string strCustomActionData = session["CustomActionData"];
 
-            string[] strArray;
+            string[] arguments;
             // A value with no ';' splits into one element, so exactly one directory is expected;
             // an empty string still yields one (empty) entry.
-            strArray = strCustomActionData.Split(';');
-            if (strArray.Length != 1)
+            arguments = strCustomActionData.Split(';');
+            if (arguments.Length != 1)
             {
                 // Error passing unexpected number of arguments.
                 return ActionResult.Failure;
             }
 
             // Get the X509 certificate directory.
-            string strCertificateDir = strArray[0];
+            string strCertificateDir = arguments[0];
 
             // Delete pfx file
             DeleteFile(Path.Combine(strCertificateDir, Path.ChangeExtension(CustomActions.ROOT_CERT_FILENAME, PFX_EXTENTION)));
