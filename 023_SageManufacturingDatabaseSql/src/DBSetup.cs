@@ -566,9 +566,9 @@ namespace Sage.Manufacturing.Database.Sql
         // Ensure authentication is run even if scripts fail
         try
         {
-          SqlConnection sqlConnection1 = (SqlConnection)connection;
-          SqlCommand sqlCommand1 = sqlConnection1.CreateCommand();
-          RunMmsSqlScript(MfgSqlScript.DatabaseAuthentication, sqlCommand1);
+          SqlConnection authenticationConnection = (SqlConnection)connection;
+          SqlCommand authenticationCommand = authenticationConnection.CreateCommand();
+          RunMmsSqlScript(MfgSqlScript.DatabaseAuthentication, authenticationCommand);
         }
         catch (Exception e)
         {
