@@ -933,10 +933,10 @@ namespace GarraVo.Controllers
 
             // Each value is rounded to two places before summing, so the total matches the sum of
             // the figures shown in the grid.
-            decimal firstPassAsInt = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.ToAuthorise), 2));
-            decimal secondPassAsint = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.NotPosted), 2));
-            decimal thirdPassAsInt = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.Rejected), 2));
-            decimal fourthPassAsInt = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.Last12Months), 2));
+            decimal toAuthoriseTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.ToAuthorise), 2));
+            decimal notPostedTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.NotPosted), 2));
+            decimal rejectedTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.Rejected), 2));
+            decimal last12MonthsTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.Last12Months), 2));
 
 
             List<string>totalRow = new List<string>();
@@ -951,10 +951,10 @@ namespace GarraVo.Controllers
                     totalRow.Add(string.Empty);
                 }
                 totalRow.Add(string.Empty);
-                totalRow.Add(firstPassAsInt.ToString());
-                totalRow.Add(secondPassAsint.ToString());
-                totalRow.Add(thirdPassAsInt.ToString());
-                totalRow.Add(fourthPassAsInt.ToString());
+                totalRow.Add(toAuthoriseTotal.ToString());
+                totalRow.Add(notPostedTotal.ToString());
+                totalRow.Add(rejectedTotal.ToString());
+                totalRow.Add(last12MonthsTotal.ToString());
             
             var projectDataList = data.ToList();
             projectDataList.Add(totalRow);
@@ -1000,10 +1000,10 @@ namespace GarraVo.Controllers
             var viewSettings = ExpensesRepository.GetExpenseSettings().CurrencySymbol;
 
 
-            decimal firstPassAsInt = gridRows.Sum(x => decimal.Round(x.ToAuthorise, 2));
-            decimal secondPassAsint = gridRows.Sum(x => decimal.Round(x.NotPosted, 2));
-            decimal thirdPassAsInt = gridRows.Sum(x => decimal.Round(x.Rejected, 2));
-            decimal fourthPassAsInt = gridRows.Sum(x => decimal.Round(x.Last12Months, 2));
+            decimal toAuthoriseTotal = gridRows.Sum(x => decimal.Round(x.ToAuthorise, 2));
+            decimal notPostedTotal = gridRows.Sum(x => decimal.Round(x.NotPosted, 2));
+            decimal rejectedTotal = gridRows.Sum(x => decimal.Round(x.Rejected, 2));
+            decimal last12MonthsTotal = gridRows.Sum(x => decimal.Round(x.Last12Months, 2));
 
 
             List<string> totalRow = new List<string>();
@@ -1017,10 +1017,10 @@ namespace GarraVo.Controllers
                     totalRow.Add(string.Empty);
                 totalRow.Add(string.Empty);
 
-                totalRow.Add(firstPassAsInt.ToString());
-                totalRow.Add(secondPassAsint.ToString());
-                totalRow.Add(thirdPassAsInt.ToString());
-                totalRow.Add(fourthPassAsInt.ToString());
+                totalRow.Add(toAuthoriseTotal.ToString());
+                totalRow.Add(notPostedTotal.ToString());
+                totalRow.Add(rejectedTotal.ToString());
+                totalRow.Add(last12MonthsTotal.ToString());
             
 
             var projectDataList = data.ToList();
