@@ -933,10 +933,10 @@ namespace GarraVo.Controllers
 
             // Each value is rounded to two places before summing, so the total matches the sum of
             // the figures shown in the grid.
-            decimal toAuthoriseTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.ToAuthorise), 2));
-            decimal notPostedTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.NotPosted), 2));
-            decimal rejectedTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.Rejected), 2));
-            decimal last12MonthsTotal = gridRows.Sum(x => decimal.Round(Convert.ToDecimal(x.Last12Months), 2));
+            decimal toAuthoriseTotal = gridRows.Sum(x => decimal.Round(x.ToAuthorise, 2));
+            decimal notPostedTotal = gridRows.Sum(x => decimal.Round(x.NotPosted, 2));
+            decimal rejectedTotal = gridRows.Sum(x => decimal.Round(x.Rejected, 2));
+            decimal last12MonthsTotal = gridRows.Sum(x => decimal.Round(x.Last12Months, 2));
 
 
             List<string>totalRow = new List<string>();
