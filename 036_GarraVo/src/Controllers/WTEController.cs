@@ -929,7 +929,7 @@ namespace GarraVo.Controllers
             }
 
             var viewSettings = TimesheetsRepository.GetTimesheetSettings(true);
-            var grp = viewSettings.TimesheetWorkUnit;
+            var workUnit = viewSettings.TimesheetWorkUnit;
 
             // Each value is rounded to two places before summing, so the total matches the sum of
             // the figures shown in the grid.
@@ -997,7 +997,7 @@ namespace GarraVo.Controllers
                 gridRows.Add(newRow);
             }
 
-            var viewSettings = ExpensesRepository.GetExpenseSettings().CurrencySymbol;
+            var currencySymbol = ExpensesRepository.GetExpenseSettings().CurrencySymbol;
 
 
             decimal toAuthoriseTotal = gridRows.Sum(x => decimal.Round(x.ToAuthorise, 2));
