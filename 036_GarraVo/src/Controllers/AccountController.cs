@@ -222,7 +222,6 @@ namespace GarraVo.Controllers
                         // Zero companies ends the sign-in, one signs in straight away, and more
                         // than one sends the user to the company picker.
                         var companies = MembershipService.AvailableCompanies;
-                        bool hasCompanies = true;
                         // A user with no companies still holds an open back-end session from
                         // validation, which is closed here so it does not linger.
                         if (companies.Count == 0)
@@ -238,7 +237,7 @@ namespace GarraVo.Controllers
                             ModelState.AddModelError(GENERAL_FORM_ERROR, "You do not have access to any Sage 200 companies");
                             return View(LogOnAction, model);
                         }
-                        else if (hasCompanies && companies.Count == 1)
+                        else if (companies.Count == 1)
                         {
                             // SignIn must run before SaveSessionData, since it may open the
                             // session whose ID is then saved.
