@@ -163,11 +163,11 @@ namespace Sage.MMS.Report.Keys
         /// </summary>
         public void SaveKeys()
         {
-            XmlWriterSettings setts = new XmlWriterSettings();
-            setts.Indent = true;
+            XmlWriterSettings writerSettings = new XmlWriterSettings();
+            writerSettings.Indent = true;
             // This overwrites the whole file. The menus folder must already exist, because
             // XmlWriter.Create does not create directories.
-            using(var writer = XmlWriter.Create(GetKeyStorageFileName(), setts))
+            using(var writer = XmlWriter.Create(GetKeyStorageFileName(), writerSettings))
             {
                 // WriteContentTo writes the entire document, including any XML declaration kept
                 // from the loaded file.
