@@ -110,12 +110,8 @@ internal partial class NativeString : NativeResourceBase
     /// </summary>
     public static unsafe sbyte* ToAnsiPointer(string value)
     {
-        Encoding encoding = null;
-
-        encoding = Encoding.GetEncoding(Thread.CurrentThread.CurrentCulture.TextInfo.ANSICodePage);
-        sbyte* result = ToAnsiPointer(value, encoding);
-
-        return result;
+        Encoding encoding = Encoding.GetEncoding(Thread.CurrentThread.CurrentCulture.TextInfo.ANSICodePage);
+        return ToAnsiPointer(value, encoding);
     }
 
     /// <summary>
@@ -151,29 +147,22 @@ internal partial class NativeString : NativeResourceBase
 
     public static unsafe string FromAnsiPointer(sbyte* value)
     {
-        Encoding encoding = null;
-
-        encoding = Encoding.GetEncoding(Thread.CurrentThread.CurrentCulture.TextInfo.ANSICodePage);
-        string result = FromAnsiPointerWithEncoding(value, encoding);
-
-        return result;
+        Encoding encoding = Encoding.GetEncoding(Thread.CurrentThread.CurrentCulture.TextInfo.ANSICodePage);
+        return FromAnsiPointerWithEncoding(value, encoding);
     }
     #endregion
 
     #region Overrides
     public override string ToString()
     {
-        string result;
-        result = this.text;
-        return result;
+        return this.text;
     }
     #endregion
 
     #region Properties
     public string GetText()
     {
-        string result = this.text;
-        return result;
+        return this.text;
     }
 
     /// <summary>
@@ -183,8 +172,7 @@ internal partial class NativeString : NativeResourceBase
     {
         get
         {
-            char[] result = this.text.ToCharArray();
-            return result;
+            return this.text.ToCharArray();
         }
     }
     #endregion
