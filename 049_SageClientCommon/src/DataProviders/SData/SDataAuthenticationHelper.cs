@@ -18,7 +18,7 @@ namespace Sage.Client.Common.DataProviders.SData
             byte[] bytes = Encoding.UTF8.GetBytes(username + ":" + password);
             string encodedCredentials = Convert.ToBase64String(bytes);
 
-            ((System.Collections.Specialized.NameValueCollection)req.Headers)["Authorization"] = "Basic " + encodedCredentials;
+            req.Headers["Authorization"] = "Basic " + encodedCredentials;
         }
     }
 }
