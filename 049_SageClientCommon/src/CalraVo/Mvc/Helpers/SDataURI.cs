@@ -134,7 +134,7 @@ namespace CalraVo.Mvc.Helpers
             {
                 if (firstParam)
                 {
-                    sb.AppendFormat("?where=", new object[] { });
+                    sb.Append("?where=");
                     firstParam = false;
                 }
                 else
