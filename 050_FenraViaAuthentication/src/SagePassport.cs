@@ -909,7 +909,7 @@ namespace FenraVia.Authentication
 
                 XmlDocument xmlDocumentPackage = new XmlDocument();
                 xmlDocumentPackage.XmlResolver = null;
-                xmlDocumentPackage.LoadXml(packageDocument.Xml.OuterXml.ToString());
+                xmlDocumentPackage.LoadXml(packageDocument.Xml.OuterXml);
                 // Only the first Service ID in the package document is used.
                 XmlNode XmlNodeServiceID = xmlDocumentPackage.SelectSingleNode("/Document/Package/Services/Service/ID");
                 if (XmlNodeServiceID == null)
@@ -980,7 +980,7 @@ namespace FenraVia.Authentication
 
                 XmlDocument xmlDocumentPackage = new XmlDocument();
                 xmlDocumentPackage.XmlResolver = null;
-                xmlDocumentPackage.LoadXml(packageDocument.Xml.OuterXml.ToString());
+                xmlDocumentPackage.LoadXml(packageDocument.Xml.OuterXml);
                 XmlNode xmlNodeServiceID = xmlDocumentPackage.SelectSingleNode("/Document/Package/Services/Service/ID");
                 if (xmlNodeServiceID == null)
                 {
