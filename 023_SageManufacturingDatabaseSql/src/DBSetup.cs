@@ -533,10 +533,13 @@ namespace Sage.Manufacturing.Database.Sql
             }
           }//end foreach
 
-          // Runs even when a script failed and the loop broke early, so the stored version is set
-          // from this assembly's informational version either way.
-          result = UpdateDatabaseVersion(sqlConnection);
-          DBSetup.WriteToTrace("Updated database version before running standard scripts");
+          // The stored version is set from this assembly's informational version only when all
+          // numbered scripts succeeded, so a failed script runs again on the next update.
+          if (result)
+          {
+            result = UpdateDatabaseVersion(sqlConnection);
+            DBSetup.WriteToTrace("Updated database version before running standard scripts");
+          }
            // Run standard scripts when everything else has completed.
           result = RunMmsSqlScript(MfgSqlScript.UpdateWorkInProgress, updateCommand);
 
