@@ -12,15 +12,16 @@ namespace Sage.Client.Common.DataProviders.SData
             
             try
             {
-                // The response and its stream are not disposed here, so the connection is released
-                // only when they are collected.
+                // The response, its stream and the reader are disposed once read, so the
+                // connection is released at once.
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 SDataAuthenticationHelper.AddBasicAuthenticationHeaders(request);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-                Stream webStream = response.GetResponseStream();
-                StreamReader sr = new StreamReader(webStream);
-                responseString = sr.ReadToEnd();
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (Stream webStream = response.GetResponseStream())
+                using (StreamReader sr = new StreamReader(webStream))
+                {
+                    responseString = sr.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {
