@@ -460,9 +460,9 @@ namespace Sage.BI.Database.SQL
         }
 
         /// <summary>
-        /// Packs the versions as two digits each, so 13, 2 and 5 become 130205. Any error reading
-        /// DWHSetting falls back to the Globals check, which gives 0 if that table exists and -1 if
-        /// not.
+        /// Packs the versions as two digits each, so 13, 2 and 5 become 130205. A missing
+        /// DWHSetting table falls back to the Globals check, which gives 0 if that table exists and
+        /// -1 if not; any other error is rethrown.
         /// </summary>
         private int GetDatabaseVersion(SqlConnection sqlConnection)
         {
@@ -483,8 +483,11 @@ namespace Sage.BI.Database.SQL
                 
                 reader.Close();               
             }
-            catch
+            catch (SqlException thrown)
             {
+                // 208 is the SQL Server error for an invalid object name (missing table)
+                if (thrown.Number != 208)
+                    throw;
                 SqlCommand globalsCountCommand = sqlConnection.CreateCommand();
                 globalsCountCommand.CommandType = CommandType.Text;
                 globalsCountCommand.CommandText = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'Globals'";
