@@ -494,7 +494,7 @@ namespace CalraVo.Services.DataObjects
 							address.Delete();
 						}
 
-                        // 126384 : Log this delete
+                        // Log this delete
                         AddDuplicateDeleteLog(trader.TradingAccountID.ToString(), DeleteLog.DELMSG_CUSTOMERACCOUNT);
 
 						#endregion

@@ -229,7 +229,7 @@ namespace CalraVo.Services.DataObjects
                 if (stockItem.BOMItemType == BOMItemTypeEnum.IsBillOfMaterial)
                     active = false;
 
-                if (stockItem.SaleFromSingleBatch) //#63740
+                if (stockItem.SaleFromSingleBatch)
                     active = false;
 
                 data.DataList.Add("PrimaryKey", pk);
