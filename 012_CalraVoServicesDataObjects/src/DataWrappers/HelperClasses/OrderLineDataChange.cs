@@ -25,13 +25,13 @@ namespace CalraVo.Services.DataObjects.DataWrappers.HelperClasses
                 // Stays 0 when no PrintSequenceNumber value is present, so a missing value and an
                 // explicit 0 cannot be told apart.
                 short printSequenceNumber = 0;
-                object obj2 = null;
-                obj2 = Utilities.GetNamedValue("PrintSequenceNumber", base.ChangeList);
-                if (obj2 != null)
+                object printSequenceValue = null;
+                printSequenceValue = Utilities.GetNamedValue("PrintSequenceNumber", base.ChangeList);
+                if (printSequenceValue != null)
                 {
                     // Convert.ToInt16 throws OverflowException outside -32768 to 32767 and
                     // FormatException on non-numeric text.
-                    printSequenceNumber = Convert.ToInt16(obj2);
+                    printSequenceNumber = Convert.ToInt16(printSequenceValue);
                 }
                 return printSequenceNumber;
             }
