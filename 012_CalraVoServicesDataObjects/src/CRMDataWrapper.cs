@@ -87,7 +87,7 @@ namespace CalraVo.Services.DataObjects
             Logger.GetLogger().Debug(String.Format("{0}({1})", METHOD_NAME, crmOrderID));
             try
             {
-                Logon("admin", String.Empty);
+                Logon(Properties.Settings.Default.CRMAdminUserName, Properties.Settings.Default.CRMAdminPassword);
 
                 // Create the ewarebase object for orders
                 ewarebase[] items = new ewarebase[1];

@@ -22,6 +22,24 @@ namespace CalraVo.Services.DataObjects.Properties {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("admin")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string CRMAdminUserName {
+            get {
+                return ((string)(this["CRMAdminUserName"]));
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string CRMAdminPassword {
+            get {
+                return ((string)(this["CRMAdminPassword"]));
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("SynchronisationExtensions")]
         [global::System.Configuration.UserScopedSettingAttribute()]
         public string SynchronisationExtensions {
