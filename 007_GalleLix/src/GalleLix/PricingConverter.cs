@@ -142,9 +142,7 @@ namespace GalleLix
         erpData.DataList["ProductId"] = pricingInformation.ProductId;
         erpData.DataList["Quantity"] = pricingInformation.Quantity;
         erpData.DataList["QuotedPrice"] = pricingInformation.QuotedPrice;
-        // This assignment uses the same key as OrderQuoteId above, so QuoteOrderId replaces that
-        // earlier value.
-        erpData.DataList["OrderQuoteId"] = pricingInformation.QuoteOrderId;
+        erpData.DataList["QuoteOrderId"] = pricingInformation.QuoteOrderId;
         erpData.DataList["SalesRepr"] = pricingInformation.SalesRepr;
         erpData.DataList["Status"] = pricingInformation.Status;
         erpData.DataList["SynchMessage"] = pricingInformation.SynchMessage;
