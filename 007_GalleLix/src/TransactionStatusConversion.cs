@@ -12,6 +12,9 @@ internal abstract class TransactionStatusConversion
 			case TransactionStatus.RecoverableError:
 				return ERPTransactionStatusEnum.RecoverableError;
 
+			case TransactionStatus.UnrecoverableError:
+				return ERPTransactionStatusEnum.UnrecoverableError;
+
 			case TransactionStatus.FatalError:
 				return ERPTransactionStatusEnum.FatalError;
 
@@ -29,6 +32,9 @@ internal abstract class TransactionStatusConversion
 
 			case ERPTransactionStatusEnum.RecoverableError:
 				return TransactionStatus.RecoverableError;
+
+			case ERPTransactionStatusEnum.UnrecoverableError:
+				return TransactionStatus.UnrecoverableError;
 
 			case ERPTransactionStatusEnum.FatalError:
 				return TransactionStatus.FatalError;
