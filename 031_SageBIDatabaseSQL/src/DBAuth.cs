@@ -265,8 +265,8 @@ namespace Sage.BI.Database.SQL
 		}
 
 		/// <summary>
-		/// Returns true only when the procedure's scalar result is 1. Any exception is also
-		/// reported as true.
+		/// Returns true when sp_password runs without error, and false when the server refuses the
+		/// change.
 		/// </summary>
 		public static bool UpdateUserPassword(DBConnectionData connectData, string newUserName, string newUserPassword)
 		{
@@ -285,13 +285,13 @@ namespace Sage.BI.Database.SQL
 
                     try
                     {
-                        int iSuccess = (int) cmd.ExecuteScalar();
-                        if (iSuccess == 1)
-                            bSuccess = true;
+                        // sp_password selects no row; a refused change is raised as an error.
+                        cmd.ExecuteNonQuery();
+                        bSuccess = true;
                     }
-                    catch (Exception)
+                    catch (SqlException)
                     {
-                        bSuccess = true; /* this is a little bit dangerous, but it means that the password will not be updated */
+                        bSuccess = false;
                     }
 				}
 				mmsDatabaseWriteConnection.Close();
