@@ -111,7 +111,9 @@ namespace CalraVo.Services.DataObjects
 
         protected override ERPData GetDataObjectInformationProtected(string reference)
         {
-            return ProcessEntity(GetDataObjectProtected(reference), null);
+            // ProcessEntity takes the sync view, so the item found by its code is read as one.
+            MideRio.Stock.StockItem stockItem = (MideRio.Stock.StockItem)GetDataObjectProtected(reference);
+            return ProcessEntity(new StockItemSyncViews()[stockItem.PrimaryKey], null);
         }
 
         #region GetStockItem

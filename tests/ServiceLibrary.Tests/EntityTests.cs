@@ -84,6 +84,13 @@ namespace ServiceLibrary.Tests
             Assert.Equal(ERPChangeTypeEnum.Deleted, removed.ChangeType);
             Assert.Equal(hammer.PrimaryKey.GetInt64().ToString(), removed.DataList["ForeignID"]);
         }
+
+        [Fact]
+        public void ProductInformationIsReadByItsCode()
+        {
+            ERPData information = new EntityFactory().Create("products").GetInformationAsObject("SAW-01");
+            Assert.Equal("Panel saw", ((ERPData)information.DataList["StockItem"]).DataList["Name"]);
+        }
     
         [Fact]
         public void SalesOrderIsCreatedFromACrmOrderAndReadBack()
