@@ -48,7 +48,7 @@ namespace Sage.MMS.BILauncher
         {
           try
           {
-            RegistryKey subKey = RegistrySetting.GetSubKey(Registry.LocalMachine, RegistrySetting._SOFTWARE_SAGE_MMS_PATH, false);
+            RegistryKey subKey = RegistrySetting.GetSubKey(Registry.LocalMachine, RegistrySetting._SOFTWARE_SAGE_MMS_PATH, true);
             RegistrySetting._MMSClientInstallPath = RegistrySetting.GetStringKeyValue(subKey, "ClientInstallLocation");
           }
           catch
