@@ -571,28 +571,28 @@ namespace LorriNo
             try
             {
                 // Drops the warehouse first and then the cube; a failure in the warehouse step
-                // stops before the cube is touched.
+                // stops before the cube is touched, while a missing warehouse is only skipped.
                 Microsoft.SqlServer.Management.Smo.Database db;
                 ProgressUpdateInternal(string.Format("Deleting data warehouse {0}...", deleteDWDBName));
 
                 // A null server here ends up in the catch below as a NullReferenceException.
                 oServer = GetDatabaseServer(sCompanyName, companyNumber);
 
-                //If the database does not exist there is nothing more to delete
-                if (!oServer.Databases.Contains(deleteDWDBName))
-                    return;
+                //If the database does not exist there is no warehouse to drop
+                if (oServer.Databases.Contains(deleteDWDBName))
+                {
+                    //Define the database
+                    db = oServer.Databases[deleteDWDBName];
 
-                //Define the database
-                db = oServer.Databases[deleteDWDBName];
+                    //Ensure that we amend access in case users are still accessing the database
+                    db.DatabaseOptions.UserAccess = DatabaseUserAccess.Restricted;
 
-                //Ensure that we amend access in case users are still accessing the database
-                db.DatabaseOptions.UserAccess = DatabaseUserAccess.Restricted;
+                    //Alter the database amend access setting
+                    db.Alter(TerminationClause.RollbackTransactionsImmediately);
 
-                //Alter the database amend access setting
-                db.Alter(TerminationClause.RollbackTransactionsImmediately);
-
-                //Drop the database
-                db.Drop();
+                    //Drop the database
+                    db.Drop();
+                }
 
             }
             catch (Exception ex)
@@ -609,8 +609,7 @@ namespace LorriNo
             try
             {
 
-                // A missing warehouse returns earlier, so this step runs only when the warehouse
-                // existed and was dropped.
+                // This step runs when the warehouse was dropped or was already gone.
                 ProgressUpdateInternal(string.Format("Deleting analysis database {0}...", deleteADBName));
 
                 // Throws if no server is found, which is logged and rethrown by the catch below.
@@ -628,7 +627,7 @@ namespace LorriNo
             }
             catch (Exception ex)
             {
-                // At this point the warehouse has already been dropped.
+                // At this point the warehouse has already been dropped, or was not there.
                 string errMessage = string.Format("Error deleting {0} ({1}){2}Message: {3}", sCompanyName, deleteADBName, System.Environment.NewLine, ex.Message);
 
                 Log.WriteEntry(errMessage, LogEntryType.Error, LogEntrySource.UpdateData);
@@ -636,8 +635,8 @@ namespace LorriNo
                 throw;
             }
 
-            // Reached only when both databases existed and were dropped; when the cube was missing
-            // the method returned early.
+            // Reached only when the cube existed and was dropped; when the cube was missing the
+            // method returned early.
             oServer.Databases.Refresh();
         }
 
