@@ -166,7 +166,7 @@ namespace ElleLin {
 
         string sqlConnectionString = DBConnectString.ToString();
         // Each of these returns null when its query fails. A null table makes the first loop that
-        // uses it throw, and the outer catch then ends the import early.
+        // uses it throw, and the outer catch then ends the import early and returns 1.
         DataTable welsatorResources = GetWelsatorResources(sqlConnectionString);
         DataTable pesecondaryResources = GetSecondaryResources(sqlConnectionString);
         DataTable currentState = GetCalendarStates(sqlConnectionString);
@@ -278,7 +278,7 @@ namespace ElleLin {
         welsator.DestroyStatus();
       }
       catch (Exception) {
-
+        return 1;
       }
       return 0;
     }
@@ -401,7 +401,7 @@ namespace ElleLin {
         }
       }
       catch (Exception) {
-
+        return 1;
       }
       return 0;
     }

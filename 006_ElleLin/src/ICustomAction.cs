@@ -37,14 +37,14 @@ namespace ElleLin {
 
     /// <summary>
     /// Rebuilds each primary resource's default calendar periods from its template. DBConnectString
-    /// is an ADO.NET SQL Server connection string. It returns 0 whatever the outcome.
+    /// is an ADO.NET SQL Server connection string. It returns 0, or 1 when an error stops it.
     /// </summary>
     int UpdateResourceCalendars(ref Object WelsatorComObject,
                                        ref Object pespComObject,
                                        ref string DBConnectString);
     /// <summary>
     /// Replaces the primary and secondary calendar exceptions in the database with the rows of the
-    /// CalendarExceptions format. It returns 0 whatever the outcome.
+    /// CalendarExceptions format. It returns 0, or 1 when an error stops it.
     /// </summary>
     int ImportCalendarExceptions(ref Object WelsatorComObject,
                                        ref Object pespComObject,

@@ -229,7 +229,8 @@ namespace PlanningBoard.Tests
             try
             {
                 int result = (int)typeof(ElleLin.CustomAction).GetMethod(job).Invoke(action, new object[] { welsatorObject, panel, connect });
-                Assert.Equal(0, result);
+                // With no database to read, the job stops and reports the error to the host.
+                Assert.Equal(1, result);
             }
             finally
             {
