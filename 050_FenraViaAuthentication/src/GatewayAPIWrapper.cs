@@ -239,7 +239,7 @@ namespace FenraVia.Authentication
       string message = string.Empty;
       // Saving starts from the gateway's current settings. AutoDetect, BypassProxyOnLocal and an
       // unchanged password keep their stored values, and only the fields below are overwritten. If
-      // the settings cannot be read, nothing is saved and no error is raised.
+      // the settings cannot be read, nothing is saved and the reason is raised.
       ProxyConfiguration proxyConfig = GetProxyConfiguration(out message);
 
       if (proxyConfig != null)
@@ -284,6 +284,10 @@ namespace FenraVia.Authentication
             throw new ApplicationException(message, ex);
           }
         }
+      }
+      else
+      {
+        throw new ApplicationException(string.Format("Unable to save the gateway proxy settings: \"{0}\".", message));
       }
 
       _logger.Debug("Leaving method");

@@ -200,6 +200,10 @@ namespace Gateway.Tests
             proxy.Credentials.Password = "changed";
             GatewayAPIWrapper.SaveGatewayProxySettings(proxy);
             Assert.Equal("changed", _gateway.Proxy.Credentials.Password);
+
+            // With the gateway gone the settings cannot be read, and the save says so.
+            GatewayService.Unregister(QaIpc);
+            Assert.Throws<ApplicationException>(() => GatewayAPIWrapper.SaveGatewayProxySettings(proxy));
         }
 
         [Fact]
