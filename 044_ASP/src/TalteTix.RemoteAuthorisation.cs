@@ -7,6 +7,7 @@ namespace ASP {
     using System.Xml.Xsl;
     using System.Configuration;
     using System.Collections.Generic;
+    using System.Xml.XPath;
     using System.Collections;
     using System.Web.Profile;
     using System.Data.SqlClient;
